@@ -1,0 +1,58 @@
+using System.Data;
+using ExcelLibrary.Office.Excel;
+
+namespace MivoZa
+{
+    public class AdtExcelLibrary
+    {
+        /// <summary>
+        /// Appends a dot until the name is free in dt, so headers "Kwota", "Kwota", "Kwota" become
+        /// "Kwota", "Kwota." and "Kwota..".
+        /// </summary>
+        public string getUnicleColumnName(string columnName, DataTable dt)
+        {
+            if (!dt.Columns.Contains(columnName))
+                return columnName;
+
+            return getUnicleColumnName(columnName + ".", dt);
+        }
+
+        public DataSet load(string fileName)
+        {
+            var ds = new DataSet();
+            var workbook = Workbook.Open(fileName);
+
+            // Each worksheet becomes one DataTable named after the sheet, and its first row
+            // supplies the column names.
+            foreach (Worksheet currWorksheet in workbook.Worksheets)
+            {
+                var dataTable = new DataTable(currWorksheet.Name);
+                ds.Tables.Add(dataTable);
+
+                var start = currWorksheet.Cells.FirstRowIndex;
+                var firstRow = currWorksheet.Cells.GetRow(currWorksheet.Cells.FirstRowIndex);
+
+                for (int i = start; i <= firstRow.LastColIndex; i++)
+                {
+                    var cell = firstRow.GetCell(i);
+                    dataTable.Columns.Add(getUnicleColumnName(cell.StringValue, dataTable));
+                }
+
+                for (int rowIndex = start; rowIndex <= currWorksheet.Cells.LastRowIndex; rowIndex++)
+                {
+                    DataRow row = dataTable.NewRow();
+                    var currentRow = currWorksheet.Cells.GetRow(rowIndex);
+                    for (int colIndex = currentRow.FirstColIndex; colIndex <= currentRow.LastColIndex; colIndex++)
+                    {
+                        row[colIndex] = currentRow.GetCell(colIndex);
+                    }
+
+                    dataTable.Rows.Add(row);
+                }
+
+            }
+
+            return ds;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using TorvoVel.Extensions;
+
+namespace TorvoVel.Enums
+{
+    /// <summary>
+    /// The string values are display labels, not the member names.
+    /// </summary>
+    public enum ArticleLotStates
+    {
+        [StringValue("Brak")]
+        None,
+        [StringValue("Opcjonalne")]
+        Optional,
+        [StringValue("Wymagane")]
+        Required
+    }
+}

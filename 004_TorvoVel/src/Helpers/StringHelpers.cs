@@ -1,0 +1,7 @@
+namespace TorvoVel.Helpers
+{
+    public static class StringHelpers
+    {
+        public const string PointOfDelivery = "Punkt odbioru";
+    }
+}

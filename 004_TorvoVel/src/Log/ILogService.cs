@@ -1,0 +1,11 @@
+// UWAGA NA NAMESPACE!!!
+namespace TorvoVel.Log
+{
+    /// <summary>
+    /// Stores one log entry.
+    /// </summary>
+    public interface ILogService
+    {
+        void Save(ILog log);
+    }
+}

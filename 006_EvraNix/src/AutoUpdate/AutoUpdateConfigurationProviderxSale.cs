@@ -1,0 +1,18 @@
+using System;
+
+namespace EvraNix.AutoUpdate
+{
+    public class AutoUpdateConfigurationProviderxSale : IEvraNixAutoUpdateConfigurationProvider
+    {
+        public override void Load(string programName)
+        {
+            base.CheckIsNewVersionEveryMinute = 5;
+            base.IsEnabled = true;
+            base.AddressPaternNormal = "https://downloads.example/EvraNixPowerKeeper2/EvraNixPowerKeeper2_xSale_Update.xml";
+            base.AddressPaternPreview = "https://downloads.example/EvraNixPowerKeeper2/EvraNixPowerKeeper2_xSale_Update_Preview.xml";
+            base.IsPreviewInConfiguration = false;
+            base.TimeBegin = new DateTime?(new DateTime(2019, 1, 1, 10, 0, 0));
+            base.TimeEnd = new DateTime?(new DateTime(2019, 1, 1, 13, 0, 0));
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvraNix
+{
+    public static class EvraNixInstallService
+    {
+        public static void Install(EvraNixInstall install)
+        {
+            var processModule = install.ProcessModul;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using TalderixSettingsManager;
+
+namespace MilaTo.Interfaces
+{
+    /// <summary>
+    /// Abstraction for obtaining service instances by type.
+    /// </summary>
+    interface IServiceLocator
+    {
+        T GetService<T>();
+    }
+}

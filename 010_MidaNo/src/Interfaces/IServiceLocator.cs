@@ -1,0 +1,10 @@
+namespace MidaNo.Interfaces
+{
+    /// <summary>
+    /// Resolves an implementation for a service interface type.
+    /// </summary>
+    interface IServiceLocator
+    {
+        T GetService<T>();
+    }
+}
