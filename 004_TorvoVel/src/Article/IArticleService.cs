@@ -4,10 +4,7 @@ namespace TorvoVel.Article
     using TorvoVel.Stocks;
     using TorvoVel.Enums;
     using TorvoVel.Main;
-    using TorvoVel.Filter;
-    using TorvoVel.Infrastructure.Helpers;
     using TorvoVel.Infrastructure.DataFilter;
-    using TorvoVel.Variants;
     using System;
 
     public partial interface IArticleService

@@ -4,7 +4,6 @@ namespace TorvoVel.Article
 	using TorvoVel.Enums;
 	using TorvoVel.Main;
 	using System.ComponentModel.DataAnnotations;
-	using TorvoVel.Filter;
 	
     public partial interface IArticleUnitFilter:TorvoVel.Infrastructure.DataFilter.IDataFilterSpecification
 	{

@@ -1,5 +1,4 @@
 using TorvoVel.Attribute;
-using TorvoVel.BTree;
 using TorvoVel.Enums;
 using System.Collections.Generic;
 

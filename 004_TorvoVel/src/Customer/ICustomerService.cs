@@ -34,7 +34,7 @@ namespace TorvoVel.Customer
         /// <summary>
         /// Normalises the customer in place; each flag turns on one group of fixes.
         /// </summary>
-        void FixCustomerData(ICustomer customer, Customer.ICountryService countryService, bool name123, bool street12, SetCustomerStatusAndTaxPayerTypes setCustomerStatusAndTaxPayerType, bool customerOrigin);
+        void FixCustomerData(ICustomer customer, ICountryService countryService, bool name123, bool street12, SetCustomerStatusAndTaxPayerTypes setCustomerStatusAndTaxPayerType, bool customerOrigin);
         ICustomer GetNew();
         DatasourcePagedResult<ICustomer> GetCustomerList(ICustomerFilter filter);
     }

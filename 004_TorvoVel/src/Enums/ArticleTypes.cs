@@ -1,4 +1,3 @@
-using TorvoVel.Extensions;
 
 namespace TorvoVel.Enums
 {

@@ -1,5 +1,3 @@
-using TorvoVel.Extensions;
-using TorvoVel.Models;
 
 namespace TorvoVel.Enums
 {

@@ -1,4 +1,3 @@
-using TorvoVel.Models;
 
 namespace TorvoVel.Enums
 {

@@ -3,11 +3,9 @@ using System.Configuration;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorvoVel.Main.Implementation;
-using TorvoVel.Common;
 using System.Xml.Serialization;
 using TorvoVel.Main;
 using TorvoVel.Enums;
-using TorvoVel.Main.DTO;
 
 namespace TorvoVel.Configuration.Implementation
 {

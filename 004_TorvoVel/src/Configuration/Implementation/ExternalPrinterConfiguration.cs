@@ -1,10 +1,8 @@
 using System.Configuration;
 using TorvoVel.Main.Implementation;
-using TorvoVel.Common;
 using System.Xml.Serialization;
 using TorvoVel.Main;
 using TorvoVel.Enums;
-using TorvoVel.Main.DTO;
 
 namespace TorvoVel.Configuration.Implementation
 {

@@ -1,6 +1,4 @@
-using TorvoVel.DAL;
 using TorvoVel.Enums;
-using TorvoVel.Main.DTO;
 using System.Collections.Generic;
 
 using INTEGR = TorvoVel.Connector.Implementation;

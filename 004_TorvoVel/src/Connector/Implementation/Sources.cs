@@ -1,4 +1,3 @@
-using TorvoVel.Sources.DTO;
 
 using INTEGR = TorvoVel.Connector.Implementation;
 

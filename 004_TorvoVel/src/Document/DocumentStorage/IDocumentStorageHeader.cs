@@ -2,7 +2,6 @@ using System;
 using TorvoVel.Enums;
 using TorvoVel.Main;
 using TorvoVel.Stocks.Warehouse;
-using static TorvoVel.Main.Constants;
 
 namespace TorvoVel.Document.DocumentStorage
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using TorvoVel.Infrastructure.ADO;
 using TorvoVel.Infrastructure.DataFilter;
 using TorvoVel.Main;
 using TorvoVel.Stocks.Warehouse;

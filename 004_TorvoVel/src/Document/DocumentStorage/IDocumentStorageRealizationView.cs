@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using TorvoVel.Localization;
 using TorvoVel.Main;
 using TorvoVel.Stocks.Warehouse;
 using static System.Drawing.Color;

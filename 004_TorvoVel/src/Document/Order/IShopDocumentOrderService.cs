@@ -2,7 +2,6 @@ using TorvoVel.Document.Order;
 using TorvoVel.Document.Order.Implementation;
 using TorvoVel.Document.DocumentOrder.Models;
 using TorvoVel.Enums;
-using TorvoVel.Exception;
 using TorvoVel.Integration.ShopErp;
 using TorvoVel.Main;
 using TorvoVel.Shop;

@@ -1,3 +1,5 @@
+using TorvoVel.Article;
+
 namespace TorvoVel.Integrations.Implementation
 {
     public class Product : IProduct

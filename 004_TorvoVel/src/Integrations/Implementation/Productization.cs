@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using TorvoVel.Article;
 
 namespace TorvoVel.Integrations.Implementation
 {

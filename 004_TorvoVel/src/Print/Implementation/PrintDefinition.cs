@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using TorvoVel.AppView;
 using TorvoVel.AppView.Implementation;
 using TorvoVel.Main.Implementation;
-using TorvoVel.Views.Fields.Implementation;
 
 namespace TorvoVel.Print.Implementation
 {

@@ -1,13 +1,8 @@
 using TorvoVel.Main;
 using TorvoVel.Main.Implementation;
-using TorvoVel.Shipment.Remote;
-using TorvoVel.Shipment.Remote.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TorvoVel.Main.Interface;
-using TorvoVel.Service;
-using TorvoVel.Service.Interface;
 
 namespace TorvoVel.Shipment.Implementation
 {

@@ -4,11 +4,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 using TorvoVel.Attribute;
 using TorvoVel.Attribute.Implementation;
-using TorvoVel.EntityModel;
 using TorvoVel.Enums;
-using TorvoVel.Extensions;
 using TorvoVel.Stocks.Implementation.Warehouse;
-using Item = TorvoVel.EntityModel.Article;
 
 namespace TorvoVel.Document.DocumentStorage.Implementation
 {

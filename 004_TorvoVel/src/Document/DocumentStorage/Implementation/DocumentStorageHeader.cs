@@ -56,7 +56,7 @@ namespace TorvoVel.Document.DocumentStorage.Implementation
                 // from its foreign type for the three pairs below. The id is appended once one is
                 // assigned, e.g. a PM saved with Id 42 and foreign type PW shows "PW-42". A type
                 // of None falls through and returns the null number.
-                if (DocumentNumber == null && this.DocumentStorageType != DocumentStorageTypes.None)
+                if (DocumentNumber == null && this.DocumentStorageType != DocumentStorageTypes.Unset)
                 {
                     string documentDisplay = DocumentStorageType.ToString();
                     if (DocumentStorageType == DocumentStorageTypes.PM && ForeignType == WmsForeignDocumentTypes.PW ||

@@ -156,6 +156,11 @@ namespace TorvoVel.Document.DocumentStorage.Implementation
 
         public string RealizingUserLogin { get; set; }
 
+        public string UserDisplay => !string.IsNullOrWhiteSpace(LockUserLogin) ? LockUserLogin
+            : !string.IsNullOrWhiteSpace(RealizingUserLogin) ? RealizingUserLogin : AssignedUserLogin;
+
+        public string RealizationTypeDisplay { get => RealizationType.GetStringValue(); }
+
         public string ShipmentDisplay { get; set; }
 
         public string ShipmentName { get; set; }

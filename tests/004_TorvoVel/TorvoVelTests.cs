@@ -1,0 +1,53 @@
+using TorvoVel.Country.Implementation;
+using TorvoVel.Document.DocumentStorage.Implementation;
+using TorvoVel.Enums;
+using TorvoVel.Enums.Extensions;
+using Xunit;
+
+namespace Tests.TorvoVel
+{
+    public class TorvoVelTests
+    {
+        [Fact]
+        public void EnumStringValuesAreReadFromTheirAttributes()
+        {
+            Assert.Equal("Do realizacji", DocumentStorageItemRealizationStates.DocumentStorageItemUnrealized.GetStringValue());
+            Assert.Null(DocumentStorageRealizationStates.DocumentStorageRealized.GetStringValue());
+            Assert.Equal("DE", AmazonMarketplace.Germany.CountryCode());
+            Assert.Equal(AmazonMarketplace.Germany.Url(), ((int)AmazonMarketplace.Germany).GetUrl());
+            Assert.Equal(string.Empty, (-1).GetMarketplaceId());
+        }
+
+        [Fact]
+        public void CountryServiceFindsCodesByNameAndTellsEuMembers()
+        {
+            var service = new CountryService();
+            Assert.Equal("PL", service.GetCountryCodeISO_Alfa2("Polska"));
+            Assert.Equal("DE", service.GetCountryCodeISO_Alfa2("deu"));
+            Assert.Null(service.GetCountryCodeISO_Alfa2(" PL"));
+            Assert.True(service.IsUE("Germany"));
+            Assert.False(service.IsUE("NO"));
+            Assert.True(service.IsPL(" POL "));
+        }
+
+        [Fact]
+        public void ItemDisplayJoinsLinesAndTruncatesLongDescriptions()
+        {
+            DocumentStorageItem.SetItemHtmlDisplayStringFormat("{ItemDescriptionSingleLine}|{ItemDescription500}");
+            try
+            {
+                var item = new DocumentStorageItem { ItemDescription = "a\r\nb\nc" };
+                Assert.Equal("a b c|a\r\nb\nc", item.ItemHtmlDisplay);
+                item.ItemDescription = new string('x', 600);
+                var display = item.ItemHtmlDisplay.Split('|')[1];
+                Assert.Equal(500, display.Length);
+                Assert.EndsWith("…", display);
+                Assert.Equal(string.Empty, new DocumentStorageItem().ItemHtmlDisplay.Replace("|", ""));
+            }
+            finally
+            {
+                DocumentStorageItem.SetItemHtmlDisplayStringFormat(null);
+            }
+        }
+    }
+}
