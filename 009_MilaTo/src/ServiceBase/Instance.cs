@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using MilaTo.Interfaces;
 using TalderixSettingsManager;
+using TalderixUpdater.Services;
 using log4net;
 using Microsoft.Win32.TaskScheduler;
 
@@ -239,7 +240,7 @@ namespace MilaTo.ServiceBase {
         public void KillInstance() {
             try {
                  
-                List<Process> processListWS = Process.GetProcessesByName("MidaNo")
+                List<Process> processListWS = Process.GetProcessesByName("WelbelioO!AtomStoreSOAP")
                     .Where(x => x.MainModule.FileName.Contains(this.InstanceName)).ToList();
                 if (processListWS.Count > 0) {
                     foreach (Process proc in processListWS) {

@@ -279,5 +279,24 @@ namespace MilaTo.Services.APM
         public bool EnableOpenTelemetryBridge {
             get { return false; }
         }
+
+        public bool OpenTelemetryBridgeEnabled {
+            get { return EnableOpenTelemetryBridge; }
+        }
+
+        /// <summary>
+        /// Same limit as SpanFramesMinDurationInMilliseconds; a positive value means the same in both.
+        /// </summary>
+        public double SpanStackTraceMinDurationInMilliseconds {
+            get { return _spanFramesMinDurationInMilliseconds; }
+        }
+
+        public string TraceContinuationStrategy {
+            get { return "continue"; }
+        }
+
+        public bool UseWindowsCredentials {
+            get { return false; }
+        }
     }
 }
