@@ -172,15 +172,16 @@ namespace MivoZa
             int procCol;
             int infoStopPos = 0;
             string sGroup = string.Empty;
+            int nl = Environment.NewLine.Length;
             while (!koniec)
             {
                 infoPos = matrix.IndexOf("[[", infoPos);
                 if (infoPos >= 0)
                 {
-                    // The offsets 4 and 6 count "]]" plus a two-character line break, so a section
-                    // excludes the line break before the next header. E.g.
+                    // The offsets count "]]" plus the line break, so a section excludes the line
+                    // break before the next header. E.g. on Windows
                     // "[[A]]\r\nx\r\n[[B]]\r\ny" gives A = "x" and B = "y".
-                    if (infoStopPos > 0) { dic.Add(sGroup, matrix.Substring(infoStopPos + 4, infoPos - infoStopPos - 6)); }
+                    if (infoStopPos > 0) { dic.Add(sGroup, matrix.Substring(infoStopPos + 2 + nl, infoPos - infoStopPos - 2 - 2 * nl)); }
 
                     procCol = matrix.IndexOf("]]" + Environment.NewLine, infoPos);
                     if (procCol >= 0 && procCol > infoPos)
@@ -196,7 +197,7 @@ namespace MivoZa
                 else
                 {
                     if (sGroup.Length == 0) { sGroup = "text"; }
-                    else { infoStopPos += 4; }
+                    else { infoStopPos += 2 + nl; }
                     dic.Add(sGroup, matrix.Substring(infoStopPos, matrix.Length - infoStopPos));
                     koniec = true;
                 }

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using MivoZa;
+using Xunit;
+
+namespace Tests.MivoZa
+{
+    public class ExcelTests
+    {
+        private static DataTable Table(string name, params string[] columns)
+        {
+            var dt = new DataTable(name);
+            foreach (var c in columns) dt.Columns.Add(c);
+            return dt;
+        }
+
+        [Fact]
+        public void Npoi_writes_sheets_and_cells_that_ExcelLibrary_reads_back()
+        {
+            var file = Path.Combine(MivoZaEnv.NewTempDir(), "orders.xls");
+            var orders = Table("Orders", "Code", "Qty");
+            orders.Rows.Add("A1", "5");
+            orders.Rows.Add("B2", "7");
+            var unnamed = Table("", "Note");
+            unnamed.Rows.Add("hello");
+
+            AdtExcelNPOI.dataTableToExcel(new List<DataTable> { orders, unnamed }, file);
+            AdtExcelNPOI.setValues(file, "Orders", new List<AdtExcelValue> { new AdtExcelValue { RowIndex = 2, ColumnIndex = 1, Value = "70" }, new AdtExcelValue { RowIndex = 0, ColumnIndex = 1, Value = "Code" } });
+            AdtExcelNPOI.setColumnValues(file, " ", 2, new Dictionary<int, string> { { 1, "ok" }, { 3, "new row" } });
+            var ds = new AdtExcelLibrary().load(file);
+
+            var sheet = ds.Tables["Orders"];
+            Assert.Equal("Code", sheet.Columns[0].ColumnName);
+            Assert.Equal("Code.", sheet.Columns[1].ColumnName);          // repeated header made unique
+            Assert.Equal("A1", sheet.Rows[1][0]);                        // row 0 holds the header itself
+            Assert.Equal("70", sheet.Rows[2][1]);
+            Assert.Equal("ok", sheet.Rows[1][2]);
+            Assert.Equal("new row", sheet.Rows[3][2]);
+            Assert.Equal("hello", ds.Tables["Arkusz 2"].Rows[1][0]);
+        }
+
+        [Fact]
+        public void Npoi_in_memory_workbook_leaves_out_a_RedirectUrl_column()
+        {
+            var file = Path.Combine(MivoZaEnv.NewTempDir(), "mem.xls");
+            var dt = Table("", "Code", "RedirectUrl");
+            dt.Rows.Add("A1", "http://example/a");
+
+            File.WriteAllBytes(file, AdtExcelNPOI.dataTableToExcel(dt));
+            var sheet = new AdtExcelLibrary().load(file).Tables["Arkusz 1"];
+
+            Assert.Equal(1, sheet.Columns.Count);
+            Assert.Equal("A1", sheet.Rows[1]["Code"]);
+        }
+
+        [Fact]
+        public void Npoi_setValues_on_an_unknown_sheet_fails()
+        {
+            var file = Path.Combine(MivoZaEnv.NewTempDir(), "one.xls");
+            AdtExcelNPOI.dataTableToExcel(Table("Data", "A"), file);
+
+            var ex = Assert.Throws<Exception>(() => AdtExcelNPOI.setValues(file, "Missing", new List<AdtExcelValue>()));
+            Assert.Equal("Brak arkusza 'Missing'", ex.Message);
+        }
+    }
+}
