@@ -149,7 +149,7 @@ namespace RalvoNex
             // With the setting on, photos come from binary links attached straight to the article,
             // and attribute_name is always empty. With it off, they come through attributes whose
             // binary data matches the DeA_Format condition.
-            if (Logger.Settings.GetPhotoWithoutAtribute)
+            if (Settings.GetPhotoWithoutAtribute)
             {
                 sqlQuery.Append("select Twr_Kod as 'kod_towaru', '' as 'attribute_name', DAB_NazwaPliku as 'file_name',  DAB_DABID as 'file_id' from CDN.Towary ");
                 sqlQuery.Append("join [CDN].[DaneBinarneLinki] on DBL_TwrId = Twr_TwrId and DBL_Typ = 4 ");
@@ -221,7 +221,7 @@ namespace RalvoNex
             // together in a stable order.
             sqlQuery.Append("order by Twr_Kod, DAB_NazwaPliku ");
 
-            if (Logger.Settings.testMode_saveSqlQuery) logger.Info($"SqlQuery - getArticlePhotosNameDT: {sqlQuery.ToString()}");
+            if (Settings.testMode_saveSqlQuery) logger.Info($"SqlQuery - getArticlePhotosNameDT: {sqlQuery.ToString()}");
             using (AdtOdbc2 atm = new AdtOdbc2())
             {
                 atm.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");

@@ -9,7 +9,6 @@ using System.Data;
 using System.Text;
 using RalvoNex.Custom_Objects;
 using System.Linq;
-using MivoZa.Dfns;
 
 namespace RalvoNex
 {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Collections.Generic;
 using RalvoNex.Custom_Objects;
 using Logger;
-using RalvoNex.Custom_Objects.CommercialDocumentV2;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Linq;

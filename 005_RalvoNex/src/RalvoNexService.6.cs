@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 namespace RalvoNex
 {
-    public class RalvoNexService
+    public partial class RalvoNexService
     {
         /// <summary>
         /// Adres serwera bazy danych

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Xml.Serialization;
-using MivoZa.Dictionaries;
 using System.Data.Odbc;
 using System.Linq;
 namespace RalvoNex

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Xml.Linq;
 using Newtonsoft.Json;
 using System.Web;
-using RalvoNex.Custom_Exceptions;
 using System.Collections.Concurrent;
 using RalvoNex.Custom_Objects;
 using TorvoVel;
@@ -26,13 +25,6 @@ namespace RalvoNex
     using Logger;
     public partial class RalvoNexService
     {
-        public string ServerName = "";
-        public string UserID = "";
-        public string Password = "";
-        public string Database = "";
-        public string DatabaseConfiguration = "";
-        public bool TrustedConnection = true;
-
         /// <summary>
         /// Used to replace characters when XML node names are built.
         /// </summary>
@@ -772,7 +764,7 @@ namespace RalvoNex
                             from table in dt.AsEnumerable()
                             group table by table["ArticleCode"] into groupedTable
                             select new XElement("Price",
-                                new XAttribute("ArticleCode", this.removeInvalidXmlChars(groupedTable.Key.ToString().Trim())),
+                                new XAttribute("ArticleCode", removeInvalidXmlChars(groupedTable.Key.ToString().Trim())),
                                 from g in groupedTable
                                 select
                                     new XElement("Value", new XAttribute("Id", g["PriceTypeId"].ToString().Trim()), g.Field<decimal>("CurrencyValue").ToString())

@@ -6,35 +6,17 @@ using System.Data.SqlClient;
 using System.Data;
 using EvraNix.Service;
 using EvraNix.Database;
-using EvraNix.Helpers;
 using EvraNix.Extenstions;
 using System.Configuration;
 using EvraNix.DatabaseInfoProvider;
 using EvraNix.Tools;
-using EvraNix.Forms_Logika_biznesowa.CRS.CRMEvent;
-using EvraNix.XSale.Forms.Offer;
-using TorvoVel.XSales2.OfferStatus;
-using EvraNix.Workflows.OneWelbelio.GenerateOnePdfForDocument;
-using TorvoVel.XSales2;
-using EvraNix.Forms_Logika_biznesowa;
-using EvraNix.Directory;
-using TorvoVel.XSales2.Import;
-using EvraNix.XSaleIntegration.Base;
 using System.Collections;
-using EvraNix.Constants;
-using EvraNix.MailIntegration.Event;
 using System.Transactions;
-using EvraNix.RabbitMQ.MessageContracts;
 using EvraNix.RabbitMQ;
 using Newtonsoft.Json;
-using EvraNix.Service.Monitoring;
 using System.Threading.Tasks;
 using System.Threading;
-using EvraNix.XSales2.Context;
-using TorvoVel.Workflow.Web.Response;
 using TorvoVel.Workflow.Process;
-using EvraNix.XSale.Context;
-using static EvraNix.XSalesIntegration.Webservice.Base.WebserviceOrderBase;
 
 namespace EvraNix
 {
@@ -1148,7 +1130,7 @@ WHERE
                                     if (string.IsNullOrWhiteSpace(connString))
                                         rabbitMQTaskService = new RabbitMQ.RabbitMQTaskService();
                                     else
-                                        rabbitMQTaskService = new RabbitMQ.RabbitMQTaskService(isStaticConfigurationUsed: false);
+                                        rabbitMQTaskService = new RabbitMQ.RabbitMQTaskService(getDatabaseByCurrentConnectionString: false);
                                     try
                                     {
                                         rabbitMQTaskService.SendTaskExecutionMessage(task, new EvraNixTaskResponse());

@@ -55,7 +55,7 @@ namespace EvraNix
 
         public void Start()
         {
-            var transaction = _apmService.StartTransaction(EvraNixSettings.Apm.TransactionName_DeleteExternalEvents_Start, ApiConstants.TypeExec);
+            var transaction = _apmService.StartTransaction(EvraNixSettings.Apm.TransactionName_DeleteExternalEvents_Start, ApiConstants.ActionExec);
 
             // Calling Value throws if the setting cannot be read; a missing flag stops Start
             // before the transaction is ended.
@@ -93,7 +93,7 @@ namespace EvraNix
         {
             lock (_processingObjectLock)
             {
-                var transaction = _apmService.StartTransaction(EvraNixSettings.Apm.TransactionName_DeleteExternalEvents_OnTimerElapsed, ApiConstants.TypeExec);
+                var transaction = _apmService.StartTransaction(EvraNixSettings.Apm.TransactionName_DeleteExternalEvents_OnTimerElapsed, ApiConstants.ActionExec);
 
                 try
                 {
@@ -128,7 +128,7 @@ namespace EvraNix
 
         private void CalculateAndScheduleNextStart(ITransaction apmTransaction)
         {
-            var apmSpan = apmTransaction?.StartSpan(EvraNixSettings.Apm.TransactionName_DeleteExternalEvents_ScheduleNextDate, ApiConstants.TypeExec);
+            var apmSpan = apmTransaction?.StartSpan(EvraNixSettings.Apm.TransactionName_DeleteExternalEvents_ScheduleNextDate, ApiConstants.ActionExec);
 
             var now = DateTime.Now;
 

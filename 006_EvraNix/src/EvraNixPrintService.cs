@@ -92,7 +92,7 @@ namespace EvraNix
                     }
                 };
 
-            var dt = EvraNixDatabaseService.GetDataTable(sqlWhere, parameters, connectionString: connectionString, toExternalDB:toExternalDB);
+            var dt = EvraNixDatabaseService.GetDataTable(sqlWhere, parameters, connectionString: connectionString, useConnectionString3: toExternalDB);
 
             if (dt == null || dt.Rows.Count == 0)
                 throw new Exception("Brak wymaganej wartości");

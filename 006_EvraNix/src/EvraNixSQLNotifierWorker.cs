@@ -1,4 +1,3 @@
-using SchedulerSQLInterface;
 using System;
 using System.Data.SqlClient;
 

@@ -156,10 +156,10 @@ namespace EvraNix
                                 if (welbelioWfEx != null && welbelioWfEx.IsGlobalSessionError)
                                 {
                                     EvraNixWorkerSessionService
-                                        .SetWorkerSessionStatus(workerStatus: EvraNixEnums.WorkerSessionStatus.ClosingMultiply,
-                                            sessionDependedModulesIds: EvraNixSettings.Module.GetSessionDependantModules().Cast<int>().ToList(),
+                                        .SetWorkerSessionStatus(null, null, null, false, null, null, status: EvraNixEnums.WorkerSessionStatus.ClosingMultiply,
+                                            moduleListId: EvraNixSettings.Module.GetSessionDependantModules().Cast<int>().ToList(),
                                             workerGroup: EvraNixSettings.WorkerGroup,
-                                            closingAppOnSingleThread: true);
+                                            workerGroupIsSpecified: true);
                                     break;
                                 }
                             }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using EvraNixInterface_Base;
 using EvraNix.Service;
 using System.IO;
 using System.Reflection;
-using SharedCommunications;
 
 namespace EvraNix
 {
@@ -270,9 +268,9 @@ namespace EvraNix
         public static EvraNixEnums.WorkflowEnvironments WorkflowEnvironment {
             get
             {
-                // Undefined works as the "not computed" marker. If detection fails, the value
-                // stays Undefined and is detected again on every read.
-                if (_workflowEnvironment == EvraNixEnums.WorkflowEnvironments.Undefined)
+                // Unset works as the "not computed" marker. If detection fails, the value
+                // stays Unset and is detected again on every read.
+                if (_workflowEnvironment == EvraNixEnums.WorkflowEnvironments.Unset)
                 {
                     try
                     {
@@ -289,7 +287,7 @@ namespace EvraNix
                                 _workflowEnvironment = EvraNixEnums.WorkflowEnvironments.Tests; break;
                             default:
                                 // A null MachineName makes mn null, so this throws into the empty
-                                // catch and the value stays Undefined.
+                                // catch and the value stays Unset.
                                 if (mn.IndexOf("TEST") >= 0)
                                     _workflowEnvironment = EvraNixEnums.WorkflowEnvironments.Tests;
                                 else

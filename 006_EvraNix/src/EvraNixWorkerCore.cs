@@ -505,10 +505,10 @@ namespace EvraNix
                             }
 
                             // A task is released only when the caller allowed it, the error is
-                            // still a system error, and the timeout check (this overload takes no
-                            // exception) does not match. Every other outcome, including success,
+                            // still a system error, and the timeout check (given no exception) does
+                            // not match. Every other outcome, including success,
                             // goes to SetTaskFinished.
-                            if (releaseTaskAtSystemError && response.ResponseSystemError == true && !EvraNix.Service.EvraNixSystemErrorService.IsSystemErrorTimeout(myTask, response) )
+                            if (releaseTaskAtSystemError && response.ResponseSystemError == true && !EvraNix.Service.EvraNixSystemErrorService.IsSystemErrorTimeout(myTask, response, null) )
                             {
                                 #region Release Task
 

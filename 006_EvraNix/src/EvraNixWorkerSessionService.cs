@@ -797,7 +797,7 @@ namespace EvraNix
                 new SqlParameter("@ModuleId", session.ModuleId)
             };
             // The query runs against the session's own database through its connection string.
-            var table = EvraNixDatabaseService.GetDataTable(sql, parameters, connectionString: database.ConnectionString, context: EvraNixEnums.WorkflowDatabaseContext.MainDatabase);
+            var table = EvraNixDatabaseService.GetDataTable(sql, parameters, connectionString: database.ConnectionString, databaseContext: EvraNixEnums.WorkflowDatabaseContext.MainDatabase);
             if (table == null || table.Rows.Count == 0)
                 return;
 

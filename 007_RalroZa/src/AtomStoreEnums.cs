@@ -233,6 +233,74 @@ namespace RalroZa
             ExitZero = 0,
             ProcessExistsForWSInstance = -7,
             InternalError = -8,
+
+            // The names that RenbeTec returns and BraviNia reads, on the values above.
+            Ok_1 = OK,
+            Saved = OK,
+            successful = OK,
+            Unknown_Error = ExitZero,
+            CorrectProgressEndTask = Loader_WorkCompleted,
+            ProgressError = OtherError,
+            IncorrectStartParam = ArgsError,
+            /// <summary>
+            /// The loader wrote "&lt;input&gt;_error.xml"; the web service answers with that file.
+            /// </summary>
+            IncorrectDataOnFile = ErrorFileGenerated,
+            Saved_with_warning = ErrorFileGenerated,
+            DocumentExists = AlreadyExist,
+            ConfigurationError = RecordNotFound,
+            // XLDodajZapis results, in the order of the XLDodajZapis_* values.
+            UnknownErrorXL = XLDodajZapis_minus1,
+            LicenseNotFound = XLDodajZapis_925,
+            BeginTransactionError = XLDodajZapis_935,
+            SaveToDatabaseError = XLDodajZapis_8034,
+            LockError = XLDodajZapis_8035,
+            NoKP = XLDodajZapis_8131,
+            AutoNumberZapError = XLDodajZapis_8156,
+            RegistryDoesNotExist = XLDodajZapis_8157,
+            InterityBaseError = XLDodajZapis_8158,
+            RegisryTypeError = XLDodajZapis_8174,
+            NoPaymentOnRegistry = XLDodajZapis_8182,
+            KPRegistryWithoutCurrency = XLDodajZapis_8309,
+            UKRegistryWithCurrency = XLDodajZapis_8310,
         }
+
+        /// <summary>
+        /// The loader's (RenbeTec's) start modes, passed as its first argument.
+        /// </summary>
+        public enum Tryb
+        {
+            Loader = 0,
+            Payment = 1,
+            AddEdit_Customer = 2,
+            UpdateDeliveryAddress = 3,
+            ReLoad = 4,
+            SaveArticle = 5,
+            AddDocument = 6,
+            CalculateDiscountItems = 7,
+            /// <summary>
+            /// The loader's AddDocumentKB mode.
+            /// </summary>
+            Add_NormalDocument = 8,
+            AddClassAttribute = 9,
+        }
+
+        /// <summary>
+        /// TrybZamkniecia of XLZamknijDokumentZam.
+        /// </summary>
+        public enum CloseDocumentMode
+        {
+            ToBuffer = 0,
+            Delete = 1,
+        }
+    }
+
+    /// <summary>
+    /// GIDTyp numbers of the ERP's objects.
+    /// </summary>
+    public enum ObjectGIDType
+    {
+        Customer = 32,
+        OperatorAssistent = 944,
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraNix.Automaten;
 using System.Linq;
 using System.Xml.Linq;
 

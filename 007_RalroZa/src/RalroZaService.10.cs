@@ -16,7 +16,7 @@ namespace RalroZa
     public partial class RalroZaService
     {
         #region Kartoteki
-        public DataTable getCustomerList(string groupString, bool subGroup, string limitGroupString, DateTime? updateDate, string nip, string code, int? id, string email, bool notArchive = false, string customWhereQuery = "")
+        public DataTable getCustomerList(string groupString, bool subGroup, string limitGroupString, DateTime? updateDate, string nip = null, string code = null, int? id = null, string email = null, bool notArchive = false, string customWhereQuery = "")
         {
             StringBuilder sqlQuery = new StringBuilder();
             StringBuilder customWhere = new StringBuilder();

@@ -1,5 +1,3 @@
-using TorvoVel.Custom_Objects;
-using EvraNix.Objects;
 using Ionic.Zlib;
 using Logger;
 using System;
@@ -189,7 +187,7 @@ namespace RalroZa
             }
         }
 
-        public DataTable getArticleDT(string idsTwr, string lastModL = null, string articleGroup = null, bool subArticleGroup = true, string articlePromGroup = null, string attributeName_TRUE = null, string customWhereCondition = null, int priceLp = 3, bool fetchGroups = true)
+        public DataTable getArticleDT(string articleIdSelectedTxt, string lastModL = null, string articleGroup = null, bool subArticleGroup = true, string articlePromGroup = null, string attributeName_TRUE = null, string customWhereCondition = null, int priceLp = 3, bool fetchGroups = true)
         {
             if (articleGroup == "Grupa Główna") { articleGroup = "<nie określono>"; }
             if (articlePromGroup == "Grupa Główna") { articlePromGroup = "<nie określono>"; }
@@ -298,9 +296,9 @@ namespace RalroZa
                 dodatek.AppendFormat("and isnull(a_DW.Atr_Wartosc,'') like 'TAK' ");
             }
 
-            if (!string.IsNullOrWhiteSpace(idsTwr))
+            if (!string.IsNullOrWhiteSpace(articleIdSelectedTxt))
             {
-                dodatek.Append(string.Format(" AND twr_gidnumer IN ({0}) ", idsTwr));
+                dodatek.Append(string.Format(" AND twr_gidnumer IN ({0}) ", articleIdSelectedTxt));
             }
 
             if (!string.IsNullOrWhiteSpace(customWhereCondition))

@@ -21,10 +21,19 @@ namespace RalroZa
 
         private static string Main_KnG_Akronim = "Grupa Główna";
 
+        /// <summary>
+        /// The "Wyświetlaj ilości" argument of CDN.DokSumaStanowTowaru: 2 stock, 3 available.
+        /// </summary>
         public enum WyswietlajIlosci : int
         {
             Stany = 2,
             Dostepne = 3,
+            // The web service's modes: without reservations the available quantity; with them the
+            // stock, from which the reservations (field 2 of the result) are subtracted.
+            pokazAktywneDostepne = Dostepne,
+            WszystkieMagazyny = Dostepne,
+            pokazWszystkieFaktyczna = Stany,
+            WszystkieMagazynyZRezerwacjami = Stany,
         }
 
         #region XL_getCategoryDictiononaryValuesSet

@@ -1,6 +1,4 @@
 using MivoZa;
-using TorvoVel.Custom_Objects.Converters;
-using EvraNix.XL;
 using Ionic.Zlib;
 using Logger;
 using System;
@@ -12,7 +10,6 @@ using System.Linq;
 using System.Text;
 using RalroZa.Custom_Objects;
 using Newtonsoft.Json;
-using TorvoVel.JSON;
 
 namespace RalroZa
 {

@@ -3,16 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DataAccess;
 using System.Data;
 using System.IO;
 using System.Xml;
-using WelbelioXlWorker;
-using EvraNix.Controls;
-using static EvraNix.BaseWorkflow;
 using Logger;
 using EvraNix;
-using RalroZa_GALTATIA;
 
 namespace RalroZa
 {

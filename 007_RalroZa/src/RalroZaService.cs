@@ -2,27 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using EvraNix.ERPSynchro;
-using TorvoVel.XL;
 using System.Collections;
-using EvraNix.Base.AttributesSynchro;
 using RalroZa.Tax;
 using System.Globalization;
 using System.Data.Odbc;
 using Logger;
-using EvraNix.ERPSynchro.Src;
-using EvraNix.ERPSynchro.Base.Integration;
 using EvraNix;
 using Newtonsoft.Json;
 using System.Data;
 using MivoZa;
-using EvraNix.XL_DocumentSynchro.Base;
-using Documents = EvraNix.XL_DocumentSynchro.Base.Documents;
 using System.Data.Common;
 
 namespace RalroZa
 {
-    public class RalroZaService
+    public partial class RalroZaService
     {
 
         #region Settings
@@ -40,8 +33,6 @@ namespace RalroZa
         public bool Articles_MobSpr_EqualsOne = false;
         public bool Articles_PLM_EqualsOne = false;
         public bool Articles_WCenniku_EqualsOne = false;
-
-        public static readonly Logger.ILog logger = LogManager.GetLogger(typeof(RalroZaService));
 
         #endregion
 

@@ -35,7 +35,7 @@ namespace RalroZa
         static Settings()
         {
             //                        main.exe file path                                  AtomStore.exe filename
-            configFileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", string.Empty)), configFileName);
+            configFileName = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), configFileName);
         }
 
         public static SettingsSOAP getSettingsSOAP()

@@ -1,4 +1,3 @@
-using Welbelio.Producers.CD;
 using System;
 
 namespace RalroZa

@@ -17,6 +17,9 @@ namespace TorvoVel.Enums
         BUDZET_OPE =9,
         BUDZET_KNT =10,
         ALL_CUSTOMERS =11,
-        ALL_ARTICLES=12
+        ALL_ARTICLES=12,
+        PoProcWszystkimTow = 13,
+        ZnizkaProcentowa = 14,
+        PromocjaIlosciowaIlosc = 15
     }
 }

@@ -7,7 +7,7 @@ namespace TorvoVel.Promotions
     /// <summary>
     /// Container for a list of promotions.
     /// </summary>
-    public class Promotions
+    public class Promotions : IPromotions
     {
         public List<IPromotion> PromotionList { get; set; }
     }

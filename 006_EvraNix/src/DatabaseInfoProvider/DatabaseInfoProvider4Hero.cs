@@ -1,7 +1,5 @@
-using TorvoVel.Service;
 using EvraNix;
-using EvraNixEnums;
-using EvraNixPowerKeeper.Service;
+using static EvraNix.EvraNixEnums;
 using System;
 using System.Collections.Generic;
 using System.Data;

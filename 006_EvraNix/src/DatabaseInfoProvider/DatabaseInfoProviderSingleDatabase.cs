@@ -1,5 +1,4 @@
-using TorvoVel.Service;
-using EvraNixEnums;
+using static EvraNix.EvraNixEnums;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

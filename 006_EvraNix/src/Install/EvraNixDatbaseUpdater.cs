@@ -40,7 +40,7 @@ namespace EvraNix.Install
 
         public static string GetSystemDatabaseType()
         {
-            return EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", new int?(), new int?(), false, (Action<string, string>)null, new int?());
+            return EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", new int?(), new int?(), false, (string)null, new int?());
         }
 
         public static void SetSystemDatabaseType(string systemDatabaseType)
@@ -51,7 +51,7 @@ namespace EvraNix.Install
                 Description = "SystemDatbaseType",
                 StringValue = systemDatabaseType
             };
-            EvraNixConfigurationService.UpdateOrAddConfigurationValues(configKey, (List<EvraNixConfiguration>)null);
+            EvraNixConfigurationService.UpdateOrAddConfigurationValues(configKey, (string)null);
         }
 
         /// <summary>
@@ -60,8 +60,8 @@ namespace EvraNix.Install
         /// </summary>
         public static void UpdateDatbaesVersionByConfiguration(string scriptStartupPath, EvraNixProcessModule module)
         {
-            bool? configurationValueBooleanNullable = EvraNixConfigurationService.GetConfigurationValueBooleanNullable("AutoupdateDatabse", new int?((int)module), new int?(), false, (Action<string, bool?>)null, new int?());
-            string systemDatabaseType = EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", new int?((int)module), new int?(), false, (Action<string, string>)null, new int?());
+            bool? configurationValueBooleanNullable = EvraNixConfigurationService.GetConfigurationValueBooleanNullable("AutoupdateDatabse", new int?((int)module), new int?(), false, (string)null, new int?());
+            string systemDatabaseType = EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", new int?((int)module), new int?(), false, (string)null, new int?());
             WorkflowSystemType result;
             if (configurationValueBooleanNullable.HasValue && configurationValueBooleanNullable.Value && Enum.TryParse(systemDatabaseType, out result))
                 EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, result, false, new int?());

@@ -93,7 +93,7 @@ namespace EvraNix.InternationalData
 IF EXISTS (
      SELECT  *
      FROM    dbo.sysobjects
-     WHERE   id = OBJECT_ID(N'[ALPOLWF].[GetItemInternationalData3]')
+     WHERE   id = OBJECT_ID(N'[WelbelioWF].[GetItemInternationalData3]')
              AND OBJECTPROPERTY(id, N'IsTableFunction') = 1 )
 BEGIN
     SELECT TOP 1 * FROM  [WelbelioWF].[GetItemInternationalData3](@ObjectId, @ObjectTypeId, @destinationCountryCode)

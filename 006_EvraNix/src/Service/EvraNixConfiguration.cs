@@ -1,4 +1,3 @@
-using EvraNix.Service.Data;
 using System;
 
 namespace EvraNix.Service

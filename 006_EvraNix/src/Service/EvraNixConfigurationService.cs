@@ -1,16 +1,13 @@
 using TorvoVel.Configuration;
 using TorvoVel.Configuration.Implementation;
 using Newtonsoft.Json;
-using EvraNix.Configuration;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
 using System.Linq;
 using System.Net.Http;
-using static EvraNixEnums;
-using EvraNix.ApiSoft;
-using EvraNix.WebClients;
+using static EvraNix.EvraNixEnums;
 using System.Data.SqlClient;
 
 namespace  EvraNix.Service
@@ -336,7 +333,7 @@ namespace  EvraNix.Service
             });
         }
 
-        public static List<EvraNixConfiguration> GetConfigurationValues(string code, int? moduleId, int? accountId, string connectionString = null)
+        public static List<EvraNixConfiguration> GetConfigurationValues(string code, int? moduleId = null, int? accountId = null, string connectionString = null)
         {
             return GetConfigurationValues(code, moduleId, accountId, false, connectionString);
         }
@@ -519,6 +516,23 @@ namespace  EvraNix.Service
             }).ToList();
         }
 
+        /// <summary>
+        /// With logAnyException set, an error (also a missing required value) is written to the
+        /// console and null is returned.
+        /// </summary>
+        private static EvraNixConfiguration GetFirstConfigurationValue(string code, int? moduleId, int? accountId, bool required, string connectionString, int? sourceId, bool logAnyException)
+        {
+            try
+            {
+                return GetFirstConfigurationValue(code, moduleId, accountId, required, connectionString, sourceId);
+            }
+            catch (Exception ex) when (logAnyException)
+            {
+                WelbelioConsole.WelbelioConsoleExtensions.WriteException(ex, code);
+                return null;
+            }
+        }
+
         public static EvraNixConfiguration GetFirstConfigurationValue(string code, int? moduleId, int? accountId, bool required = false, string connectionString = null, int? sourceId = null)
         {
             EvraNixConfiguration configuration;
@@ -549,9 +563,9 @@ namespace  EvraNix.Service
             return configuration;
         }
 
-        public static int? GetConfigurationValueInteger(string code, int? moduleId, int? accountId, bool required = false, string connectionString = null, int? sourceId = null)
+        public static int? GetConfigurationValueInteger(string code, int? moduleId = null, int? accountId = null, bool required = false, string connectionString = null, int? sourceId = null, bool logAnyException = false)
         {
-            EvraNixConfiguration configuration = GetFirstConfigurationValue(code, moduleId, accountId, required, connectionString, sourceId);
+            EvraNixConfiguration configuration = GetFirstConfigurationValue(code, moduleId, accountId, required, connectionString, sourceId, logAnyException);
             return configuration?.IntValue;
         }
 
@@ -582,9 +596,9 @@ namespace  EvraNix.Service
             return configuration.BooleanValue ?? false;
         }
 
-        public static bool? GetConfigurationValueBooleanNullable(string code, int? moduleId, int? accountId, bool required = false, string connectionString = null, int? sourceId = null)
+        public static bool? GetConfigurationValueBooleanNullable(string code, int? moduleId = null, int? accountId = null, bool required = false, string connectionString = null, int? sourceId = null, bool logAnyException = false)
         {
-            EvraNixConfiguration configuration = GetFirstConfigurationValue(code, moduleId, accountId, required, connectionString, sourceId);
+            EvraNixConfiguration configuration = GetFirstConfigurationValue(code, moduleId, accountId, required, connectionString, sourceId, logAnyException);
 
             return configuration?.BooleanValue;
         }

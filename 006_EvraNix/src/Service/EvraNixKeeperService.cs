@@ -5,8 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using EvraNix.Extenstions;
-using EvraNix.Messages;
-using NamedPipeClientStreamCommon;
 using NamedPipeWrapper;
 using System.IO;
 

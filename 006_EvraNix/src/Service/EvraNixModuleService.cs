@@ -1,6 +1,4 @@
 using EvraNix.Extenstions;
-using EvraNix.Messages;
-using EvraNixInterface;
 
 namespace EvraNix.Service
 {

@@ -70,5 +70,7 @@ namespace EvraNix.Service
         FuturitiConnector = 59,
 
         WorkerXSalePriority = 62,
+
+        WorkerXLAsaj = 63,
     }
 }

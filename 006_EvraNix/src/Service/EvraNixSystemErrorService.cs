@@ -1,5 +1,3 @@
-using EvraNix.Common.Data;
-using EvraNix.Service.Data;
 using System;
 using System.Collections.Generic;
 using System.Data.Odbc;

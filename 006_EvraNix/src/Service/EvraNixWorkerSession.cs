@@ -28,7 +28,7 @@ namespace EvraNix.Service
                 if (HeartbeatStatus != null)
                     return HeartbeatStatus.HeartbeatTimeout;
                 else
-                    return (DateTime.Now - StartDate).TotalMilliseconds > Data.EvraNixSettings.WorkerHRTimeout * 1000;
+                    return (DateTime.Now - StartDate).TotalMilliseconds > EvraNixSettings.WorkerHRTimeout * 1000;
             }
         }
         public string WorkerGroup { get; set; }

@@ -1,5 +1,3 @@
-using WelbelioLibrary;
-using EvraNix.DB;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

@@ -69,6 +69,8 @@ namespace RalroZa.Custom_Objects
 		public string CountryISO { get; set; }
 		[DataMember]
 		public string Country { get; set; }
+		[DataMember]
+		public bool OneTimeContractor { get; set; }
 
 	}
 }

@@ -58,5 +58,10 @@ namespace RalroZa.Custom_Objects
 		/// </summary>
 		[DataMember]
 		public bool SearchArticlesByEAN { get; set; }
+		/// <summary>
+		/// The document's centre (FrS_ID, as ZaN_FrSID).
+		/// </summary>
+		[DataMember]
+		public int? DocumentCenter { get; set; }
 	}
 }

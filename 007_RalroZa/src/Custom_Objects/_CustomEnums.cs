@@ -31,7 +31,19 @@ namespace RalroZa.Custom_Objects
         [EnumMember]
         PA = 2034,
         [EnumMember]
-        FS = 2033
+        FS = 2033,
+        /// <summary>
+        /// Orders (ZamNag), read by their status.
+        /// </summary>
+        [EnumMember]
+        oferta = 1,
+        [EnumMember]
+        zamowienie = 960,
+        /// <summary>
+        /// The warehouse documents (MagNag) made from an order.
+        /// </summary>
+        [EnumMember]
+        magazynowe = 2
     }
     
     /// <summary>
