@@ -1,4 +1,3 @@
-using SolleVikBase.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

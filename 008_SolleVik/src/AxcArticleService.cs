@@ -1,3 +1,4 @@
+using RalroZa.Tax;
 using SolleVik.Articles;
 using SolleVik.BinaryData;
 using SolleVik.Database;
@@ -666,7 +667,7 @@ BEGIN
                , [CDN].[GIDFirma] ()--<TWD_TwrFirma, int,>
                ,@ArticleId--<TWD_TwrNumer, int,>
                ,@KodLp--<TWD_TwrLp, smallint,>
-               ,{(short)AxcGIDTyp.Customer}--<TWD_KntTyp, smallint,>
+               ,{(short)GIDTypes.Customer}--<TWD_KntTyp, smallint,>
                , [CDN].[GIDFirma] ()--<TWD_KntFirma, int,>
                ,@CustomerSupplierId--<TWD_KntNumer, int,>
                ,0--<TWD_KntLp, smallint,>

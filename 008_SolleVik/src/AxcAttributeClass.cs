@@ -1,3 +1,4 @@
+using TorvoVel.Enums;
 namespace SolleVik
 {
     /// <summary>

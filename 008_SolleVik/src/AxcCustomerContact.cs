@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using SolleVik.Validator;
 
 namespace SolleVik
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SolleVik.Database;
 using cdn_api;
-using SolleVik.Validator;
 
 namespace SolleVik
 {

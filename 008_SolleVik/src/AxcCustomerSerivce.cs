@@ -1,3 +1,4 @@
+using TorvoVel.Enums;
 using cdn_api;
 using TorvoVel;
 using SolleVik.Customer;
@@ -800,10 +801,10 @@ namespace SolleVik
                 else
                 {
                     modyfikacja.GIDNumer = kntKarty.Knt_GIDNumer;
-                    modyfikacja.GIDTyp = (short)AxcGIDTyp.Customer;
+                    modyfikacja.GIDTyp = (short)GIDTypes.Customer;
 
                     axcCustomer.GID.GIDNumer = kntKarty.Knt_GIDNumer;
-                    axcCustomer.GID.GIDTyp = (short)AxcGIDTyp.Customer;
+                    axcCustomer.GID.GIDTyp = (short)GIDTypes.Customer;
                     axcCustomer.GID.GIDFirma = kntKarty.Knt_GIDFirma.Value;
                 }
                 #endregion
@@ -1122,7 +1123,7 @@ namespace SolleVik
             var groupPathXLFormat = groupPath.Replace(@"\||", "/");
 
             var query = $@"select KnG_GrOFirma, KnG_GIDLp, KnG_GIDNumer, KnG_GIDTyp from cdn.KntGrupy with (nolock)
-where KnG_GIDTyp = {(short)AxcGIDTyp.CustomerGroup} 
+where KnG_GIDTyp = {(short)GIDTypes.CustomerGroup} 
 and cdn.KntGrupaPelnaNazwa(KnG_GIDNumer) ='{groupPathXLFormat.Replace("'", "''")}'";
 
             var dataTable = AxcDatabaseService.GetDataTable(query);
@@ -1132,7 +1133,7 @@ and cdn.KntGrupaPelnaNazwa(KnG_GIDNumer) ='{groupPathXLFormat.Replace("'", "''")
             if (customerGroup == null)
                 throw new Exception($"Grupa kontrahenta o scieżce '{groupPath}' nie istnieje");
 
-            var defaultGroupd = dbContext.KntGrupyDoms.FirstOrDefault(gd => gd.KGD_Kod == customerCode && gd.KGD_GIDTyp == (short)AxcGIDTyp.Customer);
+            var defaultGroupd = dbContext.KntGrupyDoms.FirstOrDefault(gd => gd.KGD_Kod == customerCode && gd.KGD_GIDTyp == (short)GIDTypes.Customer);
 
             //jeżeli grupa nie jest przypisana skopj ją
             if (defaultGroupd.KGD_GrOFirma != customerGroup.KnG_GIDFirma
@@ -1184,12 +1185,12 @@ and cdn.KntGrupaPelnaNazwa(KnG_GIDNumer) ='{groupPathXLFormat.Replace("'", "''")
         private static void SetDefaultCustomerGroup(string groupName, AxcGID customerGID, string customerCode, DataClassesXLDataContext dbContext, out KntGrupy oldCustomerGroup)
         {            
             oldCustomerGroup = null;
-            var customerGroup = dbContext.KntGrupies.Where(ag => ag.KnG_Akronim == groupName && ag.KnG_GIDTyp == (short)AxcGIDTyp.CustomerGroup).FirstOrDefault();
+            var customerGroup = dbContext.KntGrupies.Where(ag => ag.KnG_Akronim == groupName && ag.KnG_GIDTyp == (short)GIDTypes.CustomerGroup).FirstOrDefault();
 
             if (customerGroup == null)
                 throw new Exception(string.Format("Grupa kontrahenta o kodzie '{0}' nie istnieje", groupName));
 
-            var defaultGroupd = dbContext.KntGrupyDoms.FirstOrDefault(gd => gd.KGD_Kod == customerCode && gd.KGD_GIDTyp == (short)AxcGIDTyp.Customer);
+            var defaultGroupd = dbContext.KntGrupyDoms.FirstOrDefault(gd => gd.KGD_Kod == customerCode && gd.KGD_GIDTyp == (short)GIDTypes.Customer);
 
             //jeżeli grupa nie jest przypisana skopj ją
             if (defaultGroupd.KGD_GrOFirma != customerGroup.KnG_GIDFirma
@@ -1240,7 +1241,7 @@ and cdn.KntGrupaPelnaNazwa(KnG_GIDNumer) ='{groupPathXLFormat.Replace("'", "''")
         {
             var dmCCOne = 1;
             KntLimityK returnDb = new KntLimityK();
-            returnDb.KLK_KntTyp = (short)AxcGIDTyp.Customer;
+            returnDb.KLK_KntTyp = (short)GIDTypes.Customer;
             returnDb.KLK_KntNumer = kntGidNumer;
             returnDb.KLK_Waluta = "PLN";
             returnDb.KLK_NrKursu = (short)dmCCOne;

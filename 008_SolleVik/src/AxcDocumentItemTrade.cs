@@ -1,4 +1,3 @@
-using SolleVik.Document;
 using System;
 
 namespace SolleVik

@@ -1,4 +1,4 @@
-namespace RenbeTec
+namespace SolleVik
 {
     /// <summary>
     /// Integer values are fixed. DocumentDefinition is the only negative one.

@@ -1,3 +1,4 @@
+using RalroZa.Tax;
 using SolleVik.Database;
 using cdn_api;
 using System;

@@ -1,4 +1,3 @@
-using SolleVikBase.Student;
 using cdn_api;
 
 namespace SolleVik

@@ -26,9 +26,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using SolleVik.Database;
-using SolleVik.Unidecode;
 using SolleVik.Extensions;
-using SolleVik.Data.Entities;
 using TorvoVel.Document.DocumentStorage.Implementation;
 using TorvoVel.Document.DocumentStorage;
 using System.Security.AccessControl;
@@ -404,7 +402,7 @@ namespace SolleVik
             List<ZamElem> zamElems = null;
             // For RW documents the linked order's items are loaded so new items can point back to
             // their order line by article code.
-            if (gid.GIDTyp == (int)AxcGIDTypes.DocumentTrade_RW || gid.GIDTyp == (int)AxcGIDTypes.DocumentStorage_RW)
+            if (gid.GIDTyp == (int)GIDTypes.DocumentTrade_RW || gid.GIDTyp == (int)GIDTypes.DocumentStorage_RW)
             {
                 using (var db = AxcDatabaseService.GetXLDataBase())
                 {
@@ -765,7 +763,7 @@ namespace SolleVik
                     {
                         // Before rethrowing, the open handle is protected from deletion of the
                         // order on failure.
-                        SolleVikBase.Fixes.AxcFixServiceBase.PreventObjectDeletion(openDocumentInfoHanRef, (int)AxcGIDTypes.DocumentOrder, AxcService.SessionId);
+                        SolleVikBase.Fixes.AxcFixServiceBase.PreventObjectDeletion(openDocumentInfoHanRef, (int)GIDTypes.DocumentOrder, AxcService.SessionId);
                         throw;
                     }
 
@@ -816,7 +814,7 @@ namespace SolleVik
                             }
                             catch (AxcValidateException exception)
                             {
-                                SolleVikBase.Fixes.AxcFixServiceBase.PreventObjectDeletion(openDocumentInfoHanRef, (int)AxcGIDTypes.DocumentOrder, AxcService.SessionId);
+                                SolleVikBase.Fixes.AxcFixServiceBase.PreventObjectDeletion(openDocumentInfoHanRef, (int)GIDTypes.DocumentOrder, AxcService.SessionId);
                                 throw;
                             }
                         }
@@ -850,7 +848,7 @@ namespace SolleVik
                 }
                 catch(Exception _)
                 {
-                    SolleVikBase.Fixes.AxcFixServiceBase.PreventObjectDeletion(openDocumentInfoHanRef, (int)AxcGIDTypes.DocumentOrder, AxcService.SessionId);
+                    SolleVikBase.Fixes.AxcFixServiceBase.PreventObjectDeletion(openDocumentInfoHanRef, (int)GIDTypes.DocumentOrder, AxcService.SessionId);
                     throw exception;
                 }
             }
@@ -864,7 +862,7 @@ namespace SolleVik
 			Console.WriteLine("- {1} ZaNNumer: {0} OK", documentId, closeMode.ToString());
         }
 
-        public static void ChangeDocumentOrderState(int documentId, AxcDocumetOrderTypes orderType, AxcDocumentOrderCloseMode closeMode, List<AxcDocumentItemOrder> documentItems)
+        public static void ChangeDocumentOrderState(int documentId, AxcDocumetOrderTypes orderType, AxcDocumentOrderCloseMode closeMode, List<AxcDocumentItemOrder> documentItems = null)
         {
             ChangeDocumentOrderState(documentId, orderType, closeMode, documentItems, false);
         }
@@ -1711,7 +1709,7 @@ AND (js.TwJ_JmZ = @unit or Twr_Jm = @unit)
                 // Set Customer Payer
                 if (!String.IsNullOrWhiteSpace(document.CustomerPayerCode))
                 {
-                    AxcGID payerCustomerGid = AxcCustomerSerivce.GetCustomerGID(-1, document.CustomerPayerCode);
+                    AxcGID payerCustomerGid = AxcCustomerSerivce.GetCustomerGID(-1, document.CustomerPayerCode, null);
                     if (payerCustomerGid == null)
                         throw new Exception("Nie znaleziono kontrahenta płatnika ");
 

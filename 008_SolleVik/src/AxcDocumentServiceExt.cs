@@ -8,7 +8,6 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Text;
 using System.Threading;
-using static SolleVik.XlEnums;
 
 namespace SolleVik
 {

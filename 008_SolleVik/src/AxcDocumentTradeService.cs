@@ -1,6 +1,5 @@
 using TorvoVel;
 using SolleVik.Database;
-using SolleVik.Document;
 using SolleVik.Exceptions;
 using SolleVik.Vat;
 using cdn_api;

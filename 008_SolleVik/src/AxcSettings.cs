@@ -86,6 +86,8 @@ namespace SolleVik
         public static string AxcMutex_CustomerService_Save = "AxcMutex_CustomerService_Save";
 
         public static string AxcMutex_XLNowyKontrahent = "AxcMutex_XLNowyKontrahent";
+        public static string AxcMutex_XLNowyAdres = "AxcMutex_XLNowyAdres";
+        public static string AxcMutex_XLZamknijAdres = "AxcMutex_XLZamknijAdres";
 
         /// <summary>
         /// Format with {0} to build a separate lock name per key, e.g.

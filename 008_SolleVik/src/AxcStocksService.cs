@@ -64,7 +64,7 @@ namespace SolleVik
                                                 (TwZ_IlSpr > 0 OR TwZ_IlMag > 0)
                                                 ORDER BY TwZ_DataP";
 
-        public static List<AxcStock> GetStockList(string warehouseCode, string articleCode, int? articleId)
+        public static List<AxcStock> GetStockList(string warehouseCode, string articleCode, int? articleId = null)
         {
             // At least one article key is required, because the batch has nothing else to filter
             // on.

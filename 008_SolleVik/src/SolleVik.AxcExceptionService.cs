@@ -1,7 +1,4 @@
 using SolleVikBase;
-using SolleVik.FunctionManagers;
-using SolleVik.SqlModels;
-using SolleVik.Utils;
 using cdn_api;
 using System;
 using System.Collections.Concurrent;

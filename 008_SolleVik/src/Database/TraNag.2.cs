@@ -7,9 +7,93 @@ namespace SolleVik.Database
 	using System.ComponentModel;
 	using System;
 
-	[global::System.Data.Linq.Mapping.TableAttribute(Name="CDN.TraNag")]
 	public partial class TraNag : INotifyPropertyChanging, INotifyPropertyChanged
 	{
+		#region Extensibility Method Definitions
+		partial void OnTrN_MagDTypChanging(System.Nullable<short> value);
+		partial void OnTrN_MagDTypChanged();
+		partial void OnTrN_MagDFirmaChanging(System.Nullable<int> value);
+		partial void OnTrN_MagDFirmaChanged();
+		partial void OnTrN_MagDNumerChanging(System.Nullable<int> value);
+		partial void OnTrN_MagDNumerChanged();
+		partial void OnTrN_MagDLpChanging(System.Nullable<short> value);
+		partial void OnTrN_MagDLpChanged();
+		partial void OnTrN_OpeTypWChanging(System.Nullable<short> value);
+		partial void OnTrN_OpeTypWChanged();
+		partial void OnTrN_OpeFirmaWChanging(System.Nullable<int> value);
+		partial void OnTrN_OpeFirmaWChanged();
+		partial void OnTrN_OpeNumerWChanging(System.Nullable<int> value);
+		partial void OnTrN_OpeNumerWChanged();
+		partial void OnTrN_OpeLpWChanging(System.Nullable<short> value);
+		partial void OnTrN_OpeLpWChanged();
+		partial void OnTrN_OpeTypZChanging(System.Nullable<short> value);
+		partial void OnTrN_OpeTypZChanged();
+		partial void OnTrN_OpeFirmaZChanging(System.Nullable<int> value);
+		partial void OnTrN_OpeFirmaZChanged();
+		partial void OnTrN_OpeNumerZChanging(System.Nullable<int> value);
+		partial void OnTrN_OpeNumerZChanged();
+		partial void OnTrN_OpeLpZChanging(System.Nullable<short> value);
+		partial void OnTrN_OpeLpZChanged();
+		partial void OnTrN_OpeTypRChanging(System.Nullable<short> value);
+		partial void OnTrN_OpeTypRChanged();
+		partial void OnTrN_OpeFirmaRChanging(System.Nullable<int> value);
+		partial void OnTrN_OpeFirmaRChanged();
+		partial void OnTrN_OpeNumerRChanging(System.Nullable<int> value);
+		partial void OnTrN_OpeNumerRChanged();
+		partial void OnTrN_OpeLpRChanging(System.Nullable<short> value);
+		partial void OnTrN_OpeLpRChanged();
+		partial void OnTrN_OdoTypChanging(System.Nullable<short> value);
+		partial void OnTrN_OdoTypChanged();
+		partial void OnTrN_OdoFirmaChanging(System.Nullable<int> value);
+		partial void OnTrN_OdoFirmaChanged();
+		partial void OnTrN_OdoNumerChanging(System.Nullable<int> value);
+		partial void OnTrN_OdoNumerChanged();
+		partial void OnTrN_OdoLpChanging(System.Nullable<short> value);
+		partial void OnTrN_OdoLpChanged();
+		partial void OnTrN_WalutaChanging(string value);
+		partial void OnTrN_WalutaChanged();
+		partial void OnTrN_NrKursuChanging(System.Nullable<short> value);
+		partial void OnTrN_NrKursuChanged();
+		partial void OnTrN_KursMChanging(System.Nullable<decimal> value);
+		partial void OnTrN_KursMChanged();
+		partial void OnTrN_KursLChanging(System.Nullable<decimal> value);
+		partial void OnTrN_KursLChanged();
+		partial void OnTrN_NettoRChanging(System.Nullable<decimal> value);
+		partial void OnTrN_NettoRChanged();
+		partial void OnTrN_NettoPChanging(System.Nullable<decimal> value);
+		partial void OnTrN_NettoPChanged();
+		partial void OnTrN_VatRChanging(System.Nullable<decimal> value);
+		partial void OnTrN_VatRChanged();
+		partial void OnTrN_VatPChanging(System.Nullable<decimal> value);
+		partial void OnTrN_VatPChanged();
+		partial void OnTrN_FrsIDChanging(System.Nullable<int> value);
+		partial void OnTrN_FrsIDChanged();
+		partial void OnTrN_CechaOpisChanging(string value);
+		partial void OnTrN_CechaOpisChanged();
+		partial void OnTrN_RokMiesiacChanging(System.Nullable<int> value);
+		partial void OnTrN_RokMiesiacChanged();
+		partial void OnTrN_AktywnyChanging(System.Nullable<int> value);
+		partial void OnTrN_AktywnyChanged();
+		partial void OnTrN_WskChanging(System.Nullable<byte> value);
+		partial void OnTrN_WskChanged();
+		partial void OnTrN_KarTypChanging(System.Nullable<short> value);
+		partial void OnTrN_KarTypChanged();
+		partial void OnTrN_KarFirmaChanging(System.Nullable<int> value);
+		partial void OnTrN_KarFirmaChanged();
+		partial void OnTrN_KarNumerChanging(System.Nullable<int> value);
+		partial void OnTrN_KarNumerChanged();
+		partial void OnTrN_KarLpChanging(System.Nullable<short> value);
+		partial void OnTrN_KarLpChanged();
+		partial void OnTrN_KnDTypChanging(System.Nullable<short> value);
+		partial void OnTrN_KnDTypChanged();
+		partial void OnTrN_KnDFirmaChanging(System.Nullable<int> value);
+		partial void OnTrN_KnDFirmaChanged();
+		partial void OnTrN_KnDNumerChanging(System.Nullable<int> value);
+		partial void OnTrN_KnDNumerChanged();
+		partial void OnTrN_KnDLpChanging(System.Nullable<short> value);
+		partial void OnTrN_KnDLpChanged();
+		#endregion
+
 		/// <summary>
 		/// Every property below follows one pattern. When LINQ to SQL loads a row, it writes
 		/// straight into the Storage field and skips the setter. Loading therefore raises no change
