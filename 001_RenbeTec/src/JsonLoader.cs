@@ -5,7 +5,7 @@ using RenbeTec.Services;
 using SolleVik;
 using SolleVik.Attribute;
 using SolleVik.Customer;
-using SolleVik.Warehouse;
+using RalroZa.Tax;
 using TalderixSettingsManager;
 using Newtonsoft.Json;
 using System;
@@ -433,7 +433,7 @@ namespace RenbeTec
             {
 				VatGroup = "C",
 				VatValue = decimal.Zero,
-                VatType = AxcVatType.Detail
+                VatType = AxcVatType.Taxed // a 0% rate is a taxed rate
             };
         }
 
@@ -481,7 +481,7 @@ namespace RenbeTec
                 throw new Exception("Dokument nie zawiera pozycji");
             }
 
-            AxcDocumentOrder documentOrder = new AxcDocumentOrder(aDocument.DocumentType);
+            AxcDocumentOrder documentOrder = new AxcDocumentOrder((AxcNewDocumentOrderType)aDocument.DocumentType);
             string countryOfOperation = GetKrajDzialalnosciByFsrId(aDocument.DocumentCenter);
 
             // The customer save is retried through Util.RepeatWhenFails with the arguments 4 and

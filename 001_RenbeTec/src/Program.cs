@@ -64,7 +64,7 @@ namespace RenbeTec
 
 
             string settingsFilePath = "BraviNia.exe.config";
-            settingsFilePath = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", string.Empty)), settingsFilePath);
+            settingsFilePath = Path.Combine(Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath), settingsFilePath);
             SettingsManager.initialize(settingsFilePath);
 
 

@@ -3,7 +3,7 @@ using RenbeTec.Services;
 using SolleVik;
 using SolleVik.BinaryData;
 using cdn_api;
-using FuturitiSettingsManager;
+using TalderixSettingsManager;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -865,7 +865,7 @@ namespace RenbeTec
             {
 
                 List<CustomerAddress> customerAddresList = CustomerAddress.LoadCustomerAddressList(file);
-                if (Settings.AddOrEditCustomerAddressById)
+                if (RalroZa.Settings.AddOrEditCustomerAddressById)
                 {
                     if (customerAddresList[0].AddressId != null)
                     {
@@ -888,7 +888,7 @@ namespace RenbeTec
 
                     addOrUpdateCustomerAddress(-1, customerAddress.CustomerCode, customerAddresList[0], out KnA_GIDTyp, out KnA_GIDFirma, out KnA_GIDNumer, out KnA_GIDLp, false);
 
-                    String pathFinalResponse = $"{Settings.RecivedLoadedFolder}\\" + $"saveCustomerAddress_{System.IO.Path.GetFileNameWithoutExtension(file)}_response.xml";
+                    String pathFinalResponse = $"{RalroZa.Settings.RecivedLoadedFolder}\\" + $"saveCustomerAddress_{System.IO.Path.GetFileNameWithoutExtension(file)}_response.xml";
 
                     Console.WriteLine(pathFinalResponse);
 
@@ -979,7 +979,7 @@ and KnA_KntNumer = (Select Knt_GIDNumer from cdn.KntKarty with(nolock) where Knt
 
 
 
-                    if (Settings.AddOrEditCustomerAddressById && !fromLoadXml)
+                    if (RalroZa.Settings.AddOrEditCustomerAddressById && !fromLoadXml)
                     {
                         sql = string.Format(@"select [KnA_GIDTyp],[KnA_GIDFirma],[KnA_GIDNumer],[KnA_GIDLp]
 from cdn.KntAdresy with(nolock) where KnA_GIDNumer = {0}
@@ -2534,7 +2534,7 @@ INSERT INTO [CDN].[KntGrupy]
                         throw new Exception("XLDodajZapis Returned: " + resDodajZapis);
                 }
 
-                if (commission != null && !string.IsNullOrWhiteSpace(Settings.AttributeName_Commision))
+                if (commission != null && !string.IsNullOrWhiteSpace(RalroZa.Settings.AttributeName_Commision))
                 {
                     XLAtrybutInfo_20251 attribute = new XLAtrybutInfo_20251();
                     attribute.Wersja = 20251;
@@ -2542,7 +2542,7 @@ INSERT INTO [CDN].[KntGrupy]
                     attribute.GIDNumer = zapisKasowy.GIDNumer;
                     attribute.GIDTyp = zapisKasowy.GIDTyp;
                     attribute.GIDFirma = zapisKasowy.GIDFirma;
-                    attribute.Klasa = Settings.AttributeName_Commision;
+                    attribute.Klasa = RalroZa.Settings.AttributeName_Commision;
                     attribute.Wartosc = commission.Value.ToString();
 
                     int attributeResult = cdn_api.cdn_api.XLDodajAtrybut(sesjaId, attribute);
@@ -2986,11 +2986,11 @@ INSERT INTO [CDN].[KntGrupy]
         {
             get
             {
-                if (Settings.IndividualMode.Trim().ToUpper() == "FENVELIN-B2C")
+                if (RalroZa.Settings.IndividualMode.Trim().ToUpper() == "FENVELIN-B2C")
                 {
                     return IndividualModeTypes.FENVELIN_B2C;
                 }
-                else if (Settings.IndividualMode.Trim().ToUpper() == "FENVELIN-B2B")
+                else if (RalroZa.Settings.IndividualMode.Trim().ToUpper() == "FENVELIN-B2B")
                 {
                     return IndividualModeTypes.FENVELIN_B2B;
                 }
@@ -3184,7 +3184,7 @@ INSERT INTO [CDN].[KntGrupy]
             XLZamkniecieDokumentuZamInfo_20251 zamkniecie = new XLZamkniecieDokumentuZamInfo_20251();
             zamkniecie.Wersja = wersja;
 
-            if (Settings.SalesOrderAccept)
+            if (RalroZa.Settings.SalesOrderAccept)
             {
                 zamkniecie.TrybZamkniecia = 2;
             }
@@ -3204,9 +3204,9 @@ INSERT INTO [CDN].[KntGrupy]
 
             Nullable<AxcDocumentOrderResources> optimaMagazynType = null;
 
-            if (!string.IsNullOrWhiteSpace(Settings.SalesOrderResources))
+            if (!string.IsNullOrWhiteSpace(RalroZa.Settings.SalesOrderResources))
             {
-                optimaMagazynType = (AxcDocumentOrderResources)Enum.Parse(typeof(AxcDocumentOrderResources), Settings.SalesOrderResources, true);
+                optimaMagazynType = (AxcDocumentOrderResources)Enum.Parse(typeof(AxcDocumentOrderResources), RalroZa.Settings.SalesOrderResources, true);
                 if (optimaMagazynType.HasValue)
                 {
                     nagInfo.RezerwujZasoby = (int)optimaMagazynType.Value;
@@ -3342,7 +3342,7 @@ INSERT INTO [CDN].[KntGrupy]
                             nagInfo.SposobDst = order.InnerText;
 
 
-                            if (Settings.CheckIfDeliveryExists)
+                            if (RalroZa.Settings.CheckIfDeliveryExists)
                             {
                                 List<SqlParameter> param = new List<SqlParameter>()
                                 {
@@ -3405,7 +3405,7 @@ INSERT INTO [CDN].[KntGrupy]
                 }
                 catch (Exception ex)
                 {
-                    if (nzSposobDost && Settings.CheckIfDeliveryExists)
+                    if (nzSposobDost && RalroZa.Settings.CheckIfDeliveryExists)
                     {
                         throw;
                     }
@@ -3525,7 +3525,7 @@ INSERT INTO [CDN].[KntGrupy]
                         };
 
 
-                        addOrUpdateCustomer(buyerParty, out ID_kontrahenta, null, Settings.CustomerGroupLimit, null, null, out expoNorm);
+                        addOrUpdateCustomer(buyerParty, out ID_kontrahenta, null, RalroZa.Settings.CustomerGroupLimit, null, null, out expoNorm);
                         nagInfo.Akronim = customerCode;
 
                         if (!string.IsNullOrWhiteSpace(customerContactName))
@@ -3686,7 +3686,7 @@ INSERT INTO [CDN].[KntGrupy]
                                 PhoneNumber1 = destinationPhone,
                                 GSM = destinationGsm,
                                 AllowEdit = !internalOrder
-                            }, out customerId, null, Settings.CustomerGroupLimit, null, null, out xvat);
+                            }, out customerId, null, RalroZa.Settings.CustomerGroupLimit, null, null, out xvat);
 
                             if (!string.IsNullOrWhiteSpace(destinationCustomerContactName))
                             {
@@ -3833,7 +3833,7 @@ INSERT INTO [CDN].[KntGrupy]
                                 PhoneNumber1 = billToPhone,
                                 GSM = billToGsm,
                                 AllowEdit = !internalOrder
-                            }, out billToCustomerId, null, Settings.CustomerGroupLimit, null, null, out billToExpoNorm);
+                            }, out billToCustomerId, null, RalroZa.Settings.CustomerGroupLimit, null, null, out billToExpoNorm);
 
                             if (!string.IsNullOrWhiteSpace(billToContactName))
                             {
@@ -3877,7 +3877,7 @@ INSERT INTO [CDN].[KntGrupy]
 
                     if (!isXmlPaymentDays)
                     {
-                        if (Settings.SalesOrderPaymentDaysCustomer || IndividualModeType == IndividualModeTypes.FENVELIN_B2B
+                        if (RalroZa.Settings.SalesOrderPaymentDaysCustomer || IndividualModeType == IndividualModeTypes.FENVELIN_B2B
                             || IndividualModeType == IndividualModeTypes.FENVELIN_B2C)
                         {
                             DataTable dtLimitOkres = getDataTable($"select top 1 Knt_LimitOkres from cdn.KntKarty with(nolock) where Knt_GIDNumer={nagInfo.KnPNumer}");
