@@ -330,7 +330,7 @@ namespace RalroZa
         public static XmlDataDocument getReturnXML_XmlDataDocument(bool ok = true, string message = "", int? messageId = null, int? documentId = null)
         {
             XmlDataDocument result = new XmlDataDocument();
-            result.Load(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\return.xml");
+            result.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "return.xml"));
             XmlNodeList returnNodes = result.GetElementsByTagName("return");
 
             for (int i = 0; i < returnNodes.Count; i++)

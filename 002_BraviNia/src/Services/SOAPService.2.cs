@@ -1,5 +1,4 @@
 using RalroZa;
-using WelbelioXlLimeKntSynchXML;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

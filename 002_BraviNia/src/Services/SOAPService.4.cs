@@ -12,15 +12,7 @@ using System.Xml;
 using System.Xml.Linq;
 using RalroZa;
 using RalroZa.Custom_Objects;
-using RalroZa.Equipments;
-using RalroZa.MonitData.ArticlesDictionaries;
-using RalroZa.MonitData.CustomerDictionaries;
-using RalroZa.MonitData.DocumentDictionaries;
 using Logger;
-using Logger.WCFRequestListner.Attributes;
-using RalroZa.MonitData.Orders;
-using RalroZa.POS;
-using RalroZa.POS.Dictionaries;
 
 namespace BraviNia.Services
 {
