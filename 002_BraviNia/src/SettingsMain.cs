@@ -15,7 +15,7 @@ namespace BraviNia
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/Service")]
         public string SoapAddress
         {
             get { return ((string)(this["SoapAddress"])); }

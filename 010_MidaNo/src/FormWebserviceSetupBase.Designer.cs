@@ -1271,6 +1271,7 @@ namespace MidaNo
             this.comboBoxSoapAddress.Size = new System.Drawing.Size(1009, 28);
             this.comboBoxSoapAddress.TabIndex = 26;
             this.comboBoxSoapAddress.SelectedIndexChanged += new System.EventHandler(this.comboBoxSoapAddress_SelectedIndexChanged);
+            this.comboBoxSoapAddress.TextChanged += new System.EventHandler(this.textBoxSoapAddress_TextChanged);
             // 
             // dataGridViewUsers
             // 
@@ -1605,6 +1606,7 @@ namespace MidaNo
             this.comboBoxSQLDatabaseConfiguration.Name = "comboBoxSQLDatabaseConfiguration";
             this.comboBoxSQLDatabaseConfiguration.Size = new System.Drawing.Size(351, 28);
             this.comboBoxSQLDatabaseConfiguration.TabIndex = 32;
+            this.comboBoxSQLDatabaseConfiguration.SelectedIndexChanged += new System.EventHandler(this.comboBoxSQLDatabaseConfiguration_SelectedIndexChanged);
             // 
             // comboBoxSQLDatabase
             // 
@@ -1635,6 +1637,7 @@ namespace MidaNo
             this.comboBoxSQLServerName.Name = "comboBoxSQLServerName";
             this.comboBoxSQLServerName.Size = new System.Drawing.Size(351, 28);
             this.comboBoxSQLServerName.TabIndex = 28;
+            this.comboBoxSQLServerName.DropDown += new System.EventHandler(this.comboBoxSQLServerName_DropDown);
             // 
             // label4
             // 
@@ -1749,6 +1752,8 @@ namespace MidaNo
             this.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Talderix ERP Webservice Setup";
+            // base.: the form's own Load() method hides the Load event.
+            base.Load += new System.EventHandler(this.FormWebserviceSetupBase_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceCurrentSetupPage)).EndInit();

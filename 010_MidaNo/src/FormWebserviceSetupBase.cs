@@ -111,7 +111,10 @@ namespace MidaNo
             // waiting and fill their lists later.
             ConnectErpVersion = _erpInfoService.GetErpVersion();
 
-            refreshHPStatus();
+            // The Task Scheduler library runs only on Windows: elsewhere (Mono on Linux) merely
+            // touching it ends the process, so the form opens without the schedule status.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                refreshHPStatus();
 
             RefreshErpDirectoryList();
             RefreshServerList(null, false);
@@ -947,7 +950,7 @@ namespace MidaNo
         {
             try
             {
-                var list = await _erpInfoService.GetSystem();
+                var list = await _erpInfoService.GetSystem(true);
                 comboBoxERPPath.Items.Clear();
                 this.comboBoxERPPath.Items.AddRange(list.ToArray());
                 if (comboBoxERPPath.Items.Count == 1)

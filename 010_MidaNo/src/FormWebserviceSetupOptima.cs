@@ -964,7 +964,7 @@ namespace MidaNo
 #pragma warning disable CS0618 // Typ lub składowa jest przestarzała
 				// The true argument searches subfolders as well. The deletion below removes the
 				// task only from the root folder.
-				Task tsk2 = ts.FindTask(this.GetTaskDefinitionName_Autoupdater, true);
+				Microsoft.Win32.TaskScheduler.Task tsk2 = ts.FindTask(this.GetTaskDefinitionName_Autoupdater, true);
 #pragma warning restore CS0618 // Typ lub składowa jest przestarzała
 				if (tsk2 != null)
 				{

@@ -1,7 +1,3 @@
-using MivoZa.Common;
-using MivoZa.Common.Congiguration;
-using MivoZa.Common.Service;
-using MivoZa.Common.Setup;
 using TalderixSettingsManager;
 using MidaNo.TalderixXLWebserviceTestingClient;
 using Microsoft.Win32.TaskScheduler;
@@ -2656,6 +2652,8 @@ namespace MidaNo
             this.dataGridViewXLERPOperatorsLoginAndPass.Name = "dataGridViewXLERPOperatorsLoginAndPass";
             this.dataGridViewXLERPOperatorsLoginAndPass.Size = new System.Drawing.Size(566, 208);
             this.dataGridViewXLERPOperatorsLoginAndPass.TabIndex = 84;
+            this.dataGridViewXLERPOperatorsLoginAndPass.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewXLERPOperatorsLoginAndPass_CellFormatting);
+            this.dataGridViewXLERPOperatorsLoginAndPass.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridViewXLERPOperatorsLoginAndPass_EditingControlShowing);
             // 
             // Login
             // 

@@ -41,7 +41,7 @@ namespace Tests.RalroZa
             Settings.loadSettings();
 
             SettingsSOAP soap = Settings.getSettingsSOAP();
-            Assert.Equal("http://127.0.0.1:8731/", soap.SoapAddress);
+            Assert.Equal("http://127.0.0.1:8731/Service", soap.SoapAddress);
             Assert.Equal(1, soap.IdWs);
             Assert.True(soap.AutoStartLoader);
             Assert.Equal("RecivedXML", soap.RecivedFolder);
@@ -80,8 +80,8 @@ namespace Tests.RalroZa
 
             Settings.setSettings(same);
 
-            Assert.Equal("http://127.0.0.1:8731/", Settings.SoapAddress);
-            Assert.Contains("http://127.0.0.1:8731/", File.ReadAllText(configFile));
+            Assert.Equal("http://127.0.0.1:8731/Service", Settings.SoapAddress);
+            Assert.Contains("http://127.0.0.1:8731/Service", File.ReadAllText(configFile));
         }
 
         [Fact]

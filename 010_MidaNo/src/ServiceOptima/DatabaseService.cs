@@ -190,6 +190,12 @@ namespace MidaNo.ServiceOptima
             }
         }
 
+        // The warehouse dictionary, currency symbols and service articles are chosen only on the
+        // XL edition's configuration page; the Optima edition has no such settings.
+        public Dictionary<int, string> GetWarehousesActiveSymbolsDic() => throw new NotSupportedException();
+        public List<string> GetCurrencySymbols() => throw new NotSupportedException();
+        public List<string> GetServiceArticles() => throw new NotSupportedException();
+
         /// <summary>
         /// Process ids compared with WdPZ_ProcID in GetPrints.
         /// </summary>

@@ -109,7 +109,7 @@ namespace MidaNo.ServiceOptima
             {
                 MainFolderPath = info.FileName,
                 Version = info.FileVersion,
-                Erp = erp.Contains("Optima") ? Erp.Optima : erp.Contains("XL") ? Erp.Comarch_XL : Erp.Unknown
+                Erp = erp.Contains("Optima") ? Erp.Optima : erp.Contains("XL") ? Erp.Xl : Erp.Unknown
             };
         }
 

@@ -266,6 +266,12 @@ namespace MidaNo.ServiceXL
             });
         }
 
+        // Document attributes and the FS/WZ print lists are chosen only on the Optima edition's
+        // configuration page; the XL edition has no such settings.
+        public List<string> GetDocumentAttributesCodes() => throw new NotSupportedException();
+        public Dictionary<int, string> GetFSPrints() => throw new NotSupportedException();
+        public Dictionary<int, string> GetWZPrints() => throw new NotSupportedException();
+
         public List<string> GetServiceArticles()
         {
             StringBuilder stringBuilder = new StringBuilder();

@@ -98,9 +98,9 @@ namespace MidaNo.ServiceXL
             daneImportuXmlUnutForm.MainFolderPath = versionInfo.FileName;
             // Keeps only major and minor parts, so 2023.1.5.77 becomes "2023.1.0.0".
             daneImportuXmlUnutForm.Version = string.Format("{0}.{1}.{2}.{3}", versionInfo.FileMajorPart, versionInfo.FileMinorPart, 0, 0);
-            // Optima is tested before XL; a name containing neither gives Unset, and a null
+            // Optima is tested before XL; a name containing neither gives Unknown, and a null
             // product name throws.
-            daneImportuXmlUnutForm.Erp = productName.Contains("Optima") ? Erp.Optima : productName.Contains("XL") ? Erp.Xl : Erp.Unset;
+            daneImportuXmlUnutForm.Erp = productName.Contains("Optima") ? Erp.Optima : productName.Contains("XL") ? Erp.Xl : Erp.Unknown;
 
             return daneImportuXmlUnutForm;
         }
