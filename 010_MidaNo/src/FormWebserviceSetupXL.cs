@@ -292,9 +292,7 @@ namespace MidaNo
             checkBoxXLCheckIfDeliveryExists.Checked = SettingsManager.getConfigValueBool("CheckIfDeliveryExists");
             checkBoxXLCourierDPD.Checked = SettingsManager.getConfigValueBool("CourierDPD");
             checkBoxXLCourierENPP.Checked = SettingsManager.getConfigValueBool("CourierENPP");
-            // This key must match the one SaveSettings writes, including the ".Checked" suffix.
-            // Otherwise the UPS flag will not round-trip.
-            checkBoxXLCourierUPS.Checked = SettingsManager.getConfigValueBool("CourierUPS.Checked");
+            checkBoxXLCourierUPS.Checked = SettingsManager.getConfigValueBool("CourierUPS");
             comboBoxXLDeliveryArticleCode.Text = SettingsManager.getConfigValueString("DeliveryArticleCode");
             checkBoxXLAutoStartLoader.Checked = SettingsManager.getConfigValueBool("AutoStartLoader");
             checkBoxXLStopOnException.Checked = SettingsManager.getConfigValueBool("StopOnException");
@@ -303,9 +301,7 @@ namespace MidaNo
             textBoxXLRecivedFolderCustomerAddresses.Text = SettingsManager.getConfigValueString("RecivedFolderCustomerAddresses");
             textBoxXLRecivedFolderCustomers.Text = SettingsManager.getConfigValueString("RecivedFolderCustomers");
             textBoxXLSalesReportXmlPath_Errors.Text = SettingsManager.getConfigValueString("SalesReportXmlPath_Errors");
-            // The key ends with a space, and SaveSettings writes the same key. Both must change
-            // together, or the stored path will no longer be found.
-            textBoxXLSalesReportXmlPath_Valid.Text = SettingsManager.getConfigValueString("SalesReportXmlPath_Valid ");
+            textBoxXLSalesReportXmlPath_Valid.Text = SettingsManager.getConfigValueString("SalesReportXmlPath_Valid");
             textBoxXLDocumentKBXmlPath.Text = SettingsManager.getConfigValueString("ReceivedKbFolder");
             // NumericUpDown throws if the stored value is outside its Minimum and Maximum range.
             numericUpDownXLLastChangeXDays.Value = SettingsManager.getConfigValueInt("LastChangeXDays");
@@ -433,7 +429,7 @@ namespace MidaNo
             SettingsManager.setConfigValueBool("CheckIfDeliveryExists", checkBoxXLCheckIfDeliveryExists.Checked);
             SettingsManager.setConfigValueBool("CourierDPD", checkBoxXLCourierDPD.Checked);
             SettingsManager.setConfigValueBool("CourierENPP", checkBoxXLCourierENPP.Checked);
-            SettingsManager.setConfigValueBool("CourierUPS.Checked", checkBoxXLCourierUPS.Checked);
+            SettingsManager.setConfigValueBool("CourierUPS", checkBoxXLCourierUPS.Checked);
             SettingsManager.setConfigValueString("DeliveryArticleCode", comboBoxXLDeliveryArticleCode.Text);
             SettingsManager.setConfigValueBool("AutoStartLoader", checkBoxXLAutoStartLoader.Checked);
             SettingsManager.setConfigValueBool("StopOnException", checkBoxXLStopOnException.Checked);
@@ -442,7 +438,7 @@ namespace MidaNo
             SettingsManager.setConfigValueString("RecivedFolderCustomerAddresses", textBoxXLRecivedFolderCustomerAddresses.Text);
             SettingsManager.setConfigValueString("RecivedFolderCustomers", textBoxXLRecivedFolderCustomers.Text);
             SettingsManager.setConfigValueString("SalesReportXmlPath_Errors", textBoxXLSalesReportXmlPath_Errors.Text);
-            SettingsManager.setConfigValueString("SalesReportXmlPath_Valid ", textBoxXLSalesReportXmlPath_Valid.Text);
+            SettingsManager.setConfigValueString("SalesReportXmlPath_Valid", textBoxXLSalesReportXmlPath_Valid.Text);
             SettingsManager.setConfigValueString("ReceivedKbFolder", textBoxXLDocumentKBXmlPath.Text);
             SettingsManager.setConfigValueInt("LastChangeXDays", Convert.ToInt32(numericUpDownXLLastChangeXDays.Value));
             // This follows the same rule as MAG_GIDNumer. It stores the bound Key when the price

@@ -193,7 +193,7 @@ namespace cdn_api
         public static int XLNowyKontrahent(int sesja, ref int uchwyt, XLKontrahentInfo_20251 info)
         {
             Obiekt o;
-            int wynik = Nowy(sesja, info.Wersja, Pusty(info.Akronim), 0x3D, TypKontrahent, 0, ref uchwyt, out o);
+            int wynik = Nowy(sesja, info.Wersja, Pusty(info.Akronim), 16, TypKontrahent, 0, ref uchwyt, out o, 61);
             if (o != null) { info.GIDTyp = o.Typ; info.GIDNumer = o.Numer; }
             return wynik;
         }

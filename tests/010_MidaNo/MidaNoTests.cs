@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using MidaNo;
 using MidaNo.Interfaces;
@@ -50,6 +51,8 @@ namespace Tests.MidaNo
                     "<configuration><applicationSettings><BraviNia.SettingsMain>" +
                     "<setting name=\"InstanceName\" serializeAs=\"String\"><value>DEMO</value></setting>" +
                     "<setting name=\"LoginAndPass\" serializeAs=\"String\"><value>shop secret1;b2b secret2</value></setting>" +
+                    "<setting name=\"CourierUPS\" serializeAs=\"String\"><value>False</value></setting>" +
+                    "<setting name=\"SalesReportXmlPath_Valid\" serializeAs=\"String\"><value></value></setting>" +
                     "</BraviNia.SettingsMain></applicationSettings></configuration>");
 
                 SettingsManager.initialize(fileName, dir);
@@ -57,11 +60,18 @@ namespace Tests.MidaNo
                 Assert.Equal(new[] { "shop secret1", "b2b secret2" }, SettingsManager.getConfigValueSemicolonStringList("LoginAndPass"));
                 SettingsManager.setConfigValueString("InstanceName", "SHOP");
                 SettingsManager.setConfigValueBool("IsSandbox", true);
+                SettingsManager.setConfigValueBool("CourierUPS", true);
+                SettingsManager.setConfigValueString("SalesReportXmlPath_Valid", "LimeTmpFiles\\xmlValid");
                 SettingsManager.saveSettings();
 
                 SettingsManager.initialize(fileName, dir);
                 Assert.Equal("SHOP", SettingsManager.getConfigValueString("InstanceName"));
                 Assert.True(SettingsManager.getConfigValueBoolNullable("IsSandbox"));
+                // BraviNia reads the courier and sales-report settings under these names: they change in place.
+                Assert.True(SettingsManager.getConfigValueBool("CourierUPS"));
+                Assert.Equal("LimeTmpFiles\\xmlValid", SettingsManager.getConfigValueString("SalesReportXmlPath_Valid"));
+                Assert.Equal(new[] { "InstanceName", "LoginAndPass", "CourierUPS", "SalesReportXmlPath_Valid", "IsSandbox" },
+                    System.Xml.Linq.XDocument.Load(Path.Combine(dir, fileName)).Descendants("setting").Select(x => (string)x.Attribute("name")));
                 SettingsManager.setConfigValueString("InstanceName", "UNSAVED");
 
                 SettingsManager.initialize(fileName, dir);
