@@ -486,13 +486,13 @@ namespace RenbeTec
 
             // The customer save is retried through Util.RepeatWhenFails with the arguments 4 and
             // 10000. SaveCustomer returns null when the document has no Customer, and the
-            // customer.AddressMain access just below does not check for null.
+            // customer.AddressMain accesses below check for null.
             AxcCustomer customer = Util.RepeatWhenFails<AxcCustomer>(() => SaveCustomer(aDocument), 4, 10000);
 
             // A one-time contractor is saved with AddressMain null and its address only in
             // AdditionalAddresses. In that case the first non-shipment additional address becomes
             // the order's customer address, and the order is rejected when there is none.
-            if (customer.AddressMain == null)
+            if (customer != null && customer.AddressMain == null)
             {
                 AxcCustomerAddress mainAddress = customer.AdditionalAddresses.Find(a => !a.IsShipment);
 
@@ -521,7 +521,7 @@ namespace RenbeTec
                 AxcCustomer payer = SaveCustomer(aDocument.CustomerPayer, false);
                 documentOrder.CustomerPayerCode = payer.Code;
             }
-            else if (customer.AddressMain == null && AxcGID.IsGidOk(documentOrder.CustomerAddressGID))
+            else if (customer != null && customer.AddressMain == null && AxcGID.IsGidOk(documentOrder.CustomerAddressGID))
             {
                 documentOrder.PayerAddressGid = documentOrder.CustomerAddressGID.GIDNumer;
 
@@ -540,9 +540,7 @@ namespace RenbeTec
                 closeMode = AxcDocumentOrderCloseMode.Buffer;
             }
 
-            // This null check comes after customer.AddressMain and customer.AdditionalAddresses
-            // have already been read above, so a null customer has already thrown before reaching
-            // it.
+            // A document without a Customer falls back to the CustomerCode given on the document.
             if (customer == null)
             {
                 documentOrder.CustomerCode = aDocument.CustomerCode;
@@ -628,9 +626,8 @@ namespace RenbeTec
                 }
             }
 
-            // articleCode is declared outside the loop. An item resolved by a code that already
-            // exists does not set it, so the attribute lookup for that item reuses the previous
-            // item's code, or null on the first item.
+            // articleCode is declared outside the loop and is set for every item, so the
+            // attribute lookup uses the current item's code.
             string articleCode = null;
 
             foreach (ADocumentItem item in aDocument.DocumentItems)
@@ -673,10 +670,11 @@ namespace RenbeTec
                 else if (!String.IsNullOrWhiteSpace(item.ArticleCode))
                 {
                     articleGid = AxcArticleService.GetArticleGidByCode(item.ArticleCode);
+                    articleCode = item.ArticleCode;
 
                     // An unknown article code is created on the fly, with its name equal to the
-                    // code and the unit defaulting to "szt.". articleGid stays null here, so VAT
-                    // by country is then looked up with a null GID.
+                    // code and the unit defaulting to "szt.". articleGid is then read back for the
+                    // new article, so VAT by country uses its GID.
                     if (articleGid == null)
                     {
                         AxcArticle newArticle = new AxcArticle
@@ -687,6 +685,7 @@ namespace RenbeTec
                         };
 
                         AxcArticleService.Save(newArticle);
+                        articleGid = AxcArticleService.GetArticleGidByCode(newArticle.Code);
                         orderItem.Article.Code = newArticle.Code;
                         articleCode = newArticle.Code;
                     }
