@@ -485,7 +485,7 @@ namespace RenbeTec
                                                     throw new Exception("Nie dodano dokumentu do XL - błąd w loader");
 
                                                 Console.Out.WriteLine(gid);
-                                                moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true);
+                                                bool moved = moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true);
                                                 // confirmDocPath keeps this fallback for the rest of
                                                 // the run once it is switched.
                                                 if (!Directory.Exists(confirmDocPath)) confirmDocPath = SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\";
@@ -497,6 +497,12 @@ namespace RenbeTec
                                                 // in InfoToConfirm when that folder exists,
                                                 // otherwise directly in the loaded folder.
                                                 File.WriteAllText(confirmDocPath + Path.GetFileNameWithoutExtension(file.Name) + "_info.txt", "GUID: " + gid.ToString() + Environment.NewLine + "ForeignNumber: " + foreignNumber);
+                                                if (!moved)
+                                                {
+                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
+                                                    login.logout();
+                                                    return (int)ExitCode.ProgressError;
+                                                }
                                                 continue;
                                             }
                                             catch (Exception ex)
@@ -615,6 +621,15 @@ namespace RenbeTec
                                                 catch (Exception ex2)
                                                 {
                                                     Console.WriteLine("ex2: " + ex2.Message);
+                                                }
+                                                try
+                                                {
+                                                    login = Relogin(SettingsManager.getConfigValueString("XlOpeIdent"), login);
+                                                }
+                                                catch (Exception ex3)
+                                                {
+                                                    sayException(ex3);
+                                                    return -1;
                                                 }
                                                 continue;
                                             }
@@ -1177,13 +1192,13 @@ namespace RenbeTec
                     // If "_old_i" already exists, the move throws, the error is swallowed and i
                     // still goes up. Each attempt moves the current target to the next free
                     // suffix.
-                    while (File.Exists(target))
+                    while (File.Exists(target) && i <= maxCount)
                     {
                         try
                         {
                             File.Move(target, target + "_old_" + i.ToString());
-                            // The check comes after a successful move, so the loop exits at
-                            // attempt 100000 only when that move succeeds.
+                            // The loop stops after attempt 100000 whether or not the moves
+                            // succeed.
                             if (i == maxCount) break;
                         }
                         catch (Exception ex)
