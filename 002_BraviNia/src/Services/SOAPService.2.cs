@@ -444,7 +444,7 @@ namespace BraviNia.Services
                         }
 
 
-                        if (lastSyncDate != null)
+                        if (lastSyncDateTMP != null)
                         {
                             // uruchom tworzenie paczek plików w watku
                             articlePackageGenerator = new Thread(
@@ -545,9 +545,16 @@ namespace BraviNia.Services
             if (File.Exists(filePath))
             {
 
-                using (var stream = new FileStream(filePath, FileMode.Open))
+                try
                 {
-                    result = stream.CanRead;
+                    using (var stream = new FileStream(filePath, FileMode.Open))
+                    {
+                        result = stream.CanRead;
+                    }
+                }
+                catch (IOException)
+                {
+                    result = false;
                 }
             }
             return result;
@@ -582,7 +589,7 @@ namespace BraviNia.Services
                             stepCount++;
                             if (stepCount >= stepTimeOut) { throw new Exception("Timeout"); }
                         }
-                        while (customerPackageGenerator.IsAlive || !File.Exists(sbFileName.ToString())); if (!File.Exists(sbFileName.ToString())) { throw new Exception("Brak paczki"); }
+                        while (customerPackageGenerator.IsAlive && !CanReadFile(sbFileName.ToString())); if (!File.Exists(sbFileName.ToString())) { throw new Exception("Brak paczki"); }
                     }
                     else
                     {
