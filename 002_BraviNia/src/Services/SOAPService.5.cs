@@ -56,8 +56,8 @@ namespace BraviNia.Services
         /// <summary>
         /// Response codes: -2 means no data or a login failure, -3 means an exception was raised.
         /// Each successful item returns whatever addOrEditCar produced. There is no per-item try
-        /// block here, so an exception stops the loop and the catch appends a -3 response for each
-        /// car.
+        /// block here, so an exception stops the loop and the catch appends a -3 response for the
+        /// failing car and each one after it.
         /// </summary>
         private CarResponse[] SaveOrEditCar(string user, string password, Car[] carsArray)
         {
@@ -85,7 +85,7 @@ namespace BraviNia.Services
             {
                 sayException(user, "SaveOrEditCar", e);
 
-                foreach (var car in carsArray)
+                foreach (var car in carsArray.Skip(responses.Count))
                     responses.Add(new CarResponse { Car = car, ResponseId = -3 });
 
                 return responses.ToArray();
