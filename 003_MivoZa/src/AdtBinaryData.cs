@@ -177,7 +177,11 @@ namespace MivoZa {
         /// because the resized bitmap no longer carries it.
         /// </summary>
         public static byte[] ResizeImageGetByteArray(byte[] image, int? maxWidth, int? maxHeight, System.Drawing.Imaging.ImageFormat newImageFormat, System.Drawing.Imaging.ImageFormat oldImageFormat) {
-            return ConvertImageToByteArray(ResizeImage(System.Drawing.Image.FromStream(new System.IO.MemoryStream(image)), maxWidth, maxHeight), newImageFormat, oldImageFormat);
+            using (System.IO.MemoryStream sourceStream = new System.IO.MemoryStream(image))
+            using (System.Drawing.Image source = System.Drawing.Image.FromStream(sourceStream))
+            using (System.Drawing.Image resized = ResizeImage(source, maxWidth, maxHeight)) {
+                return ConvertImageToByteArray(resized, newImageFormat, oldImageFormat);
+            }
         }
 
         public static System.Drawing.Image ResizeImage(byte[] image, int? maxWidth, int? maxHeight) {
