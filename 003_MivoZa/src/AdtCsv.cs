@@ -35,9 +35,8 @@ namespace MivoZa {
             int cols = dt.Columns.Count;
             #region header of file
             for (int i = 0; i < cols; i++) {
-                // A RedirectUrl column is left out of both the header and the values. Its
-                // separator is still written in each data row, so data rows can have one more
-                // field than the header.
+                // A RedirectUrl column is left out of both the header and the values, together
+                // with its separator, so data rows have as many fields as the header.
                 if (dt.Columns[i].ColumnName == "RedirectUrl") {
                     redirectCol = i;
                 } else {
@@ -61,7 +60,7 @@ namespace MivoZa {
                         }
                     }
 
-                    if (i < cols - 1)  //0-based cols vs 1-based cols
+                    if (i < cols - 1 && redirectCol != i)  //0-based cols vs 1-based cols
                         sw.Write(";");
                 }
 
