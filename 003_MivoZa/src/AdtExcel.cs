@@ -50,9 +50,9 @@ namespace MivoZa  {
         #region get excel sheet list from fileName or FromFileDialog
 
         public List<String> FileDialogTableSheetList {
-            // Sheet names from the OLE DB schema end in "$". Names that do not end in "$" are
+            // Sheet names from the OLE DB schema end in "$", or "$'" when quoted. Other names are
             // other tables, such as named ranges.
-            get { return fileDialogTableFullList.FindAll(delegate(string s) { return s.EndsWith("$"); }); }
+            get { return fileDialogTableFullList.FindAll(delegate(string s) { return s.EndsWith("$") || s.EndsWith("$\'"); }); }
         }
 
         public string loadFileWithFileDialog(System.Windows.Forms.IWin32Window windowOwner = null
