@@ -32,19 +32,19 @@ namespace MivoZa
                 var start = currWorksheet.Cells.FirstRowIndex;
                 var firstRow = currWorksheet.Cells.GetRow(currWorksheet.Cells.FirstRowIndex);
 
-                for (int i = start; i <= firstRow.LastColIndex; i++)
+                for (int i = firstRow.FirstColIndex; i <= firstRow.LastColIndex; i++)
                 {
                     var cell = firstRow.GetCell(i);
                     dataTable.Columns.Add(getUnicleColumnName(cell.StringValue, dataTable));
                 }
 
-                for (int rowIndex = start; rowIndex <= currWorksheet.Cells.LastRowIndex; rowIndex++)
+                for (int rowIndex = start + 1; rowIndex <= currWorksheet.Cells.LastRowIndex; rowIndex++)
                 {
                     DataRow row = dataTable.NewRow();
                     var currentRow = currWorksheet.Cells.GetRow(rowIndex);
                     for (int colIndex = currentRow.FirstColIndex; colIndex <= currentRow.LastColIndex; colIndex++)
                     {
-                        row[colIndex] = currentRow.GetCell(colIndex);
+                        row[colIndex - firstRow.FirstColIndex] = currentRow.GetCell(colIndex);
                     }
 
                     dataTable.Rows.Add(row);

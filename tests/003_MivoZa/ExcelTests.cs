@@ -34,11 +34,11 @@ namespace Tests.MivoZa
             var sheet = ds.Tables["Orders"];
             Assert.Equal("Code", sheet.Columns[0].ColumnName);
             Assert.Equal("Code.", sheet.Columns[1].ColumnName);          // repeated header made unique
-            Assert.Equal("A1", sheet.Rows[1][0]);                        // row 0 holds the header itself
-            Assert.Equal("70", sheet.Rows[2][1]);
-            Assert.Equal("ok", sheet.Rows[1][2]);
-            Assert.Equal("new row", sheet.Rows[3][2]);
-            Assert.Equal("hello", ds.Tables["Arkusz 2"].Rows[1][0]);
+            Assert.Equal("A1", sheet.Rows[0][0]);                        // the header row is not a data row
+            Assert.Equal("70", sheet.Rows[1][1]);
+            Assert.Equal("ok", sheet.Rows[0][2]);
+            Assert.Equal("new row", sheet.Rows[2][2]);
+            Assert.Equal("hello", ds.Tables["Arkusz 2"].Rows[0][0]);
         }
 
         [Fact]
@@ -52,7 +52,7 @@ namespace Tests.MivoZa
             var sheet = new AdtExcelLibrary().load(file).Tables["Arkusz 1"];
 
             Assert.Equal(1, sheet.Columns.Count);
-            Assert.Equal("A1", sheet.Rows[1]["Code"]);
+            Assert.Equal("A1", sheet.Rows[0]["Code"]);
         }
 
         [Fact]
