@@ -99,7 +99,7 @@ namespace MivoZa
 
             Stream responseStream = response.GetResponseStream();
 
-            using (Stream file1 = File.OpenWrite(downloadTo + "\\" + file))
+            using (Stream file1 = File.Create(downloadTo + "\\" + file))
             {
                 CopyStream(responseStream, file1);
             }
@@ -234,8 +234,11 @@ namespace MivoZa
                     fileLine = reader.ReadLine();
                 }
                 //Odcięcie ostatniego, zbędnego znaku nowego wiersza
-                stringBuilder.Remove(stringBuilder.ToString().LastIndexOf('\n'), 1);
-                resultList.AddRange(stringBuilder.ToString().Split('\n'));
+                if (stringBuilder.Length > 0)
+                {
+                    stringBuilder.Remove(stringBuilder.ToString().LastIndexOf('\n'), 1);
+                    resultList.AddRange(stringBuilder.ToString().Split('\n'));
+                }
 
                 reader.Close();
                 response.Close();
