@@ -140,6 +140,7 @@ namespace MivoZa
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 600;
 
+            DBCommand.Parameters.Clear();
             if (parameters != null)
             {
                 // ODBC binds parameters by position, so the list order must match the "?" markers
@@ -148,7 +149,14 @@ namespace MivoZa
             }
 
             DBCommand.CommandText = sqlQuery;
-            DBCommand.ExecuteNonQuery();
+            try
+            {
+                DBCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                DBCommand.Parameters.Clear();
+            }
         }
 
         /// <summary>
@@ -244,6 +252,8 @@ namespace MivoZa
 
             if (dataTable.Rows.Count > 0)
             {
+                if (dataTable.Rows[0][0] == DBNull.Value)
+                    return null;
                 return Convert.ToInt32(dataTable.Rows[0][0].ToString());
             }
             return null;
