@@ -32,7 +32,7 @@ namespace MivoZa
             {
                 sftp.Connect();
 
-                using (Stream fileStream = File.OpenWrite(downloadTo + "\\" + file))
+                using (Stream fileStream = File.Create(downloadTo + "\\" + file))
                 {
                     sftp.DownloadFile(string.Concat(ftpPath, "/", file), fileStream);
                 }
