@@ -68,7 +68,7 @@ namespace MivoZa
         public void getFile(string file, string downloadTo, string ftpPath)
         {
             // The local path is downloadTo, a backslash, then the remote file name.
-            using (Stream fileStream = File.OpenWrite(downloadTo + "\\" + file))
+            using (Stream fileStream = File.Create(downloadTo + "\\" + file))
             {
                 Client.DownloadFile($"{ftpPath}/{file}", fileStream);
             }
