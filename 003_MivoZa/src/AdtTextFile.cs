@@ -211,10 +211,10 @@ namespace MivoZa
             if (linie.Length < begin) { return 0; }
             if (linie.Length < begin + lenght) { lenght = linie.Length - begin; }
             string sRet = linie.Substring(begin, lenght).Trim();
-            // Dots become commas before a current-culture Convert.ToDecimal, so dotted decimals
-            // read correctly only where the comma is the decimal separator. Bad text throws, and a
+            // Commas become dots before an invariant-culture Convert.ToDecimal, so both dotted and
+            // comma decimals read correctly in any culture. Bad text throws, and a
             // blank field gives 0.
-            if (sRet.Length > 0) { return Convert.ToDecimal(sRet.Replace(".", ",")); }
+            if (sRet.Length > 0) { return Convert.ToDecimal(sRet.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture); }
             else { return 0; }
         }
 
@@ -234,7 +234,7 @@ namespace MivoZa
                     // decimal.Parse throws on text that does not fit the given separator.
                     return decimal.Parse(sRet, customNmber);
                 }
-                return Convert.ToDecimal(sRet.Replace(".", ","));
+                return Convert.ToDecimal(sRet.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
             }
             else { return 0; }
         }
