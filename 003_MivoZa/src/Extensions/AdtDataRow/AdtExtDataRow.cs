@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace MivoZa.Extensions.AdtDataRow
 {
@@ -121,10 +122,10 @@ namespace MivoZa.Extensions.AdtDataRow
         {
             if (dr.Table.Columns.Contains(colName))
             {
-                // Dots become commas before a current-culture parse, so "12.5" reads as 12.5 where
-                // the comma is the decimal separator. DBNull gives "", which fails to parse and
+                // Dots and commas become the current culture's decimal separator before parsing, so
+                // "12.5" reads as 12.5. DBNull gives "", which fails to parse and
                 // throws when checkSyntax is set; otherwise the result is 0.
-                if (decimal.TryParse(dr[colName].ToString().Replace(".", ","), out decimal wartosc))
+                if (decimal.TryParse(dr[colName].ToString().Replace(".", ",").Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out decimal wartosc))
                 { return wartosc; }
                 if (checkSyntax)
                 { throw new Exception(String.Format("Zawartość '{0}' kolumny '{1}' nie jest liczbą", dr[colName], colName)); }
