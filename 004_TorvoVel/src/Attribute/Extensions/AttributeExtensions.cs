@@ -97,11 +97,12 @@ namespace TorvoVel.Attribute.Extensions
                 throw new NullReferenceException("attribute");
             if (attributeType == null)
                 throw new NullReferenceException("attributeType");
-            // Empty input clears the value but does not return; parsing still runs, so for
-            // boolean, number, list, integer and date the call then throws, and for text it stores
-            // the empty text.
+            // Empty input clears the value and returns without parsing.
             if (string.IsNullOrWhiteSpace(value))
+            {
                 SetValue(attribute, null);
+                return;
+            }
 
             // Any int casts to the enum, so numbers outside the defined members reach the default
             // branch and throw there.
