@@ -25,9 +25,9 @@ namespace TorvoVel.Authorization.Implementation
 
 		public bool IsSuperUser()
 		{
-			// Either environment is enough, so a wildcard in devel alone makes the user a super
-			// user in production code paths too.
-			return devel?.HasAccessToAny() == true || production?.HasAccessToAny() == true;
+			// Only the production environment is consulted; a wildcard in devel alone does not
+			// make the user a super user.
+			return production?.HasAccessToAny() == true;
 		}
 	}
 
