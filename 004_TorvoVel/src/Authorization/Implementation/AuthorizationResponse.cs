@@ -14,10 +14,12 @@ namespace TorvoVel.Authorization.Implementation
 		public string Error_description { get; set; }
 		public HttpStatusCode StatusCode { get; set; }
 
+		private readonly DateTime _createdAtUtc = DateTime.UtcNow;
+
 		/// <summary>
-		/// Expires_in is treated as absolute Unix seconds, not a duration from now. For example
-		/// 3600 gives 1970-01-01 01:00 UTC, and the result's Kind is Unspecified, holding UTC time.
+		/// Expires_in is treated as a lifetime in seconds counted from when this response was created.
+		/// For example 3600 gives one hour after creation, in UTC time.
 		/// </summary>
-		public DateTime ExpirationDate => DateTimeOffset.FromUnixTimeSeconds(Expires_in).DateTime;
+		public DateTime ExpirationDate => _createdAtUtc.AddSeconds(Expires_in);
 	}
 }
