@@ -109,12 +109,12 @@ namespace TorvoVel.Configuration.Extensions
 
             // A null input value matches any entry unless nullOrWhiteSpaceAsValue is set, in which
             // case it only matches an entry whose value is also empty. An empty input string never
-            // matches. A null entry StringValue throws here when stringValue1 is non-empty.
+            // matches. An entry with a null StringValue does not match a non-empty stringValue1.
             Implementation.Configuration result = configurationList.FirstOrDefault(
                                                             a => a.Code == code
                                                                  && ((stringValue1 == null && (!nullOrWhiteSpaceAsValue || string.IsNullOrWhiteSpace(a.StringValue)))
                                                                  || stringValue1 != null && stringValue1.Length > 0
-                                                                    && a.StringValue.Trim() == stringValue1.Trim())
+                                                                    && a.StringValue?.Trim() == stringValue1.Trim())
                                                                  && (intValue1 == null && (!nullOrWhiteSpaceAsValue || a.IntValue == null) || intValue1 == a.IntValue)
                                                                  && (numericValue1 == null && (!nullOrWhiteSpaceAsValue || a.NumericValue == null)
                                                                     || numericValue1 == a.NumericValue)
@@ -129,7 +129,7 @@ namespace TorvoVel.Configuration.Extensions
                                                             a => a.Code == code
                                                                  && ((stringValue1 == null && (!nullOrWhiteSpaceAsValue || string.IsNullOrWhiteSpace(a.StringValue)))
                                                                  || stringValue1 != null && stringValue1.Length > 0
-                                                                    && a.StringValue.Trim() == stringValue1.Trim())
+                                                                    && a.StringValue?.Trim() == stringValue1.Trim())
                                                                 );
             }
 
