@@ -80,8 +80,8 @@ namespace TorvoVel.Shipment.Mapper
             var attribute = GetAttribute(codes);
 
             // Uses the invariant culture, so "1.5" parses and "1,5" does not act as a decimal
-            // comma. NumberStyles.Any also accepts thousands separators and currency symbols.
-            if (attribute != null && float.TryParse(attribute.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out float result))
+            // comma. Thousands separators are not accepted; currency symbols still are.
+            if (attribute != null && float.TryParse(attribute.Value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float result))
                 return result;
 
             return null;
