@@ -437,7 +437,7 @@ namespace RalvoNex
                 // units are returned. The ids are ints, so they are written into IN as plain
                 // numbers.
                 if (articleIds != null && articleIds.Count < 1000)
-                    qry += $" WHERE TwJZ_TwrID IN ({string.Join(",", articleIds.Select(n => n.ToString()).ToArray())})";
+                    qry += articleIds.Count == 0 ? " WHERE 1 = 0" : $" WHERE TwJZ_TwrID IN ({string.Join(",", articleIds.Select(n => n.ToString()).ToArray())})";
 
                 sqlQuery.Append(qry);
 
