@@ -359,7 +359,7 @@ namespace RalvoNex
 
                     // Column 0 is the product id and column 1 the producible quantity.
                     // ToDictionary throws if a product id appears twice in the result.
-                    return result.AsEnumerable().Select(dr => dr).ToDictionary(a => a.Field<int>(0), b => b.Field<decimal>(1));
+                    return result.AsEnumerable().Select(dr => dr).ToDictionary(a => a.Field<int>(0), b => b.Field<decimal?>(1) ?? 0m);
                 }
                 else
                     return null;
@@ -471,16 +471,6 @@ namespace RalvoNex
                     sbQuery.Append("SELECT " + " REPLACE(REPLACE(REPLACE(REPLACE(Towary.Twr_Kod, CHAR(0x1a), ''), CHAR(0x1b), ''), CHAR(0x1e), ''),CHAR(0x1f), '') "+"  AS Kod, " + qyary + " , Towary.Twr_JM as 'Jednostka', (SELECT TOP 1 [TwZ_Cena] FROM [CDN].[TwrZasoby]  with(nolock) where Twz_TwrId =Towary.Twr_TwrId order by TwZ_TwZId) as 'Cena zakupu', Towary.Twr_TwrId " +magazSymb + " FROM CDN.Towary Towary "+"  with(nolock) ");
                 }
                 sbQuery.Append("LEFT OUTER JOIN CDN.TwrIlosci Ilosci" + "  with(nolock) " + "ON Towary.Twr_TwrId = Ilosci.TwI_TwrId ");
-                if (forEachWarehouseSeparately)
-                {
-                    sbQuery.Append(" JOIN CDN.Magazyny Mag with(nolock) " + " ON mag.Mag_MagId = TwI_MagId ");
-                }
-
-                if (!string.IsNullOrWhiteSpace(ArticleQuantityIsZeroWithoutAttributeCode))
-                {
-                    sbQuery.AppendFormat("LEFT OUTER JOIN CDN.TwrAtrybuty "+" with(nolock) "+"on TwA_TwrId = Twr_TwrId and @DeAId  = TwA_DeAId ");
-                }
-
 
                 // With recipe stock included, the warehouse condition goes into the ON clause of
                 // the LEFT JOIN rather than into WHERE. This keeps products with no matching stock
@@ -497,9 +487,23 @@ namespace RalvoNex
                     }
                     else
                     {
-                        sbQuery.Append(" AND Ilosci.TwI_MagId IS NULL ");
+                        if (forEachWarehouseSeparately)
+                            sbQuery.Append(" AND Ilosci.TwI_MagId IS NOT NULL ");
+                        else
+                            sbQuery.Append(" AND Ilosci.TwI_MagId IS NULL ");
                     }
                 }
+
+                if (forEachWarehouseSeparately)
+                {
+                    sbQuery.Append(" JOIN CDN.Magazyny Mag with(nolock) " + " ON mag.Mag_MagId = TwI_MagId ");
+                }
+
+                if (!string.IsNullOrWhiteSpace(ArticleQuantityIsZeroWithoutAttributeCode))
+                {
+                    sbQuery.AppendFormat("LEFT OUTER JOIN CDN.TwrAtrybuty "+" with(nolock) "+"on TwA_TwrId = Twr_TwrId and @DeAId  = TwA_DeAId ");
+                }
+
 
                 sbQuery.Append("WHERE ");
 
@@ -514,15 +518,18 @@ namespace RalvoNex
                     }
                     else
                     {
-                        sbQuery.Append(" Ilosci.TwI_MagId IS NULL AND");
+                        if (forEachWarehouseSeparately)
+                            sbQuery.Append(" Ilosci.TwI_MagId IS NOT NULL AND");
+                        else
+                            sbQuery.Append(" Ilosci.TwI_MagId IS NULL AND");
                     }
                 }
 
                 // Each stock row must be the most recent dated row not later than now for that
-                // product. With a warehouse list, that means the most recent row for the same
-                // warehouse, where NULL matches NULL. Rows without a date always pass.
+                // product. With a warehouse list or per-warehouse mode, that means the most recent
+                // row for the same warehouse, where NULL matches NULL. Rows without a date always pass.
                 sbQuery.Append(" (TwI_Data IS NULL OR Ilosci.TwI_Data = (SELECT TOP 1 Aktualne.TwI_Data FROM CDN.TwrIlosci Aktualne"+ " with(nolock) " + "WHERE ");
-                if (useWarehouseList)
+                if (useWarehouseList || forEachWarehouseSeparately)
                     sbQuery.Append("((Ilosci.TwI_MagId IS NULL AND Aktualne.TwI_MagId IS NULL) OR  Ilosci.TwI_MagId = Aktualne.TwI_MagId) ");
                 else
                     sbQuery.Append("Aktualne.TwI_MagId is null ");
