@@ -242,7 +242,7 @@ namespace RalvoNex
                       ,[KnO_TelefonSms] AS 'Phone2' 
                       ,[KnO_Email] AS 'Mail' 
                       ,[KnO_Domyslny] AS 'IsDefault' 
-                      ,[KnO_Nieaktywny] AS 'IsActive'
+                      ,CASE WHEN [KnO_Nieaktywny] = 0 THEN 1 ELSE 0 END AS 'IsActive'
                 FROM 
                 	[CDN].[KntOsoby]
                 WHERE
@@ -380,7 +380,7 @@ namespace RalvoNex
 
             if (!String.IsNullOrWhiteSpace(nip))
             {
-                String nipWithoutSpecialChars = getOnlyNumbers(nip);
+                String nipWithoutSpecialChars = getOnlyNumbers(new String(nip.Trim().SkipWhile(Char.IsLetter).ToArray()));
                 if (!String.IsNullOrWhiteSpace(nipWithoutSpecialChars))
                 {
                     addWhereAnd(_strWhereSQL, String.Format(" knt_nip like '%{0}%' ", nipWithoutSpecialChars));
@@ -482,7 +482,7 @@ namespace RalvoNex
                 {
                     if (c == '%')
                         result.Append('%');
-                    if (char.IsNumber(c))
+                    else if (char.IsNumber(c))
                     {
                         result.Append(Convert.ToInt32(Char.GetNumericValue(c)));
                     }
@@ -546,7 +546,7 @@ namespace RalvoNex
 
             if (status == 2) { strSQLbilder.Append("and TrN_Bufor in (0,1) and "); } else { strSQLbilder.AppendFormat("and TrN_Bufor in ({0}) and ", status); }
 
-            strSQLbilder.AppendFormat("trn_datadok between cast('{0}' as date) and cast('{1}' as date) ", from, to);
+            strSQLbilder.AppendFormat("trn_datadok between cast('{0}' as date) and cast('{1}' as date) ", from.ToString("yyyyMMdd"), to.ToString("yyyyMMdd"));
             strSQLbilder.Append("group by TrN_TrNID, TrN_NumerPelny, TrN_Bufor, Trn_DataDok, Trn_RazemNetto, knt_nazwa1, Knt_Kod ");
 
 
