@@ -399,7 +399,7 @@ WHERE
 				query.Append(@"select T.Twr_Kod as kod , isnull(Z.Twr_Kod,'') as kod_r
 from cdn.Towary as T with (nolock) left join cdn.Zamienniki with(nolock)
 	on T.Twr_TwrId = ZAM_TwrId and T.Twr_NieAktywny = 0
-join cdn.Towary as Z with (nolock) 
+left join cdn.Towary as Z with (nolock) 
 	on ZAM_ZamTwrId = Z.Twr_TwrId ");
 
 				if (articleGroup != null && articleGroup.Length > 0)
