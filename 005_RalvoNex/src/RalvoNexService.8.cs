@@ -168,6 +168,9 @@ SELECT {2}
 	   WHEN TrN_ZwroconoCalaIlosc = 3 THEN 21
 	   WHEN TrN_ZwroconoCalaIlosc = 4 THEN 45 END) as 'StateId'
 FROM cdn.TraNag with(nolock) 
+    JOIN CDN.Kontrahenci WITH(NOLOCK)ON TrN_PodID = Knt_KntId
+    JOIN CDN.FormyPlatnosci WITH(NOLOCK) ON TrN_FPlId = FPl_FPlId
+    LEFT JOIN CDN.BnkZdarzenia WITH(NOLOCK) ON TrN_TrNID = BZd_DokumentID AND TrN_TypDokumentu != 308 AND BZd_Kierunek = 1
  {0} {1}
 SELECT
 	TraNag.TrN_TrNID as 'Id',
