@@ -154,7 +154,7 @@ namespace RalvoNex
                 	left join cdn.tranag  tranag on [BnkZdarzenia].BZd_DokumentId=tranag.trn_trnid 
                 	left join [CDN].[DokDefinicje] dokDef on dokDef.[DDf_DDfID]= tranag.trn_ddfid 
                 	left join [CDN].[Kontrahenci] buyer ON buyer.Knt_KntId = tranag.TrN_PodID 
-                WHERE (AtrPlPowVal.KnA_WartoscTxt is null or AtrPlPowVal.KnA_WartoscTxt not like 'NIE') and BZd_Rozliczono=1  AND  (BZd_Rozliczono<>2 OR (BZd_Rozliczono=2 AND BZD_Termin<BZD_DataRoz)) and BZd_Kierunek=1 and BZd_Stan<>0 and BZd_PodmiotTyp=1 --BZD_Kierunek -1 to będzie przeciwny kierunek - jednak w dobrym płatniku pobierany był jedynie  BZd_Kierunek=1
+                WHERE (AtrPlPowVal.KnA_WartoscTxt is null or AtrPlPowVal.KnA_WartoscTxt not like 'NIE') and BZd_Rozliczono<>0  AND  (BZd_Rozliczono<>2 OR (BZd_Rozliczono=2 AND BZD_Termin<BZD_DataRoz)) and BZd_Kierunek=1 and BZd_Stan<>0 and BZd_PodmiotTyp=1 --BZD_Kierunek -1 to będzie przeciwny kierunek - jednak w dobrym płatniku pobierany był jedynie  BZd_Kierunek=1
                 {0}
                 ORDER BY [BnkZdarzenia].[BZd_Rozliczono], [BnkZdarzenia].[BZd_DataReal], [BnkZdarzenia].[BZd_BZdID]
                 ", customerIdParameter );
