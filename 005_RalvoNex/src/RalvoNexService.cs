@@ -799,10 +799,9 @@ namespace RalvoNex
                     Dictionary<int, bool> priceTypesPriceTypesDic = new Dictionary<int, bool>();
                     Dictionary<int, string> CurrencyDic = new Dictionary<int, string>();
 
-                    // priceTypeDic is enumerated without a null check. Its default is null, so a
-                    // call that omits it throws here, and the catch below writes an error file
-                    // instead of a price list.
-                    foreach (var priceType in priceTypeDic)
+                    // A null priceTypeDic, its default, is treated as empty, so the PriceTypes
+                    // block is then left without entries.
+                    foreach (var priceType in priceTypeDic ?? new Dictionary<int, string>())
                     {
 
                         // FirstOrDefault yields 0 when no row carries this price type. That price
