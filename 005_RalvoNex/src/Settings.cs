@@ -155,7 +155,7 @@ namespace RalvoNex
             if (fieldInfo == null)
                 throw new Exception(string.Format("Brak określonego ustawienia: {0}", name));
 
-            value = fieldInfo.GetValue(null).ToString();
+            value = fieldInfo.GetValue(null)?.ToString() ?? string.Empty;
             return value;
         }
 
@@ -219,6 +219,10 @@ namespace RalvoNex
                     ArticlesXmlMaxItemsCount = settings.ArticlesXmlMaxItemsCount;
                     ArticlePackageOnlyWithAttributeCode = settings.ArticlePackageOnlyWithAttributeCode;
                     ArticleQuantityIsZeroWithoutAttributeCode = settings.ArticleQuantityIsZeroWithoutAttributeCode;
+                    ArticlePackageTempFolder = settings.ArticlePackageTempFolder;
+                    ArticlePackageTimeOutInSec = settings.ArticlePackageTimeOutInSec;
+                    ArticlesQuantityXmlMaxItemsCount = settings.ArticlesQuantityXmlMaxItemsCount;
+                    SaveSqlQuery = settings.SaveSqlQuery;
                     Modul_KB = settings.Modul_KB;
                     Modul_MAG_HANDEL = settings.Modul_MAG_HANDEL;
                     Modul_HAP = settings.Modul_HAP;
@@ -381,6 +385,7 @@ namespace RalvoNex
             setConfigValueBool(config, "SQLTrustedConnection", SQLTrustedConnection);
             setConfigValueBool(config, "NetPrices", NetPrices);
             setConfigValueBool(config, "AcceptRO", AcceptRO);
+            setConfigValueBool(config, "AcceptInvoice", AcceptInvoice);
             setConfigValueString(config, "CustomerMode", CustomerMode);
             setConfigValueBool(config, "ArticleQuantityFromLastTwoDays", ArticleQuantityFromLastTwoDays);
             setConfigValueString(config, "articleGroupName", articleGroupName);
@@ -503,6 +508,8 @@ namespace RalvoNex
             SalesOrder_AddCustomerToGroup = getConfigValueBool(config, "SalesOrder_AddCustomerToGroup");
             SalesOrder_AddCustomerToGroupWhenNew = getConfigValueBool(config, "SalesOrder_AddCustomerToGroupWhenNew");
             VersionHash = getConfigValueString(config, "VersionHash");
+            AutoupdateEnabled = getConfigValueBool(config, "AutoupdateEnabled");
+            PreviewEnabled = getConfigValueBool(config, "PreviewEnabled");
             InstanceName = getConfigValueString(config, "InstanceName");
             FolderDataFormat = getConfigValueString(config, "FolderDataFormat");
             _isSandbox = getConfigValueBoolNullable(config, "IsSandbox");
@@ -567,7 +574,8 @@ namespace RalvoNex
         {
             if (newValue == null)
                 newValue = new List<string>();
-            var configElements = config.Document.Descendants("setting").Where(p => p.Attribute("name").Value == key);
+            var configElements = config.Document.Descendants("setting").Where(p => (p.Attribute("name") != null && (p.Attribute("name").Value == key))
+                                                                                  || (p.Attribute("Name") != null && p.Attribute("Name").Value == key));
             if ((configElements != null) && configElements.Count() > 0)
             {
                 XElement KeyElement = configElements.First();
@@ -682,12 +690,13 @@ namespace RalvoNex
 
         private static void setConfigValueString(XDocument config, string key, string newValue)
         {
-            var configElements = config.Document.Descendants("setting").Where(p => p.Attribute("name").Value == key);
+            var configElements = config.Document.Descendants("setting").Where(p => (p.Attribute("name") != null && (p.Attribute("name").Value == key))
+                                                                                  || (p.Attribute("Name") != null && p.Attribute("Name").Value == key));
             if ((configElements != null) && (configElements.Count() > 0))
             {
                 XElement firstConfigElement = configElements.First();
                 var valueElement = firstConfigElement.Element("value");
-                valueElement.Value = newValue;
+                valueElement.Value = newValue ?? string.Empty;
             }
             else
             {
