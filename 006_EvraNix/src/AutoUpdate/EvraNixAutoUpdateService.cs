@@ -97,7 +97,13 @@ namespace EvraNix.AutoUpdate
             }
             catch (Exception ex)
             {
-                this.DoNotification(true, true, -1, "Inicjalizacja", ex.ToString(), DateTime.Now, DateTime.Now);
+                try
+                {
+                    this.DoNotification(true, true, -1, "Inicjalizacja", ex.ToString(), DateTime.Now, DateTime.Now);
+                }
+                catch (Exception)
+                {
+                }
                 if (args != null)
                 {
                     if (args.Contains("-autoupdate") || args.Contains("-userupdate"))
