@@ -33,9 +33,9 @@ namespace EvraNix
                 var end = DateTime.Now;
                 if (start != null && transactionTmp != null)
                 {
-                    // When IsFaultOnly is set, a reply that is not a fault does not end the span
+                    // When IsFaultOnly is set, a fault reply does not end the span
                     // or transaction; the reply text is recorded as an exception instead.
-                    if (!IsFaultOnly || (IsFaultOnly && reply.IsFault))
+                    if (!IsFaultOnly || (IsFaultOnly && !reply.IsFault))
                     {
                         if (spanTmp != null)
                             spanTmp.End();
