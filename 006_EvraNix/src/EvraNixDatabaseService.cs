@@ -868,9 +868,9 @@ WHERE
                     cmd.Parameters.AddWithValue("@HoldExpiryDate", task.HoldExpiryDate.GetObjectOrDBNull());
 
                     cmd.Parameters.AddWithValue("@ProcessDate", task.ProcessDate.GetObjectOrDBNull());
-                    // ProcessPriority and ProcessActionId are passed without the DBNull
-                    // conversion. A null here would leave the parameter without a value.
-                    cmd.Parameters.AddWithValue("@ProcessPriority", task.ProcessPriority);
+                    // ProcessActionId is passed without the DBNull conversion. A null there
+                    // would leave the parameter without a value.
+                    cmd.Parameters.AddWithValue("@ProcessPriority", task.ProcessPriority.GetObjectOrDBNull());
                     cmd.Parameters.AddWithValue("@ReleaseErrorMessage", task.ReleaseErrorMessage.GetObjectOrDBNull());
                     cmd.Parameters.AddWithValue("@ReleaseErrorStacktrace", task.ReleaseErrorStacktrace.GetObjectOrDBNull());
                     cmd.Parameters.AddWithValue("@ResponseDate", task.ResponseDate.GetObjectOrDBNull());
@@ -2576,7 +2576,10 @@ duplicates != null ? (bool)duplicates ? " ResponseId = 0 AND " : " ( ResponseId 
             {
                 try
                 {
-                    return GetDataTable(query,sqlParameterList, commandTimeout, connectionString, storedProcedure,
+                    var attemptParameters = (i == 0 || sqlParameterList == null)
+                        ? sqlParameterList
+                        : sqlParameterList.Select(p => (SqlParameter)((ICloneable)p).Clone()).ToList();
+                    return GetDataTable(query, attemptParameters, commandTimeout, connectionString, storedProcedure,
                         preExecutionSql,
                         databaseContext,
                         useConnectionString3);
