@@ -58,8 +58,8 @@ namespace EvraNix
         /// <returns></returns>
         public static EvraNixFTPAccount GetEvraNixFTPAccount(string accountName)
         {
-            // LIKE means wildcard characters in the name are honoured; TOP 1 with no ORDER BY
-            // returns an arbitrary row when several match.
+            // The name is matched exactly; TOP 1 with no ORDER BY returns an arbitrary row when
+            // several match.
             string query =
 @"SELECT TOP 1 [Id]
       ,[Name]
@@ -70,7 +70,7 @@ namespace EvraNix
       ,[Path]
       ,[PathOut]
   FROM [WelbelioWF].[FTPAccounts]
-  WHERE [Name] like @accountName ";
+  WHERE [Name] = @accountName ";
             var parameters = new List<SqlParameter>
             {
                     new SqlParameter("@accountName", accountName)
@@ -145,8 +145,7 @@ namespace EvraNix
         /// <returns></returns>
         public static Boolean EvraNixFTPAccountExists(string accountName)
         {
-            // Runs the full database lookup; the name is matched with LIKE, so a pattern can
-            // report true.
+            // Runs the full database lookup; the name is matched exactly.
             if (GetEvraNixFTPAccount(accountName) != null)
             {
                 return true;
@@ -168,8 +167,12 @@ namespace EvraNix
             // The server, path and name are joined with "/" and nothing is trimmed, so a trailing
             // slash on ftpPath produces "//". Only the file-name part of currentFilename is kept.
             var pathAndFilename = ftpServer + "/" + ftpPath + "/" + Path.GetFileName(currentFilename);
+            Boolean useSsl;
+            Uri fptUri;
+            FixFtpsUri(pathAndFilename, out useSsl, out fptUri);
             Stream stream = null;
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(pathAndFilename));
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(fptUri);
+            request.EnableSsl = useSsl;
             request.Method = WebRequestMethods.Ftp.Rename;
             // RenameTo is resolved by the server relative to the source directory unless it is an
             // absolute path.
@@ -197,7 +200,11 @@ namespace EvraNix
         /// <param name="ftpPath"></param>
         public void FTP_DeleteFileName(string currentFilename, string ftpLogin, string ftpHaslo, string ftpServer, string ftpPath)
         {
-            var request = (FtpWebRequest)WebRequest.Create(new Uri(ftpServer + "/" + ftpPath + "/" + Path.GetFileName(currentFilename)));
+            Boolean useSsl;
+            Uri fptUri;
+            FixFtpsUri(ftpServer + "/" + ftpPath + "/" + Path.GetFileName(currentFilename), out useSsl, out fptUri);
+            var request = (FtpWebRequest)WebRequest.Create(fptUri);
+            request.EnableSsl = useSsl;
             request.Method = WebRequestMethods.Ftp.DeleteFile;
             request.UseBinary = true;
             request.Credentials = new NetworkCredential(ftpLogin, ftpHaslo);
@@ -248,9 +255,8 @@ namespace EvraNix
             var response = (FtpWebResponse)request.GetResponse();
             var responseStream = response.GetResponseStream();
 
-            // File.OpenWrite does not truncate an existing file, so a shorter download leaves
-            // trailing bytes of the old content.
-            using (Stream outputStream = File.OpenWrite(downloadTo + "\\" + Path.GetFileName(file)))
+            // File.Create truncates an existing file, so no old content remains.
+            using (Stream outputStream = File.Create(downloadTo + "\\" + Path.GetFileName(file)))
             {
                 CopyStream(responseStream, outputStream);
             }
@@ -284,6 +290,7 @@ namespace EvraNix
             request.RenameTo = moveToRelative + "/" + fileName;
             request.EnableSsl = useSsl;
             var response = (FtpWebResponse)request.GetResponse();
+            response.Close();
         }
 
         public string FTP_SendFile(string filePath)
@@ -295,6 +302,7 @@ namespace EvraNix
                 throw new Exception("Brak pliku " + filePath);
             }
             var fs = new StreamReader(filePath);
+            fs.Dispose();
             var fileContents = File.ReadAllBytes(filePath);
             return FTP_SendFile(fileContents, filePath);
         }
@@ -451,9 +459,11 @@ namespace EvraNix
             // This request always uses active mode, whatever the account's UsePassive flag says.
             request.UsePassive = false;
             request.EnableSsl = useSsl;  
-            FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-            // MDTM returns the modification time, not the creation time.
-            return response.LastModified;
+            using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+            {
+                // MDTM returns the modification time, not the creation time.
+                return response.LastModified;
+            }
         }
         private void FixFtpsUri(string uri, out Boolean useSsl, out Uri fptUri)
         {
