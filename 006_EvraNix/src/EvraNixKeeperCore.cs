@@ -76,11 +76,11 @@ namespace EvraNix
                         break;
                 }
             }
-            else
+            else if (!process.HasExited)
                 process.PriorityClass = ProcessPriorityClass.Normal;
             
 
-            Console.WriteLine("{0} ProcessPriorityClass: {1}+",workerRunFile, process.PriorityClass.ToString());
+            Console.WriteLine("{0} ProcessPriorityClass: {1}+",workerRunFile, process.HasExited ? "exited" : process.PriorityClass.ToString());
             System.Threading.Thread.Sleep(4000);
         }
 
@@ -124,7 +124,7 @@ namespace EvraNix
 
             Console.WriteLine(String.Format("Workers '{2}': {0} Target {1}", workersCount, workersTarget, workerProcessName));
 
-            if (currentTaskCount != workersTarget)
+            if (workersCount != workersTarget)
             {
                 if (workersCount < workersTarget)
                 {
