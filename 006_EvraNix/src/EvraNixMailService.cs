@@ -121,6 +121,7 @@ namespace EvraNix
 
                 smtpClient.Credentials = new NetworkCredential(smtpUserName, smtpPassword);
                 smtpClient.EnableSsl = enableSSL;
+                var previousCallback = ServicePointManager.ServerCertificateValidationCallback;
                 if (enableSSL && config.SkipSSLValidation)
                 {
                     ServicePointManager.ServerCertificateValidationCallback = delegate (Object s,
@@ -135,7 +136,14 @@ namespace EvraNix
                         RemoteCertificateValidationCallback(ValidateSSLCert);
                 }
                 if (config.ProtocolType != null) ServicePointManager.SecurityProtocol = config.ProtocolType.Value;
-                smtpClient.Send(message);
+                try
+                {
+                    smtpClient.Send(message);
+                }
+                finally
+                {
+                    ServicePointManager.ServerCertificateValidationCallback = previousCallback;
+                }
 
 
                 return messageId;
