@@ -58,9 +58,9 @@ namespace EvraNix
                 }
                 catch
                 {
-                    // A failed query returns null rather than throwing. Callers that ignore the
-                    // result lose nothing, but the notification may not be registered.
-                    return null;
+                    // A failed query is passed on to the caller, since the notification may not
+                    // be registered.
+                    throw;
                 }
             }
         }
