@@ -22,8 +22,8 @@ namespace EvraNix
         public event IsWorkHandler IsWork;
 
         /// <summary>
-        /// In timer mode no SQL notifiers are created, so Notifier and NotifierExternalEvent stay
-        /// null in that mode.
+        /// In timer mode no task SQL notifier is created, so Notifier stays null in that mode;
+        /// NotifierExternalEvent is created there only when external event processing is on.
         /// </summary>
         public EvraNixSQLNotifierWorker(int modulId, string externalUserName, bool externalUserNameIsNull, int? delayEventActionCode, bool externalEventProcessingMode, int? taskIdLimit, bool timerModeNotification, int timerModeIntervalMS, bool externalUsernameCatchAll)
         {
@@ -43,6 +43,11 @@ namespace EvraNix
                 // and the worker keeps running, so ticks never overlap.
                 _timerNotification.AutoReset = false;
                 _timerNotification.Elapsed += OnTimeNotification;
+                if (externalEventProcessingMode)
+                {
+                    NotifierExternalEvent = new EvraNixSQLNotifierExternalEvent(EvraNixSettings.ConnectionString);
+                    NotifierExternalEvent.NewMessage += new EventHandler<SqlNotificationEventArgs>(notifier_NewMessageExternalEvent);
+                }
             }
             else
             {
@@ -87,8 +92,8 @@ namespace EvraNix
                     EvraNixDatabaseService.ExecuteDelayedEvents(DelayEventActionId.Value, ExternalUserName); //Normalne zdarzenia zewnętrzne wykonują się "na dotyk" w ExternalEvent
                 } else
                     EvraNixDatabaseService.ExecuteDelayedEvents(); //Normalne zdarzenia zewnętrzne wykonują się "na dotyk" w ExternalEvent
-                // In timer mode NotifierExternalEvent is null, so reaching this line with
-                // ExternalEventProcessingMode on would throw.
+                // NotifierExternalEvent is created in every mode when ExternalEventProcessingMode
+                // is on.
                 if (EvraNixWorkerCore.KeepWorking)
                     NotifierExternalEvent.RegisterDependencyWorker();
             }
