@@ -95,7 +95,7 @@ namespace EvraNix
                     var dec = DecryptString(tbPwd);
 
                     Console.WriteLine(ToInsecureString(dec));
-                    Clipboard.SetData(DataFormats.Text, dec);
+                    Clipboard.SetData(DataFormats.Text, ToInsecureString(dec));
                     Console.WriteLine("Saved in clipboard");
                 }
                 return true;
