@@ -274,9 +274,9 @@ namespace EvraNix.Install
                     integrationUpdaterSettings.VersionFileSufixList.Add("WMS_RALRARIO");
                     break;
                 case WorkflowSystemType.WmsIntegration:
-                    // Only the read query changes here; inserts still use the default WelbelioWF
-                    // statement.
+                    // Both the read and the insert statements use the WelbelioWMSIntegrator schema.
                     integrationUpdaterSettings.SqlGetCurrentVersion = "DECLARE @CurrentVersion INT\r\n                                            IF (EXISTS (SELECT * \r\n                                                             FROM INFORMATION_SCHEMA.TABLES \r\n                                                             WHERE TABLE_SCHEMA = 'WelbelioWMSIntegrator' \r\n                                                             AND  TABLE_NAME = 'Version'))\r\n                                            BEGIN\r\n\t                                            select \r\n\t\t                                            @CurrentVersion = MAX(VersionNumber)\r\n\t                                            from\r\n\t                                            [WelbelioWMSIntegrator].[Version]\r\n                                            END\r\n\r\n                                            select @CurrentVersion";
+                    integrationUpdaterSettings.SqlCommandInsertVersion = "INSERT INTO [WelbelioWMSIntegrator].[Version]\r\n                                               ([VersionNumber]\r\n                                               ,[VersionType])\r\n                                         VALUES\r\n                                               (@VersionNumber\r\n                                               ,@VersionType)";
                     break;
                 case WorkflowSystemType.WelbelioXsaleRec:
                     // The REC schema replaces both the read and the insert statements.
