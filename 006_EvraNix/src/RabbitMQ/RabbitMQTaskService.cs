@@ -178,11 +178,17 @@ namespace EvraNix.RabbitMQ
                         catch (Exception)
                         {
                             // Dropping the client forces a new connection, to the next host, on
-                            // the next iteration. RabbitMqClient.Close rethrows shutdown errors,
-                            // which end the loop via the outer catch.
+                            // the next iteration. Shutdown errors from RabbitMqClient.Close are
+                            // ignored so the remaining servers are still tried.
                             if (_client != null)
                             {
-                                _client.Close();
+                                try
+                                {
+                                    _client.Close();
+                                }
+                                catch (Exception)
+                                {
+                                }
                                 _client = null;
                             }
                             _lastSendedToRabbitMQFailed = DateTime.Now;
