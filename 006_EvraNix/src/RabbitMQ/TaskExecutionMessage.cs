@@ -55,7 +55,7 @@ namespace EvraNix.RabbitMQ{
         {
             get
             {
-                if (TaskDetails.WorkerDateStart == null)
+                if (TaskDetails?.WorkerDateStart == null)
                     return -1;
                 // Measured against the current clock, so the value keeps growing until the message
                 // is serialized; a start date of null gives -1.
@@ -67,9 +67,9 @@ namespace EvraNix.RabbitMQ{
         {
             get
             {
-                // Gives -1 until a response date exists; with both dates set, e.g. 10:00:00 to
+                // Gives -1 until a response date exists, and without task details; with both dates set, e.g. 10:00:00 to
                 // 10:02:30 gives 150.
-                if (TaskResponse.ResponseDate == null)
+                if (TaskResponse.ResponseDate == null || TaskDetails == null)
                     return -1;
                 else
                     return (long)(TaskResponse.ResponseDate - TaskDetails.ProcessDate).Value.TotalSeconds;
