@@ -129,8 +129,8 @@ namespace  EvraNix.Service
                                 ( 
                                     @Id IS NULL AND
                                     [Code] = @Code AND 
-                                    [ModulId] = @ModulId AND
-                                    [AccountId] = @AccountId  
+                                    ([ModulId] = @ModulId OR ([ModulId] IS NULL AND @ModulId IS NULL)) AND
+                                    ([AccountId] = @AccountId OR ([AccountId] IS NULL AND @AccountId IS NULL))
                                 )
 
 		                    if @@rowcount = 0
@@ -170,7 +170,7 @@ namespace  EvraNix.Service
                     {
                         new SqlParameter("@Id", configuration.Id == 0 ? (object)DBNull.Value : configuration.Id),
                         new SqlParameter("@Code", configuration.Code),
-                        new SqlParameter("@Description", configuration.Description),
+                        new SqlParameter("@Description", configuration.Description != null ? (object)configuration.Description : DBNull.Value),
                         new SqlParameter("@StringValue", configuration.StringValue != null ? (object)configuration.StringValue : DBNull.Value),
                         new SqlParameter("@StringValue2", configuration.StringValue2 != null ? (object)configuration.StringValue2 : DBNull.Value),
                         new SqlParameter("@StringValue3", configuration.StringValue3 != null ? (object)configuration.StringValue3 : DBNull.Value),
@@ -253,7 +253,7 @@ namespace  EvraNix.Service
                     {
                         new SqlParameter("@Id", configuration.Id),
                         new SqlParameter("@Code", configuration.Code),
-                        new SqlParameter("@Description", configuration.Description),
+                        new SqlParameter("@Description", configuration.Description != null ? (object)configuration.Description : DBNull.Value),
                         new SqlParameter("@StringValue", configuration.StringValue != null ? (object)configuration.StringValue : DBNull.Value),
                         new SqlParameter("@StringValue2", configuration.StringValue2 != null ? (object)configuration.StringValue2 : DBNull.Value),
                         new SqlParameter("@StringValue3", configuration.StringValue3 != null ? (object)configuration.StringValue3 : DBNull.Value),
