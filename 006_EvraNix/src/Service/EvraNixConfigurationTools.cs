@@ -316,22 +316,24 @@ namespace EvraNix.Service
         public static TorvoVel.Main.Implementation.IdAndValue ConfigurationList_GetMappedConfigurationIAVByStringValue1StringValue3(List<EvraNixConfiguration> configurationList, string code
         , string stringValue1, string stringValue3, bool returnInuptStringIfNull)
         {
-            // returnInuptStringIfNull is not used here; an unmapped value always gives null.
+            // With returnInuptStringIfNull, an unmapped string passes through as Code with a null Id.
             if (string.IsNullOrWhiteSpace(stringValue1)) { return null; }
             EvraNixConfiguration conf = ConfigurationList_GetMappedConfigurationByStringValue1StringValue3(configurationList, code, stringValue1, stringValue3);
 
             if (conf != null) { return new TorvoVel.Main.Implementation.IdAndValue() { Id = conf.IntValue2, Code = conf.StringValue2 }; }
+            if (returnInuptStringIfNull && !String.IsNullOrWhiteSpace(stringValue1)) { return new TorvoVel.Main.Implementation.IdAndValue() { Id = null, Code = stringValue1 }; }
             return null;
         }
 
         public static TorvoVel.Main.Implementation.IdAndValue ConfigurationList_GetMappedConfigurationIAVByValue1StringValue3(List<EvraNixConfiguration> configurationList, string code
         , string stringValue1, int? intValue1, string stringValue3, bool returnInuptStringIfNull)
         {
-            // returnInuptStringIfNull is not used here either.
+            // With returnInuptStringIfNull, an unmapped string passes through here as well.
             if (string.IsNullOrWhiteSpace(stringValue1) && !intValue1.HasValue) { return null; }
             EvraNixConfiguration conf = ConfigurationList_GetMappedConfigurationByValue1StringValue3(configurationList, code, stringValue1, intValue1, stringValue3);
 
             if (conf != null) { return new TorvoVel.Main.Implementation.IdAndValue() { Id = conf.IntValue2, Code = conf.StringValue2 }; }
+            if (returnInuptStringIfNull && !String.IsNullOrWhiteSpace(stringValue1)) { return new TorvoVel.Main.Implementation.IdAndValue() { Id = null, Code = stringValue1 }; }
             return null;
         }
 
