@@ -111,7 +111,7 @@ namespace EvraNix.Service
                 // with IntValue 0 keeps the hours but disables the check.
                 GlobalTaskTimeout = globalTaskTimeoutConf.IntValue2;
                 // A null IntValue is not equal to 0, so it also switches the global timeout on.
-                if (globalTaskTimeoutConf.IntValue != 0)
+                if (globalTaskTimeoutConf.IntValue != 0 && GlobalTaskTimeout.HasValue)
                     IsGlobalTaskTimeout = true;
                 else
                     IsGlobalTaskTimeout = false;
@@ -154,8 +154,8 @@ namespace EvraNix.Service
             // condition.
             if (IsGlobalTaskTimeout)
             {
-                // Throws InvalidOperationException if the configuration row enabled the flag but
-                // left IntValue2 null. Example: IntValue2 = 72 means a task first processed three
+                // The flag is only set when IntValue2 holds a value.
+                // Example: IntValue2 = 72 means a task first processed three
                 // days ago stops.
                 TimeSpan timeoutDuration = TimeSpan.FromHours(GlobalTaskTimeout.Value);
                 // Uses local time, so ProcessDate must also be local for the age to be correct.
