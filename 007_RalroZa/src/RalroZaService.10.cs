@@ -136,10 +136,12 @@ namespace RalroZa
                 logger.Info("SqlQuery - getCustomerList: " + sqlQuery.ToString());
             }
 
-            AdtOdbc2 d2 = new AdtOdbc2();
-            d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+            using (AdtOdbc2 d2 = new AdtOdbc2())
+            {
+                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
-            return d2.getDataTable(sqlQuery.ToString());
+                return d2.getDataTable(sqlQuery.ToString());
+            }
         }
 
         
@@ -357,6 +359,11 @@ left join cdn.PrcKarty with (nolock)
                         sqlQuery.Append("[SaM_KntTyp] = ?, ");
                         odbcParameters.Add(new OdbcParameter("@SaM_KntTyp", 0));
                     }
+                    else
+                    {
+                        sqlQuery.Append("[SaM_KntTyp] = ?, ");
+                        odbcParameters.Add(new OdbcParameter("@SaM_KntTyp", (int)ObjectGIDType.Customer));
+                    }
                     //	SaM_KntNumer   --IdSpedytora
                     sqlQuery.Append("[SaM_KntNumer] = ?, ");
                     odbcParameters.Add(new OdbcParameter("@SaM_KntNumer", car.IdSpedytora.GetValueOrDefault()));
@@ -365,6 +372,11 @@ left join cdn.PrcKarty with (nolock)
                     {
                         sqlQuery.Append("[SaM_KierTyp] = ?, ");
                         odbcParameters.Add(new OdbcParameter("@SaM_KierTyp", 0));
+                    }
+                    else
+                    {
+                        sqlQuery.Append("[SaM_KierTyp] = ?, ");
+                        odbcParameters.Add(new OdbcParameter("@SaM_KierTyp", (int)ObjectGIDType.OperatorAssistent));
                     }
 
                     if (car.IdPracownikaOptima != null && car.IdPracownikaOptima != 0)
@@ -391,7 +403,7 @@ left join cdn.PrcKarty with (nolock)
                     odbcParameters.Add(new OdbcParameter("@SaM_Objetosc", car.Objetosc.GetValueOrDefault()));
 
                     //SaM_CzasModyfikacji
-                    sqlQuery.Append("[SaM_CzasModyfikacji] = (SELECT DATEDIFF(s,CONVERT(DATETIME,'1990-01-01'),CONVERT(DATETIME,'" + DateTime.Now.ToString() + "')))");
+                    sqlQuery.Append("[SaM_CzasModyfikacji] = (SELECT DATEDIFF(s,CONVERT(DATETIME,'1990-01-01'),CONVERT(DATETIME,'" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')))");
                     sqlQuery.AppendFormat("Where SaM_Id = {0}", car.IdSamochodu);
 
                     try
@@ -444,7 +456,7 @@ left join cdn.PrcKarty with (nolock)
      VALUES
            (? ,? ,?, ?, ?, ?, ?, ?, ?
 , (ISNULL((select Prc_GIDNumer from cdn.PrcKarty where Prc_OptimaId = {0} AND Prc_OptimaId > 0), 0))
-, ?, ?, ?, ?, ?, ?, ?, (SELECT DATEDIFF(s,CONVERT(DATETIME,'1990-01-01'), CONVERT(DATETIME,'{1}'))), ?)", car.IdPracownikaOptima ?? 0, DateTime.Now.ToString());
+, ?, ?, ?, ?, ?, ?, ?, (SELECT DATEDIFF(s,CONVERT(DATETIME,'1990-01-01'), CONVERT(DATETIME,'{1}'))), ?)", car.IdPracownikaOptima ?? 0, DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
 
                     odbcParameters.Add(new OdbcParameter("@SaM_NrRej", string.IsNullOrWhiteSpace(car.NrRej) ? string.Empty : car.NrRej));
                     odbcParameters.Add(new OdbcParameter("@SaM_Marka", car.IdMarki.GetValueOrDefault()));
