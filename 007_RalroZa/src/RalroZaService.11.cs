@@ -56,10 +56,9 @@ namespace RalroZa
             using (var adt = new AdtOdbc2())
             {
                 adt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                // Single quotes are doubled so the registration stays inside the literal. LIKE
-                // with % on both sides counts every registration that contains the given text, not
-                // only exact matches.
-                var query = $"select count(*) as c  from cdn.samochody with (nolock) where Sam_NrRej like '%{car.NrRej?.Replace("'", "''")}%'";
+                // Single quotes are doubled so the registration stays inside the literal. Only
+                // exact matches are counted.
+                var query = $"select count(*) as c  from cdn.samochody with (nolock) where Sam_NrRej = '{car.NrRej?.Replace("'", "''")}'";
                 var result = adt.getDataTable(query);
                 // The cast assumes count(*) comes back boxed as an Int32. Any other boxed type
                 // throws InvalidCastException.
@@ -78,7 +77,7 @@ namespace RalroZa
                 adt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 // Same check as on insert, but the car being edited is left out, so a car never
                 // collides with its own registration.
-                var query = $"select count(*) as c  from cdn.samochody with (nolock) where Sam_NrRej like '%{car.NrRej?.Replace("'", "''")}%' and SaM_Id != {car.IdSamochodu}";
+                var query = $"select count(*) as c  from cdn.samochody with (nolock) where Sam_NrRej = '{car.NrRej?.Replace("'", "''")}' and SaM_Id != {car.IdSamochodu}";
                 var result = adt.getDataTable(query);
                 if ((int)result.Rows[0][0] > 0)
                 {
@@ -93,9 +92,9 @@ namespace RalroZa
             using (var adt = new AdtOdbc2())
             {
                 adt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                // Uses the same substring match as the checks above. When several cars match, TOP
-                // 1 without ORDER BY returns any one of them.
-                var query = $"select top 1 sam_id from cdn.samochody with (nolock) where Sam_NrRej like '%{car.NrRej?.Replace("'", "''")}%'";
+                // Matches the registration exactly. When several cars match, TOP 1 without ORDER
+                // BY returns any one of them.
+                var query = $"select top 1 sam_id from cdn.samochody with (nolock) where Sam_NrRej = '{car.NrRej?.Replace("'", "''")}'";
                 var result = adt.getDataTable(query);
                 if (result != null && result.Rows.Count > 0)
                 {
@@ -177,7 +176,7 @@ left join cdn.Slowniki as M with (nolock)
 
             if (cardID != null)
             {
-                sb.AppendFormat("WHERE SaP_Id = {0} ", cardID.Value);
+                sb.AppendFormat(carId != null ? "AND SaP_Id = {0} " : "WHERE SaP_Id = {0} ", cardID.Value);
             }
 
             if (transitFrom != null && transitTo != null)
@@ -193,7 +192,7 @@ left join cdn.Slowniki as M with (nolock)
                     sb.Append("WHERE ");
                 }
 
-                sb.AppendFormat($"Cast((select CDN.TsToDate (SaP_DataWyjazdu,1)) as datetime) BETWEEN '{transitFrom.ToString()}' AND '{transitTo.ToString()}'");
+                sb.AppendFormat($"Cast((select CDN.TsToDate (SaP_DataWyjazdu,1)) as datetime) BETWEEN '{transitFrom.Value.ToString("s", CultureInfo.InvariantCulture)}' AND '{transitTo.Value.ToString("s", CultureInfo.InvariantCulture)}'");
             }
 
             if (!String.IsNullOrWhiteSpace(orderBy))
