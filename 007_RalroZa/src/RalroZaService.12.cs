@@ -42,9 +42,9 @@ namespace RalroZa
                 }
                 sqlQuery.Append(") ");
             }
+            sqlQuery.Append(string.Format(" WHERE Twr_GIDNumer IN ({0}) ", idList));
             if (lastModL != null && lastModL.Length > 0)
                 sqlQuery.AppendFormat("and [Twr_LastModL]>{0} ", lastModL);
-            sqlQuery.Append(string.Format(" WHERE Twr_GIDNumer IN ({0}) ", idList));
 
             if (localization)
             {
@@ -81,8 +81,6 @@ namespace RalroZa
                 sqlQuery.Append("left outer join cdn.AtrybutyWartosci  WITH (NOLOCK) on AtK_ID=AtW_AtKId and isnull(ah.AtH_Wartosc, [Atr_Wartosc]) like AtW_Wartosc ");
                 sqlQuery.Append("left outer join cdn.Tlumaczenia  WITH (NOLOCK) on AtW_ID=TLM_Numer and TLM_Typ=14417 ");
                 sqlQuery.Append("left outer join cdn.Slowniki WITH (NOLOCK)  on SLW_ID=TLM_Jezyk ");
-                sqlQuery.Append("where SLW_WartoscS1 is not null ");
-                sqlQuery.Append(string.Format(" AND Twr_GIDNumer IN ({0}) ", idList));
                 if (articleDefGroup != null && articleDefGroup.Length > 0 && !((articleDefGroup == "Grupa Główna") && subArticleDefGroup))
                 {
                     sqlQuery.AppendFormat("join CDN.TwrGrupyDom grupaDom  WITH (NOLOCK) on Twr_GIDTyp=grupaDom.TGd_GIDTyp AND Twr_GIDNumer=grupaDom.TGd_GIDNumer and grupaDom.TGd_GIDTyp=16  and (CDN.TwrGrupaPelnaNazwa(grupaDom.TGD_GrONumer) like '{0}' ", articleDefGroup.Replace("'", "''"));
@@ -92,6 +90,8 @@ namespace RalroZa
                     }
                     sqlQuery.Append(") ");
                 }
+                sqlQuery.Append("where SLW_WartoscS1 is not null ");
+                sqlQuery.Append(string.Format(" AND Twr_GIDNumer IN ({0}) ", idList));
                 if (lastModL != null && lastModL.Length > 0)
                     sqlQuery.AppendFormat("and [Twr_LastModL]>{0} ", lastModL);
             }
@@ -538,7 +538,7 @@ SELECT ISNULL(@fsId, -5) as Id
                 {
                     new OdbcParameter("@id", orderId)
                 });
-                documentTypeId = data.Rows[0].Field<int>("Type");
+                documentTypeId = data.Rows[0].Field<int?>("Type") ?? -1;
                 return data.Rows[0].Field<int>("Id");
             }
         }
