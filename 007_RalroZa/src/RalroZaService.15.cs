@@ -384,9 +384,9 @@ namespace RalroZa
                 {
                     Version = (long)dr["Version"],
                     ObjectId = (int)dr["ObjectId"],
-                    ObjectTypeId = (int?)dr["ObjectTypeId"],
-                    Object2Id = (int?)dr["Object2Id"],
-                    Object2TypeId = (int?)dr["Object2TypeId"]
+                    ObjectTypeId = dr.Field<int?>("ObjectTypeId"),
+                    Object2Id = dr.Field<int?>("Object2Id"),
+                    Object2TypeId = dr.Field<int?>("Object2TypeId")
                 });
             }
 
