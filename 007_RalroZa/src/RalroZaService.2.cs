@@ -487,11 +487,11 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
                         byte[] uncompressInput = new byte[size.Value];
                         ourZlib.InputBuffer = data;
                         ourZlib.NextIn = 0;
-                        // AvailableBytesIn is set to the stored size, not to data.Length, so the
-                        // codec may read past the end of the packed bytes; the
-                        // IndexOutOfRangeException handler below turns that case into a null
+                        // AvailableBytesIn is set to data.Length, not to the stored size, so the
+                        // codec reads exactly the packed bytes; the
+                        // IndexOutOfRangeException handler below turns any read failure into a null
                         // result.
-                        ourZlib.AvailableBytesIn = size.Value;
+                        ourZlib.AvailableBytesIn = data.Length;
 
                         int rc = ourZlib.InitializeInflate();
                         CheckForError(ourZlib, rc, "inflateInit");
