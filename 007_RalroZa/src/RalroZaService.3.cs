@@ -241,7 +241,7 @@ namespace RalroZa
                                             var excludeWarehouseArticleQuantityString = foundRows[0][1].ToString().Split(':')[articleQuantityLp].Replace('.', ',');
                                             var excludeWarehouseArticleQuantityReservationsString = foundRows[0][1].ToString().Split(':')[2].Replace('.', ',');
                                             var excludeWarehouseArticleReservationsDecimal = (decimal)0;
-                                            if (includeReservations)
+                                            if (includeReservations && excludeWarehouseArticleQuantityReservationsString != "-")
                                             {
                                                 excludeWarehouseArticleReservationsDecimal = decimal.Parse(excludeWarehouseArticleQuantityReservationsString);
                                             }
