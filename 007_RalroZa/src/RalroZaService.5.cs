@@ -78,9 +78,9 @@ namespace RalroZa
                         // whole multiple of xmlMaxItemsCount so that only the last batch can end a
                         // file early. For example, 40 items per file gives 4000; 150 per file
                         // gives 15000, which is over the cap, so 10000 / 150 * 150 = 9900.
-                        articleIdFullListMaxDisplay = xmlMaxItemsCount * 100;
+                        articleIdFullListMaxDisplay = xmlMaxItemsCount > 10000 ? xmlMaxItemsCount : xmlMaxItemsCount * 100;
                         if (articleIdFullListMaxDisplay > 10000)
-                            articleIdFullListMaxDisplay = 10000 / xmlMaxItemsCount * xmlMaxItemsCount;
+                            articleIdFullListMaxDisplay = Math.Max(10000 / xmlMaxItemsCount, 1) * xmlMaxItemsCount;
                     }
                     var articleIdFullListTmp = articleIdFullList.Skip(articleIdFullListStart).Take(articleIdFullListMaxDisplay).ToList();
                     int iterationNr = 0;
