@@ -434,7 +434,7 @@ namespace RalroZa
             // with DATEADD(day). Example: 1800-12-29 gives 1.
             DateTime.TryParse("1800-12-28", out date1);
 
-            return Convert.ToInt32((data - date1).TotalDays);
+            return (data - date1).Days;
         }
 
         public int convertToClarion2(DateTime data)
