@@ -77,7 +77,7 @@ namespace RalroZa
             // the WHERE clause. A null customerId returns settlements for all customers.
             if(customerId != null)
             {
-                queryFilterCustomerBuyer = string.Format("AND Knt_GidNumer = {0} ", customerId);
+                queryFilterCustomerBuyer = string.Format("AND buyer.Knt_GidNumer = {0} ", customerId);
             }
 
             // The payer is joined to its payment-reminder attribute with a LEFT JOIN, so payers
@@ -329,7 +329,7 @@ Select * from @tempTb
                 {
                     sortBy = "Date";
                 }
-                order = string.Format(" order by '{0}' {1} ", sortBy, descStr);
+                order = string.Format(" order by [{0}] {1} ", sortBy, descStr);
             }
 
 
@@ -462,7 +462,8 @@ group by ZaN_GIDNumer,ZaN_AdWNumer, ZaN_KntNumer,ZaN_GIDTyp,ZaN_ZamTyp,ZaN_Rodza
                 {
                     sortBy = "Date";
                 }
-                order = string.Format(" order by '{0}' {1} ", sortBy, descStr);
+                // "Value" has no column of its own: it sorts by TotalAmount.
+                order = string.Format(" order by [{0}] {1} ", sortBy == "Value" ? "TotalAmount" : sortBy, descStr);
             }
 
 
