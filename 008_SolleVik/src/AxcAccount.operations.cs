@@ -141,7 +141,7 @@ namespace SolleVik
 
     /// <summary>
     /// Depth-first save: each parent is written before its children. If a node already exists, the
-    /// method returns before the loop, so that node's children are not saved in this call.
+    /// method still continues to the loop, so that node's children are saved in this call.
     /// </summary>
     private static void SaveWithChild(AxcAccountNode account, DataClassesXLDataContext dbContext)
     {
@@ -169,9 +169,8 @@ namespace SolleVik
       catch (System.Data.SqlClient.SqlException ex)
       {
         // Zduplikowany numer - wyjątek
-        if (ex.Message.EndsWith("(-6)"))
-          return;
-        throw new Exception(string.Format("{0}. Numer konta: {1}, pełny numer konta: {2}", ex.Message, account.AccountNumber, account.FullAccountNumber), ex);
+        if (!ex.Message.EndsWith("(-6)"))
+          throw new Exception(string.Format("{0}. Numer konta: {1}, pełny numer konta: {2}", ex.Message, account.AccountNumber, account.FullAccountNumber), ex);
       }
 
       if (account.ChildAccounts == null)
