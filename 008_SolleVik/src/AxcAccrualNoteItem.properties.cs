@@ -35,11 +35,6 @@ namespace SolleVik
       }
       set
       {
-        if (_amount < 0)
-        {
-          _amount = 0;
-          return;
-        }
         _amount = value;
       }
     }
