@@ -79,8 +79,13 @@ namespace SolleVik
             XLCenaInfo_20251 priceInfo = new XLCenaInfo_20251();
             priceInfo.Wersja = AxcService.APIVersion;
             priceInfo.Kod = articlePrice.ArticleCode;
-            // No lookup by price name happens here, so a zero type id is passed on as given.
+            // A zero type id with a price name looks the type up by code, as the update does.
             priceInfo.Numer = articlePrice.PriceTypeId;
+
+            if (articlePrice.PriceTypeId == 0 && !string.IsNullOrWhiteSpace(articlePrice.PriceName))
+            {
+                priceInfo.Numer = GetArticlePriceTypeIQ().Where(x => x.Code.ToUpper() == articlePrice.PriceName.ToUpper()).Select(x => x.Id).FirstOrDefault();
+            }
 
             priceInfo.Wartosc = System.Math.Abs(articlePrice.Value).ToString();
 
