@@ -281,6 +281,19 @@ namespace SolleVik
                             .Where(dsc => dsc.TwO_TwrTyp == xlArticle.Twr_GIDTyp && dsc.TwO_TwrNumer == xlArticle.Twr_GIDNumer && dsc.TwO_Jezyk == 0)
                             .FirstOrDefault();
 
+                        if (xlDescriptions == null)
+                        {
+                            xlDescriptions = new TwrOpisy();
+                            xlDescriptions.TwO_Jezyk = 0;
+                            xlDescriptions.TwO_TwrFirma = AxcService.GIDFirma;
+                            xlDescriptions.TwO_TwrNumer = xlArticle.Twr_GIDNumer;
+                            xlDescriptions.TwO_TwrTyp = (int)AxcArticleTypes.Article;
+                            xlDescriptions.TwO_TwrLp = 0;
+                            xlDescriptions.TwO_Typ = (byte)0;
+                            xlDescriptions.TwO_CzasModyfikacji = 0;
+                            dataContext.TwrOpisies.InsertOnSubmit(xlDescriptions);
+                        }
+
                         xlDescriptions.TwO_Opis = article.Description;
 
                         dataContext.SubmitChanges();
@@ -345,6 +358,8 @@ namespace SolleVik
 
                     // Domyślna grupa towarowa
                     SetDefaultArticleGroup(dataContext, article.DefaultGroupName, null, new AxcSID() { Code = xlArticle.Twr_Kod, GIDFirma = xlArticle.Twr_GIDFirma.Value, GIDLp = xlArticle.Twr_GIDLp.Value, GIDNumer = xlArticle.Twr_GIDNumer, GIDTyp = xlArticle.Twr_GIDTyp.Value, Name = xlArticle.Twr_Nazwa }, out TwrGrupy articleGroup);
+                    if (articleGroup != null)
+                        dataContext.TwrGrupies.DeleteOnSubmit(articleGroup);
                 }
 
                 //Atrybuty
@@ -534,6 +549,8 @@ namespace SolleVik
                         article.GID.GIDLp = xlArticle.Twr_GIDLp.Value;
                     }
                 }
+
+                dataContext.SubmitChanges();
 
                 if (article.SupplierId != null)
                     SetArticleSupplierDefault(article.GID.GIDNumer, article.SupplierId.Value);
@@ -1240,7 +1257,7 @@ END
             }
 
 
-            var translate = dataContext.Tlumaczenias.Where(t => t.TLM_Jezyk == desc.LanguageId && t.TLM_Numer == desc.ArticleId && t.TLM_Typ == (int)AxcArticleTypes.Article).FirstOrDefault();
+            var translate = dataContext.Tlumaczenias.Where(t => t.TLM_Jezyk == desc.LanguageId && t.TLM_Numer == desc.ArticleId && t.TLM_Typ == (int)AxcArticleTypes.Article && t.TLM_Pole == 2).FirstOrDefault();
 
             if (translate == null)
             {
