@@ -169,7 +169,7 @@ namespace SolleVik
                 {
                     // Add may go through the ERP API or through SQL, outside this data context.
                     // That is why the new row is not yet known here.
-                    Add(attribute);
+                    Add(attribute, force);
                 }
                 else if (attriubuteDB.AtrybutyKlasy.AtK_Wielowart == 0)
                 {
@@ -409,7 +409,8 @@ namespace SolleVik
                 return xLDataContext.Atrybuties.Where(a => a.Atr_ObiTyp == (int)attr.ObjectGID.GIDTyp
                 && a.Atr_ObiFirma == attr.ObjectGID.GIDFirma
                 && a.Atr_ObiNumer == attr.ObjectGID.GIDNumer
-                && a.Atr_ObiSubLp == (int)attr.ObjectGID.GIDLp
+                && a.Atr_ObiLp == (int)attr.ObjectGID.GIDLp
+                && a.Atr_ObiSubLp == attr.ObjectGID.SubGIDLp
                 && a.AtrybutyKlasy.AtK_Nazwa == attr.ClassName
                 ).Any();
             }
