@@ -657,7 +657,7 @@ namespace SolleVik
             {
                 return true;
             }
-            if (address.Country != null && addressDB.KnA_Kraj.Trim() != address.Country.Trim())
+            if (address.Country != null && addressDB.KnA_Kraj.Trim().ToUpper() != address.Country.Trim().ToUpper())
             {
                 return true;
             }
