@@ -118,7 +118,7 @@ namespace SolleVik
                 if (returnGID == null & Adresy)
                 {
                     returnGID = dt.KntAdresies.Where(customer => customer.KnA_EMail == email)
-                                                        .Select(customer => new AxcGID(GIDTypes.Customer, customer.KnA_GIDNumer) { GIDFirma = customer.KnA_GIDFirma.Value })
+                                                        .Select(customer => new AxcGID(GIDTypes.Customer, customer.KnA_KntNumer.Value) { GIDFirma = customer.KnA_KntFirma.Value })
                                                         .FirstOrDefault();
                 }            
             }
@@ -972,11 +972,11 @@ namespace SolleVik
 
                     if (string.IsNullOrWhiteSpace(axcCustomer.CustomerGroupPath) == false)
                     {
-                        SetDefaultCustomerGroupByGroupPath(axcCustomer.CustomerGroupPath, axcCustomer.GID, axcCustomer.Code, dataBaseXL, out oldCustomerGroup);
+                        SetDefaultCustomerGroupByGroupPath(axcCustomer.CustomerGroupPath, axcCustomer.GID, kntKarty.Knt_Akronim, dataBaseXL, out oldCustomerGroup);
                     }
                     else if (string.IsNullOrWhiteSpace(axcCustomer.CustomerGroup) == false)
                     {
-                        SetDefaultCustomerGroup(axcCustomer.CustomerGroup, axcCustomer.GID, axcCustomer.Code, dataBaseXL, out oldCustomerGroup);
+                        SetDefaultCustomerGroup(axcCustomer.CustomerGroup, axcCustomer.GID, kntKarty.Knt_Akronim, dataBaseXL, out oldCustomerGroup);
                     }
 
                     // The C and L modification stamps both get the same Clarion timestamp counted
