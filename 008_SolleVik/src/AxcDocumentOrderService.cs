@@ -504,10 +504,10 @@ namespace SolleVik
                     Value = dr.Field<decimal>("ZaE_WartoscPoRabacie"),
                     VatRate = new AxcVatRate() { VatGroup = dr.Field<string>("ZaE_GrupaPod"), VatValue = dr.Field<decimal>("ZaE_StawkaPod"), VatType = (AxcVatType)dr.Field<byte>("ZaE_FlagaVAT") },
                     Attributes = AxcAttributeService.GetAttributesAsAxcObjects(new AxcGID { 
-                        GIDFirma = dr.Field<int>("Zan_GidFirma"),
-                        GIDLp = dr.Field<short>("Zan_gidLp"),
-                        GIDNumer = dr.Field<int>("Zan_gidNumer"),
-                        GIDTyp = dr.Field<short>("Zan_gidTyp")
+                        GIDFirma = dr.Field<int>("ZaE_GIDFirma"),
+                        GIDLp = dr.Field<short>("ZaE_GIDLp"),
+                        GIDNumer = dr.Field<int>("ZaE_GIDNumer"),
+                        GIDTyp = dr.Field<short>("ZaE_GIDTyp")
                     }),
                     GID = new AxcGID { GIDFirma = dr.Field<int>("ZaE_GIDFirma"), GIDLp = dr.Field<short>("ZaE_GIDLp"), GIDNumer = dr.Field<int>("ZaE_GIDNumer"), GIDTyp = dr.Field<short>("ZaE_GIDTyp") },
                 };
