@@ -798,9 +798,8 @@ namespace SolleVik
                     // nothing.
                     if (replaceExistingItems)
                     {
-                        // This tests the new GID assigned above, while the old docItemLp is the
-                        // one deleted.
-                        if ((docItem.GID?.GIDLp).GetValueOrDefault() > 0)
+                        // This tests the old docItemLp, which is also the one deleted.
+                        if (docItemLp > 0)
                         {
                             cdn_api.XLUsunZamElemInfo_20251 inputRemoveDocument = new cdn_api.XLUsunZamElemInfo_20251();
                             inputRemoveDocument.Pozycja = docItemLp;
