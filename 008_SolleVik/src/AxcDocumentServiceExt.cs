@@ -258,12 +258,16 @@ namespace SolleVik
             catch (AbandonedMutexException)
             {
             }
-            int res = cdn_api.cdn_api.XLNowyDokumentSad(AxcService.SessionId, ref idApi, documentXL);
-
-            // Released only on the success path; if XLNowyDokumentSad throws, this thread keeps
-            // owning the mutex until the thread ends and the next waiter receives
-            // AbandonedMutexException.
-            XLNowyDokumentSad_MUTEX.ReleaseMutex();
+            int res;
+            try
+            {
+                res = cdn_api.cdn_api.XLNowyDokumentSad(AxcService.SessionId, ref idApi, documentXL);
+            }
+            finally
+            {
+                // Released in finally, so the mutex is freed even when XLNowyDokumentSad throws.
+                XLNowyDokumentSad_MUTEX.ReleaseMutex();
+            }
 
             AxcExceptionService.Validate(ValidateFuntions.NowyDokumentSad, res, null, null, documentXL, null);
 
@@ -376,6 +380,7 @@ namespace SolleVik
             MutexAccessRule rule = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.Synchronize | MutexRights.Modify, AccessControlType.Allow);
             mutexSecurity.AddAccessRule(rule);
             Mutex XLNowyDokument_MUTEX = new Mutex(false, AxcSettings.AxcMutex_XLNowyDokument, out createdNew, mutexSecurity);
+            bool mutexReleased = false;
 
             try
             {
@@ -413,13 +418,14 @@ namespace SolleVik
                     }
                 }
 
-                // If this call throws, the release below is skipped, and the mutex stays owned by
-                // this thread.
+                // If this call throws, the release below is skipped, and the catch below releases
+                // the mutex instead.
                 int res = cdn_api.cdn_api.XLNowyDokument(AxcService.SessionId, ref idApi, documentXL);
 
                 // Released before validation so a rejected header does not hold other processes
                 // waiting.
                 XLNowyDokument_MUTEX.ReleaseMutex();
+                mutexReleased = true;
 
                 AxcExceptionService.Validate(ValidateFuntions.NowyDokument, res, null, null, documentXL, null);
                 // Dodawanie załączonych atrybutów
@@ -552,6 +558,10 @@ WHERE
             }
             catch (Exception ex)
             {
+                if (!mutexReleased)
+                {
+                    XLNowyDokument_MUTEX.ReleaseMutex();
+                }
                 // blokada transakcji - ustawienie trybu zamknięcia pustego dokumentu
                 if (documentZamkniecie != null && idApi > 0)
                 {
@@ -823,15 +833,15 @@ WHERE
             #region Towary powiązane, rozpisanie w dokumencie ilości na poszczególne towary powiązane
             if (dokumentElemInfoExt.AxcDocumentItem != null && dokumentElemInfoExt.AxcDocumentItem.SubItems.Any())
             {
+                // Every sub-item draws from batches of the parent item's code, not from a
+                // separate code per sub-item.
+                string kodTowaru = dokumentElemInfoExt.DokumentElemInfoBase.TowarKod;
+                string kodMagazynu = axcDocumentTradeExt.DocumentHeader.DocumentNagInfoBase.MagazynZ;
+                // The batches are loaded once for all sub-items, so decrements made for one
+                // sub-item are seen by the next.
+                var stocks = AxcStocksService.GetSupplyStock(kodTowaru, kodMagazynu).ToList();
                 foreach (var axcDocumentSubItem in dokumentElemInfoExt.AxcDocumentItem.SubItems)
                 {
-                    // Every sub-item draws from batches of the parent item's code, not from a
-                    // separate code per sub-item.
-                    string kodTowaru = dokumentElemInfoExt.DokumentElemInfoBase.TowarKod;
-                    string kodMagazynu = axcDocumentTradeExt.DocumentHeader.DocumentNagInfoBase.MagazynZ;
-                    // The batches are loaded again for each sub-item, so decrements made on the
-                    // previous sub-item's list are not seen.
-                    var stocks = AxcStocksService.GetSupplyStock(kodTowaru, kodMagazynu);
                     var missingQuantity = axcDocumentSubItem.Quantity;
                     var magQuantity = stocks.Sum(s => s.Quantity);
                     // The sub-item fails when stock is empty, or when the quantity is required and
