@@ -53,6 +53,7 @@ namespace SolleVik
             AxcExceptionService.Validate(
                ValidateFuntions.Transakcja,
                n);
+            transakcja = true;
             try
             {
                 XLDodajBOEInfo_20251 e = new XLDodajBOEInfo_20251();
@@ -93,9 +94,6 @@ namespace SolleVik
                     null,
                     item,
                     e);
-                // Set only after the item is added, so a failure before that point skips the Tryb
-                // 2 call in the error handler.
-                transakcja = true;
                 // The line number is copied to every amount already in the list, so each amount
                 // refers to the new item.
                 item.SetGidLp((short)e.GIDLp);
@@ -117,9 +115,9 @@ namespace SolleVik
                             // waluta
                             args.KwotaWal = amount.DocumentValueCurrency.ToString();
                             args.KwotaBOWal = amount.OpeningBalnceDocumentValueCurrency.ToString();
-                            // The rate is a decimal string with a dot separator, for example
-                            // 42500/10000 becomes "4.25", whatever the culture.
-                            args.KursL = ((decimal)amount.CurrencyRateNumerator / amount.CurrencyRateDenominator).ToString().Replace(",", ".");
+                            // The rate is sent as its numerator and denominator, for example
+                            // 42500 and 10000 for 4.25.
+                            args.KursL = amount.CurrencyRateNumerator.ToString();
                             args.KursM = amount.CurrencyRateDenominator.ToString();
                             args.Waluta = amount.CurrencySymbol;
                             args.NrKursu = amount.CurrencyRateNumber;
@@ -163,7 +161,7 @@ namespace SolleVik
             {
                 if (transakcja)
                 {
-                    // Tryb 2 runs only when the item was added; the original exception is always
+                    // Tryb 2 runs whenever the transaction was opened; the original exception is always
                     // rethrown.
                     xLTransakcjaInfo.Tryb = 2;
                     xLTransakcjaInfo.Wersja = AxcService.APIVersion;
