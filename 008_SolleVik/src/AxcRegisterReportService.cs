@@ -42,9 +42,9 @@ namespace SolleVik
 
         public static int? GetRaportGidByDescriptionContainingWord(string word, int monthsToSearchBack)
         {
-            // The cutoff is a day count from the 1800-12-28 epoch, taken monthsToSearchBack months
+            // The cutoff is in seconds since 1990-01-01, taken monthsToSearchBack months
             // before now.
-            int monthsInPast = AxcDateTimeService.GetClarionDateTime_1800_12_28_day(DateTime.Now.AddMonths(-monthsToSearchBack));
+            int monthsInPast = AxcDateTimeService.GetCurrentClarionDateTime_1990_01_01_sec(DateTime.Now.AddMonths(-monthsToSearchBack));
 
             List<System.Data.SqlClient.SqlParameter> paramList = new List<System.Data.SqlClient.SqlParameter>()
             {
@@ -57,7 +57,7 @@ namespace SolleVik
 
             var data = AxcDatabaseService.GetDataTable(
             @"SELECT KAZ_GIDNumer FROM CDN.Zapisy WITH(NOLOCK) WHERE KAZ_KRPTyp = 800 AND KAZ_CzasZapisu > @createdPastDate AND
-                (KAZ_Opis LIKE @startsWithWord OR KAZ_Opis LIKE @endsWithWord OR KAZ_Opis LIKE @containsWord) OR KAZ_Opis = @isWord", paramList);
+                (KAZ_Opis LIKE @startsWithWord OR KAZ_Opis LIKE @endsWithWord OR KAZ_Opis LIKE @containsWord OR KAZ_Opis = @isWord)", paramList);
 
             if (data == null || data.Rows.Count == 0)
             {
