@@ -301,8 +301,8 @@ namespace SolleVik
         }
 
         /// <summary>
-        /// Built once from CurrentOperatorId and then cached. Logout clears the id but not this
-        /// cached value, so it can still return the previous operator.
+        /// Built once from CurrentOperatorId and then cached. Logout clears both the id and this
+        /// cached value.
         /// </summary>
         public static AxcGID CurrentOperatorGID
         {
@@ -358,6 +358,7 @@ namespace SolleVik
                 SessionId = 0;
                 CurrentOperatorId = null;
                 CurrentOperatorIdent = null;
+                _currentOperatorGID = null;
 
                 if (SessionStateChanged != null)
                 {
@@ -461,9 +462,9 @@ namespace SolleVik
                 Token = TransactionToken,
             };
 
-            // The API result is not checked here, so a failed commit or rollback still clears the
-            // token.
-            cdn_api.cdn_api.XLTransakcja(SessionId, infoOfBeginning);
+            // A failed begin, commit or rollback throws, so the token is kept.
+            int xlResult = cdn_api.cdn_api.XLTransakcja(SessionId, infoOfBeginning);
+            AxcExceptionService.Validate(ValidateFuntions.Transakcja, xlResult);
 
             if (mode == 0)
             {
