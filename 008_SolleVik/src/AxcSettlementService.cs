@@ -43,10 +43,8 @@ namespace SolleVik
             // if it parses.
             settlement.SettlementGid = new AxcGID(args2.GIDTyp, args2.GIDNumer, args2.GIDLp, args2.GIDFirma);
             decimal kwota;
-            // The comma is changed to a dot and then parsed with the current culture; in a culture
-            // whose decimal separator is a comma, the parsed value can differ from the intended
-            // one.
-            if (!string.IsNullOrWhiteSpace(args2.Kwota) && Decimal.TryParse(args2.Kwota.Replace(",", "."), NumberStyles.Any, CultureInfo.CurrentCulture, out kwota))
+            // The comma is changed to a dot and then parsed with the invariant culture.
+            if (!string.IsNullOrWhiteSpace(args2.Kwota) && Decimal.TryParse(args2.Kwota.Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out kwota))
             {
                 settlement.SettlementValue = kwota;
             }
