@@ -222,7 +222,12 @@ namespace SolleVik.BinaryData
         /// </summary>
         public static byte[] ResizeImageGetByteArray(byte[] image, int? maxWidth, int? maxHeight, ImageFormat newImageFormat, ImageFormat oldImageFormat)
         {
-            return ConvertImageToByteArray(ResizeImage(Image.FromStream(new MemoryStream(image)), maxWidth, maxHeight), newImageFormat, oldImageFormat);
+            using (var ms = new MemoryStream(image))
+            using (var sourceImage = Image.FromStream(ms))
+            using (var resizedImage = ResizeImage(sourceImage, maxWidth, maxHeight))
+            {
+                return ConvertImageToByteArray(resizedImage, newImageFormat, oldImageFormat);
+            }
         }
 
         public static Image ResizeImage(byte[] image, int? maxWidth, int? maxHeight)
