@@ -1427,7 +1427,7 @@ namespace MidaNo
             // 
             // comboBoxInstanceName
             // 
-            this.comboBoxInstanceName.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource1, "InstanceName", true));
+            this.comboBoxInstanceName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource1, "InstanceName", true));
             this.comboBoxInstanceName.FormattingEnabled = true;
             this.comboBoxInstanceName.Items.AddRange(new object[] {
             "PRODUKCJA",
