@@ -514,11 +514,17 @@ namespace MidaNo
 			var _DefaultPrintIdFS = this.databaseService.GetFSPrints();
 			if (_DefaultPrintIdFS != null && _DefaultPrintIdFS.Count > 0)
 			{
+				int printIdFS;
+				bool hasPrintIdFS = Int32.TryParse(Convert.ToString(this.comboBoxODefaultPrintIdFS.SelectedValue ?? this.comboBoxODefaultPrintIdFS.Text), out printIdFS);
 				var bindingSource = new BindingSource();
 				bindingSource.DataSource = _DefaultPrintIdFS;
 				this.comboBoxODefaultPrintIdFS.DataSource = bindingSource;
 				this.comboBoxODefaultPrintIdFS.DisplayMember = "Value";
 				this.comboBoxODefaultPrintIdFS.ValueMember = "Key";
+				if (hasPrintIdFS && _DefaultPrintIdFS.ContainsKey(printIdFS))
+				{
+					this.comboBoxODefaultPrintIdFS.SelectedValue = printIdFS;
+				}
 
 			}
 
@@ -527,22 +533,34 @@ namespace MidaNo
 			if (_DefaultPrintIdPA != null && _DefaultPrintIdPA.Count > 0)
 			{
 
+				int printIdPA;
+				bool hasPrintIdPA = Int32.TryParse(Convert.ToString(this.comboBoxODefaultPrintIdPA.SelectedValue ?? this.comboBoxODefaultPrintIdPA.Text), out printIdPA);
 				var bindingSource = new BindingSource();
 				bindingSource.DataSource = _DefaultPrintIdFS;
 				this.comboBoxODefaultPrintIdPA.DataSource = bindingSource;
 				this.comboBoxODefaultPrintIdPA.DisplayMember = "Value";
 				this.comboBoxODefaultPrintIdPA.ValueMember = "Key";
+				if (hasPrintIdPA && _DefaultPrintIdPA.ContainsKey(printIdPA))
+				{
+					this.comboBoxODefaultPrintIdPA.SelectedValue = printIdPA;
+				}
 			}
 
 			//Wydruk WZ
 			var _DefaultPrintIdWZ = this.databaseService.GetWZPrints();
 			if (_DefaultPrintIdWZ != null && _DefaultPrintIdWZ.Count > 0)
 			{
+				int printIdWZ;
+				bool hasPrintIdWZ = Int32.TryParse(Convert.ToString(this.comboBoxODefaultPrintIdWZ.SelectedValue ?? this.comboBoxODefaultPrintIdWZ.Text), out printIdWZ);
 				var bindingSource = new BindingSource();
 				bindingSource.DataSource = _DefaultPrintIdWZ;
 				this.comboBoxODefaultPrintIdWZ.DataSource = bindingSource;
 				this.comboBoxODefaultPrintIdWZ.DisplayMember = "Value";
 				this.comboBoxODefaultPrintIdWZ.ValueMember = "Key";
+				if (hasPrintIdWZ && _DefaultPrintIdWZ.ContainsKey(printIdWZ))
+				{
+					this.comboBoxODefaultPrintIdWZ.SelectedValue = printIdWZ;
+				}
 			}
 		}
 
@@ -773,7 +791,10 @@ namespace MidaNo
 								item.ErrorMessage = wsErrorIncorrectResponse;
 								item.ItemTestingResultType = ItemTestingResultTypes.Error;
 							}
-							item.ItemTestingResultType = ItemTestingResultTypes.OK;
+							else
+							{
+								item.ItemTestingResultType = ItemTestingResultTypes.OK;
+							}
 							break;
 						case ItemTestingTypes.WsSendXML:
 							// The path is relative, so SendXmlText.xml is looked up in the process
