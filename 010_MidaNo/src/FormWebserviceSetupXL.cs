@@ -659,8 +659,8 @@ namespace MidaNo
             base.RefreshFolders();
 
             textBoxXLRecivedFolderArticles.Text = GetDirectoryData("RecivedXML\\Articles", true);
-            textBoxXLRecivedFolderCustomerAddresses.Text = GetDirectoryData("RecivedXML\\Customers", false);
-            textBoxXLRecivedFolderCustomers.Text = GetDirectoryData("RecivedXML\\CustomerAddresses", false);
+            textBoxXLRecivedFolderCustomerAddresses.Text = GetDirectoryData("RecivedXML\\CustomerAddresses", false);
+            textBoxXLRecivedFolderCustomers.Text = GetDirectoryData("RecivedXML\\Customers", false);
             textBoxXLSalesReportXmlPath_Errors.Text = GetDirectoryData("LimeTmpFiles\\xmlError", false);
             textBoxXLSalesReportXmlPath_Valid.Text = GetDirectoryData("LimeTmpFiles\\xmlValid", false);
             textBoxXLDocumentKBXmlPath.Text = GetDirectoryData("RecivedXML\\ReceivedKb", false);
