@@ -98,7 +98,7 @@ namespace MidaNo.ServiceOptima
 
         public SetupSystemInfo GetSetupSystemInfoByPath(string directory)
         {
-            directory = Path.Combine(directory, "Comarch OPT!MA.exe");
+            directory = Path.Combine(directory, FILE_NAMES.FirstOrDefault(x => File.Exists(Path.Combine(directory, x))) ?? "Comarch OPT!MA.exe");
 
             var info = System.Diagnostics.FileVersionInfo.GetVersionInfo(directory);
 
