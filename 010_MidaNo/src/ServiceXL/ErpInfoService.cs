@@ -87,9 +87,9 @@ namespace MidaNo.ServiceXL
 
         public SetupSystemInfo GetSetupSystemInfoByPath(string path)
         {
-            // Always probes CDNXL.EXE, even when the match came from the other executable name, so
-            // that case reads the wrong file or throws.
-            path = Path.Combine(path, "CDNXL.EXE");
+            // Probes CDNXL.EXE, falling back to the other executable name when CDNXL.EXE is absent.
+            var xlPath = Path.Combine(path, "CDNXL.EXE");
+            path = File.Exists(xlPath) ? xlPath : Path.Combine(path, FILE_NAMES[0]);
 
             FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(path);
             var productName = versionInfo.ProductName;
