@@ -577,7 +577,12 @@ namespace RenbeTec
                                                 }
 
                                                 JsonLoader.AddDocument(file.FullName);
-                                                moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + Path.GetFileName(file.FullName), true);
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + Path.GetFileName(file.FullName), true))
+                                                {
+                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
+                                                    login.logout();
+                                                    return (int)ExitCode.ProgressError;
+                                                }
 
                                                 // logowanie do erp jako operator ustawiony w konfigu, w przypadku podania we wczytywanym pliku operatora innego niz login
                                                 try
@@ -642,7 +647,12 @@ namespace RenbeTec
                                             {
                                                 Console.Out.Write("Ładowanie " + file.Name + "...");
                                                 XmlLoader.PdfRequest(file.FullName);
-                                                moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true);
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true))
+                                                {
+                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
+                                                    login.logout();
+                                                    return (int)ExitCode.ProgressError;
+                                                }
                                                 continue;
                                             }
                                             catch (Exception ex)
@@ -682,7 +692,12 @@ namespace RenbeTec
                                             {
                                                 Console.Out.Write("Ładowanie " + file.Name + "...");
                                                 JsonLoader.ConfirmDocument(file.FullName);
-                                                moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true);
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true))
+                                                {
+                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
+                                                    login.logout();
+                                                    return (int)ExitCode.ProgressError;
+                                                }
                                                 continue;
                                             }
                                             catch (Exception ex)
@@ -722,7 +737,12 @@ namespace RenbeTec
                                             {
                                                 Console.Out.Write("Ładowanie " + file.Name + "...");
                                                 JsonLoader.GenerateFAFromWZConfirmSettlement(file.FullName);
-                                                moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true);
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true))
+                                                {
+                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
+                                                    login.logout();
+                                                    return (int)ExitCode.ProgressError;
+                                                }
                                             }
                                             catch (Exception ex)
                                             {
