@@ -142,6 +142,25 @@ namespace Tests.RenbeTec
         }
 
         [Fact]
+        public void MovingOntoAFileThatCannotBeRenamedGivesUpAndReturnsFalse()
+        {
+            string folder = Path.Combine(loader.Folder, "rename");
+            Directory.CreateDirectory(folder);
+            // With "_old_1" appended the target's name is longer than a file name can be.
+            string source = Path.Combine(folder, "order.xml"), target = Path.Combine(folder, new string('a', 250));
+            File.WriteAllText(source, "new");
+            File.WriteAllText(target, "old");
+            MethodInfo moveFile = ProgramType().GetMethod("moveFile");
+
+            Task<object> move = Task.Run(() => moveFile.Invoke(null, new object[] { source, target, true }));
+
+            Assert.True(move.Wait(TimeSpan.FromSeconds(60)), "moveFile did not return");
+            Assert.False((bool)move.Result);
+            Assert.Equal("old", File.ReadAllText(target));
+            Assert.Equal("new", File.ReadAllText(source));
+        }
+
+        [Fact]
         public void ArticleAttributesComeFromTheProductNotesOfTheDescription()
         {
             var attributes = ArticleAttributesFetchService.FetchFromDocumentDescription("Dostawa: kurier;Uwagi do produktów: ABC{montaż 120x080} XYZ{standard 100x100}", "ABC").ToList();
