@@ -40,7 +40,7 @@ namespace Tests.BraviNia
             Assembly braviNia = typeof(ISOAPService).Assembly;
             settingsMain = (SettingsBase)braviNia.GetType("BraviNia.SettingsMain").GetProperty("Default").GetValue(null);
             foreach (string folder in new[] { "RecivedFolder", "RecivedLoadedFolder", "RecivedBadFolder", "RecivedFolderArticles", "RecivedFolderCustomers",
-                "RecivedFolderCustomerAddresses", "ReceivedKbFolder", "SalesReportXmlPath_Valid", "SalesReportXmlPath_Errors", "ArticlePackageTempFolder" })
+                "RecivedFolderCustomerAddresses", "ReceivedKbFolder", "SalesReportXmlPath_Valid", "SalesReportXmlPath_Errors", "ArticlePackageTempFolder", "CustomerPackageTempFolder" })
             {
                 settingsMain[folder] = Path.Combine(Folder, folder);
             }
@@ -65,6 +65,11 @@ namespace Tests.BraviNia
         public string Setting(string name)
         {
             return (string)settingsMain[name];
+        }
+
+        public void SetSetting(string name, object value)
+        {
+            settingsMain[name] = value;
         }
 
         private static string SampleConfig([CallerFilePath] string thisFile = "")

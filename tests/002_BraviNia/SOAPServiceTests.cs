@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using BraviNia;
 using BraviNia.Services;
@@ -159,6 +161,40 @@ namespace Tests.BraviNia
             Assert.Equal("0", answer.Root.Element("ok").Value);
             Assert.Equal("-3", answer.Root.Element("messageId").Value);
             Assert.Contains("'value'", answer.Root.Element("message").Value);
+        }
+
+        [Fact]
+        public void APackage_IsAnsweredOnceItsGeneratorHasWrittenIt_WhileTheGeneratorRunsOn()
+        {
+            host.SetSetting("CustomerPackageTimeOutInSec", 2);
+            Assert.Equal("Hello", host.Client.Hello());
+            foreach (string kind in new[] { "article", "customer" })
+            {
+                string folder = host.Setting(kind == "article" ? "ArticlePackageTempFolder" : "CustomerPackageTempFolder");
+                Directory.CreateDirectory(folder);
+                string package = folder + "\\" + kind + "Package_1.xml";
+                // The generator writes the package a while after the request, then goes on with
+                // the next packages past the customer package timeout.
+                Thread generator = new Thread(() =>
+                {
+                    Thread.Sleep(1000);
+                    using (StreamWriter writer = new StreamWriter(package))
+                    {
+                        writer.Write("<Package>");
+                        writer.Flush();
+                        Thread.Sleep(300);
+                        writer.Write(kind + "</Package>");
+                    }
+                    Thread.Sleep(1500);
+                }) { IsBackground = true };
+                typeof(ISOAPService).Assembly.GetType("BraviNia.Services.SOAPService").GetField(kind + "PackageGenerator", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, generator);
+                generator.Start();
+
+                string answer = kind == "article" ? host.Client.GetArticlePackage(User, Password, 1) : host.Client.GetCustomerPackage(User, Password, 1);
+
+                Assert.Equal("<Package>" + kind + "</Package>", answer);
+                generator.Join();
+            }
         }
 
         [Fact]
