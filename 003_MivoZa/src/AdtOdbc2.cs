@@ -131,6 +131,7 @@ namespace MivoZa
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 600;
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
             // The affected-row count is discarded.
             DBCommand.ExecuteNonQuery();
         }
@@ -166,6 +167,7 @@ namespace MivoZa
         {
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 600;
+            DBCommand.Parameters.Clear();
 
             if (parameters != null)
             {
@@ -199,6 +201,7 @@ namespace MivoZa
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 6000;
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
             DBReader = DBCommand.ExecuteReader();
             DataTable dataTable = new DataTable();
             dataTable.Load(DBReader);
@@ -216,6 +219,7 @@ namespace MivoZa
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 6000;
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
 
             // An empty list is treated the same as null.
             if (parameters != null && parameters.Any())
@@ -239,6 +243,7 @@ namespace MivoZa
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 6000;
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
 
             if (parameters != null && parameters.Any())
             {
@@ -264,6 +269,7 @@ namespace MivoZa
             // Ustawianie czasu wykonywania polecenia.
             DBCommand.CommandTimeout = 6000;
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
             DBReader = DBCommand.ExecuteReader();
             DataTable dataTable = new DataTable();
             dataTable.Load(DBReader);
