@@ -182,8 +182,8 @@ namespace MivoZa
 
             if (dataTable.Rows.Count > 0)
             {
-                // A NULL in that cell turns into "", and Convert.ToInt32 then throws
-                // FormatException.
+                if (dataTable.Rows[0][0] == DBNull.Value)
+                    return null;
                 return Convert.ToInt32(dataTable.Rows[0][0].ToString());
             }
             return null;
