@@ -163,7 +163,7 @@ namespace TorvoVel.Configuration.Extensions
                 a => (code == null || a.Code == code)
                      && ((stringValue1 == null && (!nullOrWhiteSpaceAsValue || string.IsNullOrWhiteSpace(a.StringValue)))
                      || stringValue1 != null && stringValue1.Length > 0
-                         && a.StringValue.Trim() == stringValue1.Trim())
+                         && a.StringValue?.Trim() == stringValue1.Trim())
                      && (intValue1 == null && (!nullOrWhiteSpaceAsValue || a.IntValue == null) || intValue1 == a.IntValue)
                      && (numericValue1 == null && (!nullOrWhiteSpaceAsValue || a.NumericValue == null)
                          || numericValue1 == a.NumericValue)
@@ -171,7 +171,7 @@ namespace TorvoVel.Configuration.Extensions
 
             if (result == null && stringValue1 != null && (intValue1 != null || numericValue1 != null))
             {
-                result = configurationList.FirstOrDefault(a => (code == null || a.Code == code) && ((stringValue1 == null && (!nullOrWhiteSpaceAsValue || string.IsNullOrWhiteSpace(a.StringValue))) || stringValue1 != null && stringValue1.Length > 0 && a.StringValue.Trim() == stringValue1.Trim()));
+                result = configurationList.FirstOrDefault(a => (code == null || a.Code == code) && ((stringValue1 == null && (!nullOrWhiteSpaceAsValue || string.IsNullOrWhiteSpace(a.StringValue))) || stringValue1 != null && stringValue1.Length > 0 && a.StringValue?.Trim() == stringValue1.Trim()));
             }
 
             if (result == null)
