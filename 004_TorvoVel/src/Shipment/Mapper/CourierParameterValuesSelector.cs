@@ -91,7 +91,7 @@ namespace TorvoVel.Shipment.Mapper
         {
             var attribute = GetAttribute(subParcelIndex, codes);
 
-            if (attribute != null && float.TryParse(attribute.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out float result))
+            if (attribute != null && float.TryParse(attribute.Value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float result))
                 return result;
 
             return null;
@@ -135,7 +135,7 @@ namespace TorvoVel.Shipment.Mapper
         {
             var attribute = GetAttribute(codes);
 
-            if (attribute != null && int.TryParse(attribute.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out int result))
+            if (attribute != null && int.TryParse(attribute.Value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out int result))
                 return result;
 
             return null;
@@ -145,7 +145,7 @@ namespace TorvoVel.Shipment.Mapper
         {
             var attribute = GetAttribute(subParcelIndex, codes);
 
-            if (attribute != null && int.TryParse(attribute.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out int result))
+            if (attribute != null && int.TryParse(attribute.Value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out int result))
                 return result;
 
             return null;
@@ -167,7 +167,7 @@ namespace TorvoVel.Shipment.Mapper
         {
             var attribute = GetAttribute(codes);
 
-            if (attribute != null && decimal.TryParse(attribute.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal result))
+            if (attribute != null && decimal.TryParse(attribute.Value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out decimal result))
                 return result;
 
             return null;
@@ -177,7 +177,7 @@ namespace TorvoVel.Shipment.Mapper
         {
             var attribute = GetAttribute(codes);
 
-            if (attribute != null && double.TryParse(attribute.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out double result))
+            if (attribute != null && double.TryParse(attribute.Value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double result))
                 return result;
 
             return null;
