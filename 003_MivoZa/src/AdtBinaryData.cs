@@ -209,7 +209,9 @@ namespace MivoZa {
             int width = (int)(image.Width * ratio);
             int height = (int)(image.Height * ratio);
             System.Drawing.Bitmap bmap = new System.Drawing.Bitmap(width, height);
-            System.Drawing.Graphics.FromImage(bmap).DrawImage(image, 0, 0, width, height);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmap)) {
+                g.DrawImage(image, 0, 0, width, height);
+            }
             return bmap;
         }
 
