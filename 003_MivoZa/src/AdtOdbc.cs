@@ -93,6 +93,7 @@ namespace MivoZa
             DBCommand.CommandTimeout = 600;
             // CommandTimeout is in seconds, so 600 is 10 minutes.
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
             // Runs the statement and closes the reader at once, discarding any rows.
             DBReader = DBCommand.ExecuteReader();
             DBReader.Close();
@@ -132,6 +133,7 @@ namespace MivoZa
             DBCommand.CommandTimeout = 6000;
             // The timeout of 6000 seconds is 100 minutes.
             DBCommand.CommandText = sqlQuery;
+            DBCommand.Parameters.Clear();
             DBReader = DBCommand.ExecuteReader();
             DataTable dataTable = new DataTable();
             dataTable.Load(DBReader);
