@@ -97,6 +97,23 @@ namespace Tests.MivoZa
         }
 
         [Fact]
+        public void Odbc_binds_only_the_parameters_of_the_current_query_and_reads_NULL_as_null()
+        {
+            using (var odbc = new AdtOdbc2())
+            {
+                odbc.connect(MivoZaEnv.DbHost, MivoZaEnv.DbUser, MivoZaEnv.DbPassword, MivoZaEnv.DbName, false, MivoZaEnv.OdbcDriver);
+                odbc.executeQuery("SET @mivoza = ?", new List<OdbcParameter> { new OdbcParameter("v", 5) });
+                odbc.executeQuery("SET @mivoza = ?", new List<OdbcParameter> { new OdbcParameter("v", 7) });
+                Assert.Equal(7, odbc.getIntNullable("SELECT @mivoza"));
+                Assert.Equal(1, odbc.executeQuery2("SELECT ?", new List<OdbcParameter> { new OdbcParameter("v", 1) }));
+                Assert.Equal(2, odbc.executeQuery2("SELECT ?", new List<OdbcParameter> { new OdbcParameter("v", 2) }));
+
+                Assert.Null(odbc.getIntNullable("SELECT NULL"));
+                Assert.Null(odbc.executeQuery2("SELECT NULL", null));
+            }
+        }
+
+        [Fact]
         public void Odbc_without_a_server_name_refuses_to_connect()
         {
             using (var odbc = new AdtOdbc2())
