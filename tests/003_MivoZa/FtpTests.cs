@@ -69,6 +69,33 @@ namespace Tests.MivoZa
         }
 
         [Fact]
+        public void A_download_replaces_a_longer_local_file_of_the_same_name()
+        {
+            string user = MivoZaEnv.FtpUser, pass = MivoZaEnv.FtpPassword;
+            var dir = MivoZaEnv.NewTempDir();
+            var file = LocalFile(dir, "new");
+            var name = Path.GetFileName(file);
+            AdtFtp.sendFile(file, user, pass, MivoZaEnv.FtpServer, "");
+            AdtSftp.sendFile(file, user, pass, MivoZaEnv.SftpHost, ".", MivoZaEnv.SftpPort);
+            var local = dir + "\\" + name;
+
+            File.WriteAllText(local, "older and longer");
+            AdtFtp.getFile(name, dir, user, pass, MivoZaEnv.FtpServer, "");
+            Assert.Equal("new", File.ReadAllText(local));
+
+            File.WriteAllText(local, "older and longer");
+            AdtSftp.getFile(name, dir, user, pass, MivoZaEnv.SftpHost, ".", MivoZaEnv.SftpPort);
+            Assert.Equal("new", File.ReadAllText(local));
+
+            File.WriteAllText(local, "older and longer");
+            var client = new AdtSftpClient(user, pass, MivoZaEnv.SftpHost, MivoZaEnv.SftpPort);
+            client.getFile(name, dir, ".");
+            client.Disconnect();
+            Assert.Equal("new", File.ReadAllText(local));
+            AdtFtp.deleteFileName(name, user, pass, MivoZaEnv.FtpServer, "");
+        }
+
+        [Fact]
         public void Sending_a_missing_file_fails_before_connecting()
         {
             var missing = Path.Combine(MivoZaEnv.NewTempDir(), "none.txt");
