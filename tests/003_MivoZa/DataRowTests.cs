@@ -35,6 +35,15 @@ namespace Tests.MivoZa
         }
 
         [Fact]
+        public void A_decimal_dot_is_read_in_English_culture()
+        {
+            using (MivoZaEnv.EnglishCulture())
+            {
+                Assert.Equal(12.5m, Row().GetDecimal("Amount"));
+            }
+        }
+
+        [Fact]
         public void Missing_columns_and_bad_values_throw_when_asked_to()
         {
             using (MivoZaEnv.PolishCulture())

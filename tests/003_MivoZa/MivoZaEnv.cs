@@ -39,6 +39,12 @@ namespace Tests.MivoZa
             return new CultureScope(new CultureInfo("pl-PL"));
         }
 
+        /// <summary>A culture whose decimal separator is a dot and whose thousands separator is a comma.</summary>
+        public static IDisposable EnglishCulture()
+        {
+            return new CultureScope(new CultureInfo("en-US"));
+        }
+
         private sealed class CultureScope : IDisposable
         {
             private readonly CultureInfo previous = Thread.CurrentThread.CurrentCulture;

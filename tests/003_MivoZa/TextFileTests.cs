@@ -65,5 +65,15 @@ namespace Tests.MivoZa
                 Assert.Throws<FormatException>(() => AdtTextFile.GetInt("12x", 0, 3));
             }
         }
+
+        [Fact]
+        public void Decimal_fields_read_a_decimal_dot_in_English_culture()
+        {
+            using (MivoZaEnv.EnglishCulture())
+            {
+                Assert.Equal(12.5m, AdtTextFile.GetDecimal("x 12.5", 2, 4));
+                Assert.Equal(3.5m, AdtTextFile.GetDecimal("3.50", new AdtTextFileLineAttribute { StartIndex = 0, Lenght = 4 }));
+            }
+        }
     }
 }
