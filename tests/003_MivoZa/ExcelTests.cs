@@ -56,6 +56,27 @@ namespace Tests.MivoZa
         }
 
         [Fact]
+        public void ExcelLibrary_reads_a_table_that_starts_in_column_B()
+        {
+            var file = Path.Combine(MivoZaEnv.NewTempDir(), "offset.xls");
+            var workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var data = workbook.CreateSheet("Data");
+            var header = data.CreateRow(0);
+            header.CreateCell(1).SetCellValue("Code");
+            header.CreateCell(2).SetCellValue("Qty");
+            var first = data.CreateRow(1);
+            first.CreateCell(1).SetCellValue("A1");
+            first.CreateCell(2).SetCellValue("5");
+            using (var stream = File.Create(file)) workbook.Write(stream);
+
+            var sheet = new AdtExcelLibrary().load(file).Tables["Data"];
+
+            Assert.Equal(2, sheet.Columns.Count);
+            Assert.Equal("A1", sheet.Rows[0]["Code"]);
+            Assert.Equal("5", sheet.Rows[0]["Qty"]);
+        }
+
+        [Fact]
         public void Npoi_setValues_on_an_unknown_sheet_fails()
         {
             var file = Path.Combine(MivoZaEnv.NewTempDir(), "one.xls");
