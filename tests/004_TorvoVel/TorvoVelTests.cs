@@ -1,7 +1,12 @@
+using System;
+using System.Collections.Generic;
+using TorvoVel.Authorization.Implementation;
+using TorvoVel.Attribute;
 using TorvoVel.Country.Implementation;
 using TorvoVel.Document.DocumentStorage.Implementation;
 using TorvoVel.Enums;
 using TorvoVel.Enums.Extensions;
+using TorvoVel.Shipment.Mapper;
 using Xunit;
 
 namespace Tests.TorvoVel
@@ -48,6 +53,27 @@ namespace Tests.TorvoVel
             {
                 DocumentStorageItem.SetItemHtmlDisplayStringFormat(null);
             }
+        }
+
+        [Fact]
+        public void AWildcardInDevelAloneGivesNoSuperUserAndATokenExpiresAfterItsLifetime()
+        {
+            var wildcard = new AppMetadataEnvironmentWMSNode { organizations = new List<AppMetadataOrganizationWMSNode> { new AppMetadataOrganizationWMSNode { name = "*", short_name = "*" } } };
+            Assert.False(new Auth0AppMetadata { wms = new AppMetadataNode { devel = wildcard } }.IsWmsSuperUser());
+            Assert.True(new Auth0AppMetadata { wms = new AppMetadataNode { production = wildcard } }.IsWmsSuperUser());
+
+            var expiration = new AuthorizationResponse { Expires_in = 3600 }.ExpirationDate;
+            Assert.InRange(expiration, DateTime.UtcNow.AddMinutes(59), DateTime.UtcNow.AddMinutes(61));
+        }
+
+        [Fact]
+        public void CourierNumbersWithADecimalCommaAreNotRead()
+        {
+            var weight = new List<IAttribute> { new global::TorvoVel.Attribute.Implementation.Attribute { Code = CourierParameterCode.DHL_Waga_28D666F1.GetStringValue(), Value = "1,5" } };
+            var selector = new CourierParameterValuesSelector(weight);
+
+            Assert.Null(selector.GetFloat(CourierParameterCode.DHL_Waga_28D666F1));
+            Assert.Null(selector.GetDecimal(CourierParameterCode.DHL_Waga_28D666F1));
         }
     }
 }
