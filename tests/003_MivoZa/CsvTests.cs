@@ -54,5 +54,20 @@ namespace Tests.MivoZa
             Assert.DoesNotContain("http", text);
             Assert.StartsWith("Code", text);
         }
+
+        [Fact]
+        public void A_file_with_a_RedirectUrl_column_between_others_loads_back()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("Code");
+            dt.Columns.Add("RedirectUrl");
+            dt.Columns.Add("Qty");
+            dt.Rows.Add("A1", "http://example/x", "5");
+            var file = Path.Combine(MivoZaEnv.NewTempDir(), "r.csv");
+
+            AdtCsv.save(dt, file);
+
+            Assert.Equal("5", AdtCsv.load(file).Rows[0]["Qty"]);
+        }
     }
 }
