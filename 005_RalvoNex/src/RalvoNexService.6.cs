@@ -412,7 +412,7 @@ namespace RalvoNex
 
             if (!String.IsNullOrWhiteSpace(nip))
             {
-                String _nip = getOnlyNumbers(nip);
+                String _nip = getOnlyNumbers(new String(nip.Trim().SkipWhile(Char.IsLetter).ToArray()));
                 if (!String.IsNullOrWhiteSpace(_nip))
                 {
                     addWhereAnd(_strWhereSQL, String.Format(" knt_nip like '%{0}%' ", _nip));
