@@ -86,6 +86,35 @@ namespace Tests.RalvoNex
         }
 
         [Fact]
+        public void SetSettingsKeepsEveryUpdatedSettingThroughSaveAndLoad()
+        {
+            string dir = NewTempDir();
+            LoadShippedSettings(dir);
+            // A setting element named with a capital "Name", as the getters accept.
+            XDocument config = XDocument.Load(Settings.configFileName);
+            XElement mode = config.Descendants("setting").Single(s => s.Attribute("name").Value == "CustomerMode");
+            mode.Attribute("name").Remove();
+            mode.Add(new XAttribute("Name", "CustomerMode"));
+            config.Save(Settings.configFileName);
+
+            var soap = Settings.getSettingsSOAP();
+            soap.VersionHash = "v3";
+            soap.ArticlePackageTempFolder = "packages";
+            soap.AcceptInvoice = true;
+            soap.AutoupdateEnabled = true;
+            soap.DeliveryAttributeCode = null;
+            Settings.setSettings(soap);
+            Settings.ArticlePackageTempFolder = string.Empty;
+            Settings.AcceptInvoice = Settings.AutoupdateEnabled = false;
+            Settings.loadSettings();
+
+            Assert.Equal("packages", Settings.ArticlePackageTempFolder);
+            Assert.True(Settings.AcceptInvoice);
+            Assert.True(Settings.AutoupdateEnabled);
+            Assert.Equal(string.Empty, Settings.getSpecificSetting("DefaultDetalPriceTypeId"));
+        }
+
+        [Fact]
         public void LoginAndPassKeepsOnlyPairs()
         {
             Settings.LoginAndPass = "anna secret1;jan secret2;broken";
@@ -151,6 +180,12 @@ namespace Tests.RalvoNex
             Assert.Equal(string.Empty, service.getOnlyNumbers("PL526"));
             Assert.Equal(10, service.DaysFromMilenium(new DateTime(2000, 1, 11)));
             Assert.Throws<Exception>(() => service.DaysFromMilenium(new DateTime(1999, 12, 31)));
+        }
+
+        [Fact]
+        public void NipWildcardIsKept()
+        {
+            Assert.Equal("526%46", new RalvoNexService().getOnlyNumbers("526%46"));
         }
 
         [Fact]
