@@ -123,7 +123,7 @@ namespace  EvraNix.Service
                                     @Id IS NOT NULL 
                                     AND Id = @Id
                                     AND [Code] = @Code
-                                    AND [ModulId] = @ModulId
+                                    AND ([ModulId] = @ModulId OR ([ModulId] IS NULL AND @ModulId IS NULL))
                                 )
                                 OR 
                                 ( 
