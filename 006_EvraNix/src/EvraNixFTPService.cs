@@ -322,7 +322,11 @@ namespace EvraNix
             var byteArray = new byte[] { 65, 66, 67}; // 'ABC'
             string filename = "connection_test.txt";            
 
-            var request = (FtpWebRequest)WebRequest.Create($"{EvraNixFTPAccount.Server}/{EvraNixFTPAccount.Path}/{filename}");
+            Boolean useSsl;
+            Uri fptUri;
+            FixFtpsUri($"{EvraNixFTPAccount.Server}/{EvraNixFTPAccount.Path}/{filename}", out useSsl, out fptUri);
+            var request = (FtpWebRequest)WebRequest.Create(fptUri);
+            request.EnableSsl = useSsl;
             request.Method = WebRequestMethods.Ftp.UploadFile;
             request.Credentials = new NetworkCredential(EvraNixFTPAccount.Login, EvraNixFTPAccount.Password);
             request.ContentLength = byteArray.Length;
@@ -347,7 +351,11 @@ namespace EvraNix
             }
             // Upload uses the account's Path, not PathOut, and only the file-name part of
             // fileName.
-            var request = (FtpWebRequest)WebRequest.Create($"{EvraNixFTPAccount.Server}/{EvraNixFTPAccount.Path}/{Path.GetFileName(fileName)}");
+            Boolean useSsl;
+            Uri fptUri;
+            FixFtpsUri($"{EvraNixFTPAccount.Server}/{EvraNixFTPAccount.Path}/{Path.GetFileName(fileName)}", out useSsl, out fptUri);
+            var request = (FtpWebRequest)WebRequest.Create(fptUri);
+            request.EnableSsl = useSsl;
             request.Method = WebRequestMethods.Ftp.UploadFile;
             request.Credentials = new NetworkCredential(EvraNixFTPAccount.Login, EvraNixFTPAccount.Password);
             // ContentLength must be set before GetRequestStream and must match the bytes written.
