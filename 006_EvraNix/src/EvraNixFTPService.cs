@@ -336,6 +336,7 @@ namespace EvraNix
                 memoryStream.WriteTo(ftpStream);
 
             var response = (FtpWebResponse)request.GetResponse();           
+            response.Close();
         }
 
         /// <summary>
