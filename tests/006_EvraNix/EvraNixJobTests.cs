@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using EvraNix;
 using EvraNix.Exceptions;
 using EvraNix.Service;
+using Tests.MivoZa;
 using Xunit;
 
 namespace Tests.EvraNix
@@ -117,6 +118,20 @@ namespace Tests.EvraNix
                 Assert.Throws<HttpRequestException>(() => EvraNixHttpClientService.PostJson(new Uri(prefix + "hook"), "{}"));
                 await Finished(serve);
             }
+        }
+
+        [Fact]
+        public void FtpDownloadReplacesALongerLocalFile()
+        {
+            string server = MivoZaEnv.FtpServer, user = MivoZaEnv.FtpUser, pass = MivoZaEnv.FtpPassword;
+            var ftp = new EvraNixFTPService(null) { EvraNixFTPAccount = new EvraNixFTPAccount { Server = server, Path = ".", Login = user, Password = pass } };
+            string name = "evranix_" + Guid.NewGuid().ToString("N") + ".txt", dir = MivoZaEnv.NewTempDir();
+            ftp.FTP_SendFile(Encoding.ASCII.GetBytes("new"), name);
+            File.WriteAllText(Path.Combine(dir, name), "old and longer content");
+
+            ftp.FTP_GetFile(name, dir, user, pass, server, ".");
+            ftp.FTP_DeleteFileName(name, user, pass, server, ".");
+            Assert.Equal("new", File.ReadAllText(Path.Combine(dir, name)));
         }
 
         /// <summary>A minimal SMTP server on this machine: records the envelope and the message.</summary>
