@@ -11,6 +11,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraNix;
 using EvraNix.Exceptions;
+using EvraNix.RabbitMQ;
 using EvraNix.Service;
 using Tests.MivoZa;
 using Xunit;
@@ -132,6 +133,16 @@ namespace Tests.EvraNix
             ftp.FTP_GetFile(name, dir, user, pass, server, ".");
             ftp.FTP_DeleteFileName(name, user, pass, server, ".");
             Assert.Equal("new", File.ReadAllText(Path.Combine(dir, name)));
+        }
+
+        [Fact]
+        public void TaskExecutionMessageWithoutTaskDetailsSerializes()
+        {
+            var message = new TaskExecutionMessage { TaskResponse = new EvraNixTaskResponse { ResponseId = 0, ResponseDate = DateTime.Now } };
+            var json = Newtonsoft.Json.Linq.JObject.Parse(Newtonsoft.Json.JsonConvert.SerializeObject(message));
+            Assert.Equal("Unkown", (string)json["Status"]);
+            Assert.Equal(-1, (long)json["WorkerProcessingTimeMiliseconds"]);
+            Assert.Equal(-1, (long)json["TotalProcessingTimeSeconds"]);
         }
 
         /// <summary>A minimal SMTP server on this machine: records the envelope and the message.</summary>
