@@ -95,6 +95,19 @@ namespace Tests.EvraNix
         }
 
         [Fact]
+        public void UnmappedStringPassesThroughWhenAsked()
+        {
+            var list = new List<EvraNixConfiguration> { new EvraNixConfiguration { Code = "Carrier", StringValue = "DHL", StringValue3 = "PL", IntValue2 = 7, StringValue2 = "D" } };
+            Assert.Equal("D", EvraNixConfigurationTools.ConfigurationList_GetMappedConfigurationIAVByStringValue1StringValue3(list, "Carrier", "DHL", "PL", true).Code);
+
+            var passed = EvraNixConfigurationTools.ConfigurationList_GetMappedConfigurationIAVByStringValue1StringValue3(list, "Carrier", "UPS", "PL", true);
+            Assert.Null(passed.Id);
+            Assert.Equal("UPS", passed.Code);
+            Assert.Equal("UPS", EvraNixConfigurationTools.ConfigurationList_GetMappedConfigurationIAVByValue1StringValue3(list, "Carrier", "UPS", null, "PL", true).Code);
+            Assert.Null(EvraNixConfigurationTools.ConfigurationList_GetMappedConfigurationIAVByStringValue1StringValue3(list, "Carrier", "UPS", "PL", false));
+        }
+
+        [Fact]
         public void PipeNameComesFromSharedDatabaseAndWorkerGroup()
         {
             string saved = EvraNixSettings.ConnectionString2;
