@@ -1,3 +1,4 @@
+using System;
 using RalroZa;
 using Xunit;
 
@@ -21,6 +22,12 @@ namespace Tests.RalroZa
             Assert.Equal(" where t.Twr_ESklep = 1 and t.Twr_WCenniku = 1 ", service.getArticleWhereValueByConfig("where", "t."));
             Settings.Articles_Esklep_EqualsOne = false;
             Settings.Articles_WCenniku_EqualsOne = false;
+        }
+
+        [Fact]
+        public void ConvertToClarion_KeepsTheDay_AfterMidday()
+        {
+            Assert.Equal(81517, RalroZaService.convertToClarion(new DateTime(2024, 3, 5, 18, 0, 0)));
         }
     }
 }
