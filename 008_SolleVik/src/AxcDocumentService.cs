@@ -434,7 +434,8 @@ namespace SolleVik
             }
             else
             {
-                openMagDocumentReturn = cdn_api.cdn_api.XLOtworzDokumentMag(AxcService.SessionId, ref openMagDocumentInfoReference, openMagDocumentInfo);
+                try { openMagDocumentReturn = cdn_api.cdn_api.XLOtworzDokumentMag(AxcService.SessionId, ref openMagDocumentInfoReference, openMagDocumentInfo); }
+                catch { mutex.ReleaseMutex(); throw; }
             }
 
             // The mutex is released before validating, so a failed open does not keep other
@@ -535,8 +536,9 @@ namespace SolleVik
             try { mutex1.WaitOne(); } catch (AbandonedMutexException) { }
             // The close mode is also used as the API Tryb, so the enum values must match the API
             // codes.
-            var closeMagDocumentReturn = cdn_api.cdn_api.XLZamknijDokumentMag(openMagDocumentInfoReference, magDocumentInfo);
-            mutex1.ReleaseMutex();
+            int closeMagDocumentReturn;
+            try { closeMagDocumentReturn = cdn_api.cdn_api.XLZamknijDokumentMag(openMagDocumentInfoReference, magDocumentInfo); }
+            finally { mutex1.ReleaseMutex(); }
             AxcExceptionService.Validate(ValidateFuntions.ZamknijDokumentMag, closeMagDocumentReturn);
             
             Console.WriteLine("- {1} MaNNumer: {0} OK", gid.GIDNumer, closeMode.ToString());
@@ -690,8 +692,9 @@ namespace SolleVik
             mSecurity.AddAccessRule(new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.Modify | MutexRights.Synchronize, AccessControlType.Allow));
             var mutex = new Mutex(false, string.Format("{0}_{1}", AxcSettings.AxcMutex_XLOtworzDokumentMag, closeMode.ToString().ToLower()), out mutexCreated, mSecurity);
             try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
-            var openMagDocumentReturn = cdn_api.cdn_api.XLOtworzDokumentMag(AxcService.SessionId, ref openMagDocumentInfoReference, openMagDocumentInfo);
-            mutex.ReleaseMutex();
+            int openMagDocumentReturn;
+            try { openMagDocumentReturn = cdn_api.cdn_api.XLOtworzDokumentMag(AxcService.SessionId, ref openMagDocumentInfoReference, openMagDocumentInfo); }
+            finally { mutex.ReleaseMutex(); }
             AxcExceptionService.Validate(ValidateFuntions.OtworzDokumentMag, openMagDocumentReturn);
 
 
@@ -704,8 +707,9 @@ namespace SolleVik
             mSecurity1.AddAccessRule(new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.Modify | MutexRights.Synchronize, AccessControlType.Allow));
             var mutex1 = new Mutex(false, string.Format("{0}_{1}", AxcSettings.AxcMutex_XLZamknijDokumentMag, closeMode.ToString().ToLower()), out mutexCreated1, mSecurity1);
             try { mutex1.WaitOne(); } catch (AbandonedMutexException) { }
-            var closeMagDocumentReturn = cdn_api.cdn_api.XLZamknijDokumentMag(openMagDocumentInfoReference, magDocumentInfo);
-            mutex1.ReleaseMutex();
+            int closeMagDocumentReturn;
+            try { closeMagDocumentReturn = cdn_api.cdn_api.XLZamknijDokumentMag(openMagDocumentInfoReference, magDocumentInfo); }
+            finally { mutex1.ReleaseMutex(); }
 
 			AxcExceptionService.Validate(ValidateFuntions.ZamknijDokumentMag, closeMagDocumentReturn);
 			
@@ -739,8 +743,9 @@ namespace SolleVik
             mSecurity.AddAccessRule(new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.Modify | MutexRights.Synchronize, AccessControlType.Allow));
             var mutex = new Mutex(false, string.Format("{0}_{1}", AxcSettings.AxcMutex_XLOtworzDokumentZam, closeMode.ToString().ToLower()), out mutexCreated, mSecurity);
             try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
-            var openDocumentReturn = cdn_api.cdn_api.XLOtworzDokumentZam(AxcService.SessionId, ref openDocumentInfoHanRef, openDocumentInfo);
-            mutex.ReleaseMutex();
+            int openDocumentReturn;
+            try { openDocumentReturn = cdn_api.cdn_api.XLOtworzDokumentZam(AxcService.SessionId, ref openDocumentInfoHanRef, openDocumentInfo); }
+            finally { mutex.ReleaseMutex(); }
             AxcExceptionService.Validate(ValidateFuntions.OtworzDokumentZam, openDocumentReturn);
 
             if (documentItems != null && documentItems.Any())
@@ -1967,8 +1972,9 @@ AND (js.TwJ_JmZ = @unit or Twr_Jm = @unit)
             mSecurity.AddAccessRule(new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.Modify | MutexRights.Synchronize, AccessControlType.Allow));
             var mutex = new Mutex(false, AxcSettings.AxcMutex_XLNowyDokumentZam, out mutexCreated, mSecurity);
             try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
-            int newDocReturn = cdn_api.cdn_api.XLNowyDokumentZam(AxcService.SessionId, ref hanDocRef, newDocInfo);
-            mutex.ReleaseMutex();
+            int newDocReturn;
+            try { newDocReturn = cdn_api.cdn_api.XLNowyDokumentZam(AxcService.SessionId, ref hanDocRef, newDocInfo); }
+            finally { mutex.ReleaseMutex(); }
             AxcExceptionService.Validate(ValidateFuntions.NowyDokumentZam, newDocReturn, null, null, newDocInfo);
 
             NetXLZamkniecieDokumentuZamInfo closeDocInfo = new NetXLZamkniecieDokumentuZamInfo();
