@@ -802,10 +802,16 @@ namespace SolleVik
                 {
 
                 }
-                openResult = cdn_api.cdn_api.XLOtworzDokumentZam(AxcService.SessionId, ref docHandle, XLOpen_NiN);
-                // The mutex is released before Validate, so a failed API call throws with the lock
-                // already freed and cannot block other processes.
-                mutex.ReleaseMutex();
+                try
+                {
+                    openResult = cdn_api.cdn_api.XLOtworzDokumentZam(AxcService.SessionId, ref docHandle, XLOpen_NiN);
+                }
+                finally
+                {
+                    // The mutex is released before Validate, so a failed API call throws with the
+                    // lock already freed and cannot block other processes.
+                    mutex.ReleaseMutex();
+                }
                 AxcExceptionService.Validate(ValidateFuntions.OtworzDokumentZam, openResult);
 
                 XLZamkniecieDokumentuZamInfo_20251 XLClose_NagInfo = new XLZamkniecieDokumentuZamInfo_20251();
@@ -827,8 +833,14 @@ namespace SolleVik
                 {
 
                 }
-                closeResult = cdn_api.cdn_api.XLZamknijDokumentZam(docHandle, XLClose_NagInfo);
-                mutex.ReleaseMutex();
+                try
+                {
+                    closeResult = cdn_api.cdn_api.XLZamknijDokumentZam(docHandle, XLClose_NagInfo);
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
+                }
                 AxcExceptionService.Validate(ValidateFuntions.ZamknijDokumentZam, closeResult);
                 Console.WriteLine("- {1} ZaNNumer: {0} OK", documentId, closeMode.ToString());
                 // The commit runs only when both open and close passed validation. Any throw above
@@ -920,8 +932,14 @@ namespace SolleVik
                 {
 
                 }
-                openResult = cdn_api.cdn_api.XLOtworzDokumentZam(AxcService.SessionId, ref docHandle, XLOpen_NiN);
-                mutex.ReleaseMutex();
+                try
+                {
+                    openResult = cdn_api.cdn_api.XLOtworzDokumentZam(AxcService.SessionId, ref docHandle, XLOpen_NiN);
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
+                }
                 AxcExceptionService.Validate(ValidateFuntions.OtworzDokumentZam, openResult);
 
                 XLZamkniecieDokumentuZamInfo_20251 XLClose_NagInfo = new XLZamkniecieDokumentuZamInfo_20251();
@@ -944,8 +962,14 @@ namespace SolleVik
                 {
 
                 }
-                closeResult = cdn_api.cdn_api.XLZamknijDokumentZam(docHandle, XLClose_NagInfo);
-                mutex.ReleaseMutex();
+                try
+                {
+                    closeResult = cdn_api.cdn_api.XLZamknijDokumentZam(docHandle, XLClose_NagInfo);
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
+                }
                 AxcExceptionService.Validate(ValidateFuntions.ZamknijDokumentZam, closeResult);
                 Console.WriteLine("- {1} ZaNNumer: {0} OK", documentId, closeMode.ToString());
             }
