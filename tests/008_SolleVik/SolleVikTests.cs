@@ -110,6 +110,25 @@ namespace Tests.SolleVik
         }
 
         [Fact]
+        public void SettlementInAPolishCultureReadsBackTheSettledAmount()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            try
+            {
+                var settlement = new AxcSettlement { Object1 = new AxcGID(GIDTypes.DocumentTrade_FS, 101), Object2 = new AxcGID(GIDTypes.DocumentTrade_FE, 102), Value = 12.5m };
+
+                AxcSettlementService.Settle(settlement);
+
+                Assert.Equal(12.5m, settlement.SettlementValue);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void MissingRequiredFieldIsCaughtByTheValidatorBeforeTheErp()
         {
             var asset = new AxcAsset { Code = "SRT-1", AssetGroupCode = "MASZYNY", BookInventoryCode = "KS1", Currency = "PLN" };
