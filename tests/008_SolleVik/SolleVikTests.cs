@@ -129,6 +129,17 @@ namespace Tests.SolleVik
         }
 
         [Fact]
+        public void TransactionCommitThatTheErpRejectsThrows()
+        {
+            AxcService.TransactionBegin();
+            AxcService.Logout();
+
+            var ex = Assert.Throws<AxcValidateException>(() => AxcService.TransactionCommit());
+
+            Assert.Equal(ValidateFuntions.Transakcja, ex.ValidateFuntion);
+        }
+
+        [Fact]
         public void MissingRequiredFieldIsCaughtByTheValidatorBeforeTheErp()
         {
             var asset = new AxcAsset { Code = "SRT-1", AssetGroupCode = "MASZYNY", BookInventoryCode = "KS1", Currency = "PLN" };
