@@ -83,6 +83,26 @@ namespace Tests.MidaNo
             }
         }
 
+        // ERP page: a folder found by either program's name is read by the name it holds.
+        [Theory]
+        [InlineData(typeof(global::MidaNo.ServiceXL.ErpInfoService), "Comarch OPT!MA.exe")]
+        [InlineData(typeof(global::MidaNo.ServiceOptima.ErpInfoService), "CDNXL.EXE")]
+        public void ErpInfoReadsTheProgramThatTheFolderHolds(Type service, string program)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "MidaNoTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.Copy(typeof(MidaNoTests).Assembly.Location, Path.Combine(dir, program));
+                var info = ((IErpInfoService)Activator.CreateInstance(service)).GetSetupSystemInfoByPath(dir);
+                Assert.Equal(Path.Combine(dir, program), info.MainFolderPath);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         // The ERP page waits on the worker's pipe for its answer; with no answer it gives up.
         [Fact]
         public async System.Threading.Tasks.Task ProcessCommunicationCarriesOneMessageAndTimesOut()
