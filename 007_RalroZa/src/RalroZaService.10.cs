@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 
 
@@ -81,7 +82,7 @@ namespace RalroZa
 
             if (!String.IsNullOrWhiteSpace(nip))
             {
-                string onlyNipNumbers = getOnlyNumbers(nip);
+                string onlyNipNumbers = getOnlyNumbers(new string(nip.Trim().SkipWhile(char.IsLetter).ToArray()));
 
                 if (!string.IsNullOrWhiteSpace(onlyNipNumbers))
                 {
