@@ -2332,7 +2332,7 @@ INSERT INTO [CDN].[KntGrupy]
             info.Tryb = mode;
             info.Token = TransactionToken;
 
-            cdn_api.cdn_api.XLTransakcja(sesjaId, info);
+            AxcExceptionService.Validate(ValidateFuntions.Transakcja, cdn_api.cdn_api.XLTransakcja(sesjaId, info));
 
             if (mode == 0) //begin
             {
