@@ -783,7 +783,7 @@ namespace RenbeTec
                                         {
                                             ArticleCode = art.Element("Code") == null ? string.Empty : art.Element("Code").Value,
                                             PriceName = price.Element("Name") == null ? string.Empty : price.Element("Name").Value,
-                                            Value = decimal.Parse(price.Element("Value").Value.Replace(".", ","))
+                                            Value = decimal.Parse(price.Element("Value").Value.Replace(",", "."), CultureInfo.InvariantCulture)
                                         }).ToList(),
                 AttributeList = art.Element("Attributes") == null || art.Element("Attributes").Elements("Attribute") == null ? null : art.Element("Attributes")
                                         .Elements("Attribute")
@@ -828,7 +828,7 @@ namespace RenbeTec
                 CurrencySymbol = nodeDocumentKB.Element("Currency") == null ? null : nodeDocumentKB.Element("Currency").Value,
                 Description2 = nodeDocumentKB.Element("Description") == null ? Path.GetFileName(fileName) : nodeDocumentKB.Element("Description").Value + " " + Path.GetFileName(fileName),
                 Contents = nodeDocumentKB.Element("ForeignNumber") == null ? null : nodeDocumentKB.Element("ForeignNumber").Value,
-                Amount = nodeDocumentKB.Element("Amount") == null ? 0 : decimal.Parse(nodeDocumentKB.Element("Amount").Value.Replace(".", ",")),
+                Amount = nodeDocumentKB.Element("Amount") == null ? 0 : decimal.Parse(nodeDocumentKB.Element("Amount").Value.Replace(",", "."), CultureInfo.InvariantCulture),
                 AccountNumber = nodeDocumentKB.Element("AccountNo") == null ? null : nodeDocumentKB.Element("AccountNo").Value,
                 DocumentNumber = nodeDocumentKB.Element("DocumentId") == null ? null : nodeDocumentKB.Element("DocumentId").Value,
                 DocumentOrderNumber = nodeDocumentKB.Element("DocumentOrderId") == null ? null : nodeDocumentKB.Element("DocumentOrderId").Value,
