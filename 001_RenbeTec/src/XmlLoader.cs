@@ -2433,7 +2433,7 @@ INSERT INTO [CDN].[KntGrupy]
 
             if (string.IsNullOrWhiteSpace(registry))
             {
-                return (AtomStoreEnums.ExitCode)41;
+                return AtomStoreEnums.ExitCode.SetSalesOrderPayment_NoRegistryByPaymentFormId;
             }
 
             int ZaN_KntFirma, ZaN_KnPTyp;
