@@ -1589,24 +1589,24 @@ and KnA_KntNumer = (Select Knt_GIDNumer from cdn.KntKarty with(nolock) where Knt
 
                     if (customer.IsSupplier.HasValue || customer.IsRecipient.HasValue)
                     {
-                        int typ = 0;
+                        int typ = (int)GidCustomersSuppliersTypes.NONE;
 
                         //custRec && custSup == 24 (oba)
                         if (customer.IsSupplier.HasValue && customer.IsSupplier.Value && customer.IsRecipient.HasValue && customer.IsRecipient.Value)
                         {
-                            typ = 24;
+                            typ = (int)GidCustomersSuppliersTypes.OBA;
                         }
                         else if (customer.IsSupplier.HasValue && customer.IsSupplier.Value && (!customer.IsRecipient.HasValue || !customer.IsRecipient.Value))
                         {
-                            typ = 8;
+                            typ = (int)GidCustomersSuppliersTypes.DOSTAWCA;
                         }
                         else if ((customer.IsRecipient.HasValue && customer.IsRecipient.Value) && (!customer.IsSupplier.HasValue || !customer.IsSupplier.Value))
                         {
-                            typ = 16;
+                            typ = (int)GidCustomersSuppliersTypes.ODBIORCA;
                         }
 
 
-                        if (typ != 0)
+                        if (typ != (int)GidCustomersSuppliersTypes.NONE)
                         {
                             UpdateType(customerId, typ);
                         }
