@@ -927,7 +927,7 @@ namespace RenbeTec
             // SourceDocumentId is given.
             if (aDocument.DocumentType == ADocumentTypes.MMP && aDocument.SourceDocumentId.HasValue && aDocument.SourceDocumentId.Value != 0)
             {
-                documentTrade.SourceGID = new AxcGID { GIDTyp = 1603, GIDNumer = aDocument.SourceDocumentId.Value, GIDLp = 0 };
+                documentTrade.SourceGID = new AxcGID { GIDTyp = (short)GIDTypes.DocumentTrade_MMW, GIDNumer = aDocument.SourceDocumentId.Value, GIDLp = 0 };
             }
 
             // The MMW generation mode combines two flags: whether a matching MMP is generated, and
@@ -1159,7 +1159,7 @@ namespace RenbeTec
         {
             int relatedDocumentType;
             int orderId = atom.getOrderIdByWZorWMorZWM(wzOrWmOrZwmId, out relatedDocumentType);
-            int orderType = 960;
+            int orderType = (int)GIDTypes.DocumentOrder;
 
             if (orderId == -1)
             {
@@ -1342,7 +1342,7 @@ namespace RenbeTec
             return expoNorm;
         }
 
-        private static DataTable GetSalesOrderData(bool includeServices, int gidNumber, int gidType = 960, bool includeAvista = false)
+        private static DataTable GetSalesOrderData(bool includeServices, int gidNumber, int gidType = (int)GIDTypes.DocumentOrder, bool includeAvista = false)
         {
             // The allowed article types depend on the two flags. For example, services without the
             // other option allow types 1, 2, 3 and 4, and goods only allow 1 and 2.
