@@ -583,7 +583,7 @@ namespace BraviNia.Services
             sb.Append("RenbeTec.exe");
             // Both arguments are wrapped in quotes so that a file path containing spaces reaches
             // the loader as a single argument.
-            sbParam.AppendFormat("\"{0}\" \"{1}\"", 7, nazwaPliku);
+            sbParam.AppendFormat("\"{0}\" \"{1}\"", (int)RalroZa.AtomStoreEnums.Tryb.CalculateDiscountItems, nazwaPliku);
             if (File.Exists(sb.ToString()))
             {
                 Process procLoader = Process.Start(sb.ToString(), sbParam.ToString());
