@@ -53,7 +53,7 @@ namespace MilaTo.Services.APM
             _useElasticTraceparentHeader = false;
             // Cast straight to the agent's LogLevel enum in the LogLevel getter, so this number
             // must match a member of that enum.
-            _logLevel = 4;
+            _logLevel = (int)LogLevel.Error;
             // Read as whole seconds by FlushInterval; 1 gives a one-second flush, and
             // MilaToApmService waits this plus one second before exit.
             _flushIntervalSec = 1;
