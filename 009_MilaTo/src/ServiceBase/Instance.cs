@@ -410,7 +410,7 @@ namespace MilaTo.ServiceBase {
 
                     if (withoutConfigs && isConfig
                                        && File.Exists(Path.Combine(destLoc, fileName))
-                                       && !new List<string>(preservedFiles).Contains(fileName,
+                                       && !preservedFiles.Contains(fileName,
                                            StringComparer.OrdinalIgnoreCase)) {
                         continue;
                     }
