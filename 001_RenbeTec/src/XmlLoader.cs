@@ -1000,7 +1000,7 @@ and KnA_KntNumer = (Select Knt_GIDNumer from cdn.KntKarty with(nolock) where Knt
                     {
                         int nowyAdresRet = 0;
                         XLAdresInfo_20251 nowyAdres = new XLAdresInfo_20251();
-                        nowyAdres.Wersja = 20251;
+                        nowyAdres.Wersja = wersja;
                         nowyAdres.Akronim = string.IsNullOrWhiteSpace(customerAddress.Code) ? customerAkronim : customerAddress.Code;
                         nowyAdres.KntFirma = KnA_KntFirma;
                         nowyAdres.KntLp = 0;
@@ -2537,7 +2537,7 @@ INSERT INTO [CDN].[KntGrupy]
                 if (commission != null && !string.IsNullOrWhiteSpace(RalroZa.Settings.AttributeName_Commision))
                 {
                     XLAtrybutInfo_20251 attribute = new XLAtrybutInfo_20251();
-                    attribute.Wersja = 20251;
+                    attribute.Wersja = wersja;
                     attribute.GIDLp = zapisKasowy.GIDLp;
                     attribute.GIDNumer = zapisKasowy.GIDNumer;
                     attribute.GIDTyp = zapisKasowy.GIDTyp;
