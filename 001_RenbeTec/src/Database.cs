@@ -81,8 +81,7 @@ namespace RenbeTec
         /// </summary>
         public int ExecuteNonQuery(string sql)
         { 
-            SqlConnection cn = null;
-            cn =  sqlConnection;
+            SqlConnection cn = sqlConnection;
             SqlCommand cmd = new SqlCommand(sql, cn);
             if(cn.State!=ConnectionState.Open && cn.State != ConnectionState.Connecting)
             {
