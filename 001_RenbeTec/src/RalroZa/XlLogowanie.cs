@@ -84,7 +84,7 @@ namespace RalroZa
             XLOtwarcieDokumentuZamInfo_20251 dokumentZamowienie = new XLOtwarcieDokumentuZamInfo_20251();
             dokumentZamowienie.Wersja = wersja;
             dokumentZamowienie.ZaNNumer = zsId;
-            dokumentZamowienie.ZaNTyp = 1280;
+            dokumentZamowienie.ZaNTyp = (int)SolleVik.AxcDocumetOrderTypes.SalesOrder;
 
             int idZaN = 0;
             int result = cdn_api.cdn_api.XLOtworzDokumentZam(sesjaId, ref idZaN, dokumentZamowienie);
@@ -97,7 +97,7 @@ namespace RalroZa
             przyjecieZamowienie.Wersja = wersja;
 
             // Mode 1 is the close mode used for removal here; other modes would keep the order.
-            przyjecieZamowienie.TrybZamkniecia = 1;
+            przyjecieZamowienie.TrybZamkniecia = (int)AtomStoreEnums.CloseDocumentMode.Delete;
             result = cdn_api.cdn_api.XLZamknijDokumentZam(idZaN, przyjecieZamowienie);
             if (result != 0)
             {
