@@ -110,7 +110,7 @@ namespace BraviNia
             }
             catch (Exception ex)
             {
-                Program.logger.Error("[LoaderFilesCleaner] Wystąpił błąd podczas usuwania pliku: " + file + ". " + ex.Message, ex);
+                Program.logger.Error(LogPreffix + "Wystąpił błąd podczas usuwania pliku: " + file + ". " + ex.Message, ex);
             }
             // Returns false both for files that are too new and for failed deletes. Failures show
             // up only in the error log, not in the summary.
