@@ -62,7 +62,7 @@ namespace TorvoVel.Document.DocumentStorage
                 return false;
 
             if (document.DocumentProcessTypeId.HasValue)
-                return document.DocumentProcessTypeId.Value == 1;
+                return document.DocumentProcessTypeId.Value == (int)DocumentProcessTypes.Assembling;
             
             // Only the first item is examined, so mixed items are classified by that one alone.
             var item = document.DocumentItems.FirstOrDefault();
