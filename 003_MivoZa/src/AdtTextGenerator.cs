@@ -209,16 +209,16 @@ namespace MivoZa
             if (groupByColName.Length > 0)
             {
                 if (!dcc.Contains(groupByColName)) { throw new Exception("Brak kolumny '" + groupByColName + "' (grupowanie)"); }
-                List<string> adrR = new List<string>();
+                List<string> groupValues = new List<string>();
                 foreach (DataRow dr in dataTable.Rows)
                 {
                     sGroup = dr[groupByColName].ToString();
                     // One output row per distinct value, in order of first appearance. Values are
                     // compared as text, so DBNull and "" form one group.
-                    if (!adrR.Contains(sGroup))
+                    if (!groupValues.Contains(sGroup))
                     {
                         DataRow nDr = dt.NewRow();
-                        adrR.Add(sGroup);
+                        groupValues.Add(sGroup);
                         foreach (KeyValuePair<string, string> de in dic)
                         {
                             // Each section is rendered by generateString over the whole table with
