@@ -113,7 +113,7 @@ namespace MivoZa {
                 string original_line = list[i].ToString();
                 string txt_Temp = string.Empty;
                 int column = 0;
-                int machar_nr = 0;
+                int charIndex = 0;
                 bool quotation = false;
                 foreach (char ch in original_line) {
                     // Double quotes toggle a quoted state and are dropped from the value. A
@@ -133,14 +133,14 @@ namespace MivoZa {
                         DtRow[column] = txt_Temp.Substring(0, txt_Temp.Length - 1);
                         txt_Temp = String.Empty;
                         column++;
-                    } else if (machar_nr == (original_line.Length - 1)) {
+                    } else if (charIndex == (original_line.Length - 1)) {
                         DtRow[column] = txt_Temp;
                         txt_Temp = String.Empty;
                         column++;
                         break;
                     }
 
-                    machar_nr++;
+                    charIndex++;
                 }
                 dt.Rows.Add(DtRow);
             }
