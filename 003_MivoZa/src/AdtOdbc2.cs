@@ -106,7 +106,6 @@ namespace MivoZa
                 "Database=" + Database + ";" +
                 "Charset=cp1250");
             DBConnection.Open();
-            DBCommand = new OdbcCommand();
             DBCommand = DBConnection.CreateCommand();
 
         }
