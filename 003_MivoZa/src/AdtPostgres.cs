@@ -40,7 +40,6 @@ namespace MivoZa
         {
             NpgsqlDataAdapter da = new NpgsqlDataAdapter(sqlQuery, conn);
             DataSet ds = new DataSet();
-            DataTable dt = new DataTable();
             ds.Reset();
             da.Fill(ds);
             // Only the first result set is returned. A statement that yields no result set leaves
