@@ -190,7 +190,6 @@ namespace MivoZa  {
                 foreach (Microsoft.Office.Interop.Excel.Worksheet currSheet in sheets) {
                     System.Data.DataTable dt = new System.Data.DataTable(currSheet.Name);
                     dataTables.Tables.Add(dt);
-                    System.Text.StringBuilder str = new System.Text.StringBuilder();
                     System.Data.DataRow dr;
 
                     int Cols = currSheet.UsedRange.Cells.Columns.Count;
