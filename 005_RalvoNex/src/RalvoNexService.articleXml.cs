@@ -570,12 +570,12 @@ namespace RalvoNex
         {
             // 25004 and 25022 are the process ids used to pick the print sets for these two
             // document kinds.
-            return getPrints(25004);
+            return getPrints((int)PrintProcesID.FS);
         }
 
         public Dictionary<int, string> getWZPrints()
         {
-            return getPrints(25022);
+            return getPrints((int)PrintProcesID.WZ);
         }
 
         public Dictionary<int, string> getPrints(int printProcessId)
