@@ -366,7 +366,7 @@ namespace RalvoNex
                         var findAdditionalUnits = additionalUnitsTable.Select("articleId = "+twr_TWRId.ToString());
                         if (findAdditionalUnits != null && findAdditionalUnits.Length > 0)
                         {
-                            XElement elemPhotos = new XElement("additionalUnits");
+                            XElement elemUnits = new XElement("additionalUnits");
                                                         
                             int unitNo = 0;
                             foreach (DataRow itemUnit in findAdditionalUnits)
@@ -375,25 +375,25 @@ namespace RalvoNex
                                 // Units and photos get numbered element names such as unit1, unit2
                                 // and photo1, because the shop format uses them in place of
                                 // repeated elements with the same name.
-                                XElement elemPhoto = new XElement("unit" + unitNo.ToString());
-                                elemPhoto.Add(new XElement("code", removeInvalidXmlChars(getString(itemUnit, "unitCode"))));
-                                elemPhoto.Add(new XElement("nominator", removeInvalidXmlChars(getString(itemUnit, "nominator")).Replace(",", ".")));
-                                elemPhoto.Add(new XElement("denominator", removeInvalidXmlChars(getString(itemUnit, "denominator"))));
-                                elemPhoto.Add(new XElement("decimalPlaces", removeInvalidXmlChars(getString(itemUnit, "decimalPlaces"))));
-                                elemPhoto.Add(new XElement("isDefault", removeInvalidXmlChars(getString(itemUnit, "isDefault"))));
-                                elemPhotos.Add(elemPhoto);
+                                XElement elemUnit = new XElement("unit" + unitNo.ToString());
+                                elemUnit.Add(new XElement("code", removeInvalidXmlChars(getString(itemUnit, "unitCode"))));
+                                elemUnit.Add(new XElement("nominator", removeInvalidXmlChars(getString(itemUnit, "nominator")).Replace(",", ".")));
+                                elemUnit.Add(new XElement("denominator", removeInvalidXmlChars(getString(itemUnit, "denominator"))));
+                                elemUnit.Add(new XElement("decimalPlaces", removeInvalidXmlChars(getString(itemUnit, "decimalPlaces"))));
+                                elemUnit.Add(new XElement("isDefault", removeInvalidXmlChars(getString(itemUnit, "isDefault"))));
+                                elemUnits.Add(elemUnit);
                             }
-                            articleNode.Add(elemPhotos);
+                            articleNode.Add(elemUnits);
                         }
                         
 
-                        XElement elemPhotos1 = new XElement("photos");
-                        articleNode.Add(elemPhotos1);
+                        XElement elemPhotos = new XElement("photos");
+                        articleNode.Add(elemPhotos);
                         int photoNo = 0;
-                        foreach (DataRow photo1 in selPhotos)
+                        foreach (DataRow photo in selPhotos)
                         {
                             photoNo++;
-                            elemPhotos1.Add(new XElement(string.Format("photo{0}", photoNo), new object[] { new XAttribute("fileId", removeInvalidXmlChars(getString(photo1,"file_id"))), new XCData(removeInvalidXmlChars(getString(photo1,"file_name")))}));
+                            elemPhotos.Add(new XElement(string.Format("photo{0}", photoNo), new object[] { new XAttribute("fileId", removeInvalidXmlChars(getString(photo,"file_id"))), new XCData(removeInvalidXmlChars(getString(photo,"file_name")))}));
                         }
 
 
