@@ -76,7 +76,7 @@ namespace RalvoNex
             string dir = Path.GetDirectoryName(saveTo);
             string fileName = Path.GetFileName(saveTo);
             string ext = Path.GetExtension(fileName);
-            string fileName2 = Path.GetFileNameWithoutExtension(fileName);
+            string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
             int xmlNo = 0;
 
             try
@@ -150,7 +150,7 @@ namespace RalvoNex
                             if (xmlMaxItemsCount > 0 && (itemsInXML >= xmlMaxItemsCount || ((lastRowIndex + 1) == productsQty.Rows.Count)))
                             {
                                 xmlNo++;
-                                string name = dir + @"\" + fileName2 + "_" + xmlNo.ToString() + ext;
+                                string name = dir + @"\" + fileNameWithoutExtension + "_" + xmlNo.ToString() + ext;
                                 articlesNode.Save(name);
 
                                 articlesNode = new XElement("Articles");
@@ -163,7 +163,7 @@ namespace RalvoNex
                     if (!(xmlMaxItemsCount > 0))
                     {
                         xmlNo++;
-                        string name = dir + @"\" + fileName2 + "_" + xmlNo.ToString() + ext;
+                        string name = dir + @"\" + fileNameWithoutExtension + "_" + xmlNo.ToString() + ext;
                         articlesNode.Save(name);
                     }
 
@@ -183,7 +183,7 @@ namespace RalvoNex
                 logger.Error(ex);
                 // The error file reuses the name of the last file written, or _1 when none was
                 // written yet, so it replaces that output file with the error XML.
-                string name = dir + @"\" + fileName2 + "_" + GetOneWhenZero(xmlNo).ToString() + ext;
+                string name = dir + @"\" + fileNameWithoutExtension + "_" + GetOneWhenZero(xmlNo).ToString() + ext;
                 SaveExceptionToFile(ex, name);
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine(Environment.NewLine + "Błąd: " + ex.Message);
@@ -214,7 +214,7 @@ namespace RalvoNex
             string dir = Path.GetDirectoryName(saveTo);
             string fileName = Path.GetFileName(saveTo);
             string ext = Path.GetExtension(fileName);
-            string fileName2 = Path.GetFileNameWithoutExtension(fileName);
+            string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
             int xmlNo = 0;
             try
             {
@@ -446,7 +446,7 @@ namespace RalvoNex
                             xmlNo++;
                             // UTF8Encoding(false) writes the file without a byte-order mark, and
                             // the declaration still says utf-8.
-                            StreamWriter sw = new StreamWriter(dir + @"\" + fileName2 + "_" + xmlNo.ToString() + ext, false, new UTF8Encoding(false));
+                            StreamWriter sw = new StreamWriter(dir + @"\" + fileNameWithoutExtension + "_" + xmlNo.ToString() + ext, false, new UTF8Encoding(false));
                             document.Save(sw);
 
                             sw.Close();
@@ -463,7 +463,7 @@ namespace RalvoNex
                     if (!(xmlMaxItemsCount > 0))
                     {
                         xmlNo++;
-                        string name = dir + @"\" + fileName2 + "_" + xmlNo.ToString() + ext;
+                        string name = dir + @"\" + fileNameWithoutExtension + "_" + xmlNo.ToString() + ext;
                         StreamWriter sw = new StreamWriter(name, false, new UTF8Encoding(false));
 
                         document.Save(sw);
@@ -484,7 +484,7 @@ namespace RalvoNex
             catch (Exception ex)
             {
                 logger.Error(ex);
-                string name = dir + @"\" + fileName2 + "_" + GetOneWhenZero(xmlNo).ToString() + ext;
+                string name = dir + @"\" + fileNameWithoutExtension + "_" + GetOneWhenZero(xmlNo).ToString() + ext;
                 SaveExceptionToFile(ex, name);
                 Console.WriteLine(Environment.NewLine + "Błąd: " + ex.Message);
                 Console.WriteLine(Environment.NewLine + "Błąd ST: " + ex.StackTrace);
