@@ -433,7 +433,7 @@ namespace RalvoNex
                     }
                 }
                 
-                string qyary;
+                string stockColumn;
                 if (!string.IsNullOrWhiteSpace( ArticleQuantityIsZeroWithoutAttributeCode))
                 {
                     
@@ -444,10 +444,10 @@ namespace RalvoNex
                     // Products lacking the given attribute report 0 stock instead of their real
                     // quantity. Because this CASE reads TwA_TwAId outside the SUM, TwA_TwAId must
                     // also appear in the GROUP BY appended near the end.
-                    qyary = "case isnull( TwA_TwAId,-1) when -1 then 0 else SUM(ISNULL(Ilosci.TwI_Ilosc,0) - ISNULL(Ilosci.Twi_Rezerwacje,0) ) "+ recipeQuery + " end as Stany";
+                    stockColumn = "case isnull( TwA_TwAId,-1) when -1 then 0 else SUM(ISNULL(Ilosci.TwI_Ilosc,0) - ISNULL(Ilosci.Twi_Rezerwacje,0) ) "+ recipeQuery + " end as Stany";
                 }
                 else
-                    qyary = "SUM(ISNULL(Ilosci.TwI_Ilosc,0) - ISNULL(Ilosci.Twi_Rezerwacje,0) ) "+ recipeQuery + " as Stany";
+                    stockColumn = "SUM(ISNULL(Ilosci.TwI_Ilosc,0) - ISNULL(Ilosci.Twi_Rezerwacje,0) ) "+ recipeQuery + " as Stany";
                     
 
                 string magazSymb = "";
@@ -468,7 +468,7 @@ namespace RalvoNex
                     // Control characters 0x1a, 0x1b, 0x1e and 0x1f are removed from the product
                     // code. The purchase price is the first stock resource row by id, or NULL if
                     // the product has none.
-                    sbQuery.Append("SELECT " + " REPLACE(REPLACE(REPLACE(REPLACE(Towary.Twr_Kod, CHAR(0x1a), ''), CHAR(0x1b), ''), CHAR(0x1e), ''),CHAR(0x1f), '') "+"  AS Kod, " + qyary + " , Towary.Twr_JM as 'Jednostka', (SELECT TOP 1 [TwZ_Cena] FROM [CDN].[TwrZasoby]  with(nolock) where Twz_TwrId =Towary.Twr_TwrId order by TwZ_TwZId) as 'Cena zakupu', Towary.Twr_TwrId " +magazSymb + " FROM CDN.Towary Towary "+"  with(nolock) ");
+                    sbQuery.Append("SELECT " + " REPLACE(REPLACE(REPLACE(REPLACE(Towary.Twr_Kod, CHAR(0x1a), ''), CHAR(0x1b), ''), CHAR(0x1e), ''),CHAR(0x1f), '') "+"  AS Kod, " + stockColumn + " , Towary.Twr_JM as 'Jednostka', (SELECT TOP 1 [TwZ_Cena] FROM [CDN].[TwrZasoby]  with(nolock) where Twz_TwrId =Towary.Twr_TwrId order by TwZ_TwZId) as 'Cena zakupu', Towary.Twr_TwrId " +magazSymb + " FROM CDN.Towary Towary "+"  with(nolock) ");
                 }
                 sbQuery.Append("LEFT OUTER JOIN CDN.TwrIlosci Ilosci" + "  with(nolock) " + "ON Towary.Twr_TwrId = Ilosci.TwI_TwrId ");
 
