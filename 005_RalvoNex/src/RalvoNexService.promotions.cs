@@ -86,9 +86,9 @@ namespace RalvoNex
                 DataTable dt;
                 // The connection is disposed before any row is processed. The rows are used from
                 // the in-memory DataTable returned by getDataTable.
-                using (AdtOdbc2 a = new AdtOdbc2())
+                using (AdtOdbc2 adt = new AdtOdbc2())
                 {
-                    a.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                    adt.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
                     StringBuilder sqlQuery = new StringBuilder();
                     // Rab_PodmiotId is joined to both groups and contractors, and Rab_TwrId is
                     // joined to articles even when it holds a group id. Only the branch chosen by
@@ -116,7 +116,7 @@ namespace RalvoNex
                           LEFT JOIN CDN.Kontrahenci kontrahenci WITH(NOLOCK) ON kontrahenci.Knt_KntId = rabaty.Rab_PodmiotId
                           LEFT JOIN[CDN].Towary towary WITH(NOLOCK) ON towary.Twr_TwrId = rabaty.Rab_TwrId");
                     if (Settings.testMode_saveSqlQuery) logger.Info("SqlQuery - GetArticleQuantityCount: " + sqlQuery.ToString());
-                    dt = a.getDataTable(sqlQuery.ToString());
+                    dt = adt.getDataTable(sqlQuery.ToString());
                 }
 
                 // With no rows, no JSON file is written at all. The log line below still reports 0
