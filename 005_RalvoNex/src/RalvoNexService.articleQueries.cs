@@ -30,7 +30,7 @@ namespace RalvoNex
                 if (dt.Rows.Count > 0)
                 {
                     dic = dt.AsEnumerable().ToDictionary(row => row.Field<Int32>(0), 
-                                                        row => (String)row.Field<String>(1));
+                                                        row => row.Field<String>(1));
                 }
             }
             return dic;
@@ -142,7 +142,7 @@ namespace RalvoNex
         /// AND. A null lastModHour, or one of 0 or less, adds no age filter. A null lastSyncDate
         /// adds no timestamp filter.
         /// </summary>
-        public DataTable getArticlePhotosNameDT(int? lastModHour = (int?)null, string articleGroup = null, bool subArticleGroup = true, DateTime? lastSyncDate = (DateTime?)null)
+        public DataTable getArticlePhotosNameDT(int? lastModHour = null, string articleGroup = null, bool subArticleGroup = true, DateTime? lastSyncDate = null)
         {
             StringBuilder sqlQuery = new StringBuilder();
             List<OdbcParameter> odbcParameters = new List<OdbcParameter>();
@@ -199,7 +199,7 @@ namespace RalvoNex
             // A lifted comparison: it is false when lastModHour is null, so null and values of 0
             // or less skip this filter. The value is an int, so it is written into the SQL as a
             // plain number.
-            if (lastModHour > (int?)0)
+            if (lastModHour > 0)
             {
                 if (andNeed) sqlQuery.Append(" and "); else { sqlQuery.Append(" where "); andNeed = true; }
                 // DATEDIFF counts hour boundaries crossed on the server clock. With lastModHour
@@ -233,7 +233,7 @@ namespace RalvoNex
         /// Returns pairs of article code and substitute code, filtered the same way as photos. Here
         /// there is no base condition, so the first filter added opens the WHERE clause.
         /// </summary>
-        public DataTable getArticleZamiennikiDT(int? lastModHour = (int?)null, string articleGroup = null, bool subArticleGroup = true, DateTime? lastSyncDate = (DateTime?)null)
+        public DataTable getArticleZamiennikiDT(int? lastModHour = null, string articleGroup = null, bool subArticleGroup = true, DateTime? lastSyncDate = null)
         {
             StringBuilder sqlQuery = new StringBuilder();
             List<OdbcParameter> odbcParameters = new List<OdbcParameter>();
@@ -265,7 +265,7 @@ namespace RalvoNex
                 andNeed = true;
             }
 
-            if (lastModHour > (int?)0)
+            if (lastModHour > 0)
             {
                 if (andNeed) sqlQuery.Append(" and "); else { sqlQuery.Append(" where "); andNeed = true; }
                 // The age filters apply to the main article t, not to the substitute.
@@ -292,7 +292,7 @@ namespace RalvoNex
         /// Returns attribute values per article. The left join keeps text attributes.
         /// attribute_value is the binary file name when one exists, otherwise the text value.
         /// </summary>
-        public DataTable getArticleAttributesDT(bool getFotos, int? lastModHour = (int?)null, string articleGroup = null, bool subArticleGroup = true, DateTime? lastSyncDate = (DateTime?)null)
+        public DataTable getArticleAttributesDT(bool getFotos, int? lastModHour = null, string articleGroup = null, bool subArticleGroup = true, DateTime? lastSyncDate = null)
         {
             StringBuilder sqlQuery = new StringBuilder();
             List<OdbcParameter> odbcParameters = new List<OdbcParameter>();
@@ -333,7 +333,7 @@ namespace RalvoNex
                 andNeed = true;
             }
 
-            if (lastModHour > (int?)0)
+            if (lastModHour > 0)
             {
                 if (andNeed) sqlQuery.Append(" and "); else { sqlQuery.Append(" where "); andNeed = true; }
                 sqlQuery.Append($"Datediff(hour,Twr_TS_Mod, getdate()) <= {lastModHour} ");
