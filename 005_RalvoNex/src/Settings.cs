@@ -128,8 +128,7 @@ namespace RalvoNex
             Dictionary<string, string> dict = new Dictionary<string, string>();
             try
             {
-                var _tmpList = value;
-                var tempLisTt = _tmpList.Split(';');
+                var tempLisTt = value.Split(';');
                 foreach (var item in tempLisTt)
                 {
                     string[] tes = item.Split(' ');
@@ -667,8 +666,7 @@ namespace RalvoNex
             var configElement = config.Document.Descendants("endpoint").Where(p => p.Parent.Name == "client").Single();
             if (configElement != null)
             {
-                XElement addressElement = configElement;
-                return addressElement.Attribute(attribute).Value;
+                return configElement.Attribute(attribute).Value;
             }
             else
                 throw new Exception(string.Format("Brak atrybutu '{0}' w konfiguracji", attribute));
@@ -721,8 +719,7 @@ namespace RalvoNex
             var configElement = config.Document.Descendants("endpoint").Where(p => p.Parent.Name == "client").Single();
             if (configElement != null)
             {
-                XElement addressElement = configElement;
-                addressElement.Attribute("address").Value = newValue;
+                configElement.Attribute("address").Value = newValue;
             }
         }
         #endregion
