@@ -128,13 +128,13 @@ namespace RalvoNex
             Dictionary<string, string> dict = new Dictionary<string, string>();
             try
             {
-                var tempLisTt = value.Split(';');
-                foreach (var item in tempLisTt)
+                var entries = value.Split(';');
+                foreach (var item in entries)
                 {
-                    string[] tes = item.Split(' ');
-                    if (tes.Length < 2)
+                    string[] loginAndPassword = item.Split(' ');
+                    if (loginAndPassword.Length < 2)
                         continue;
-                    dict.Add(tes[0], tes[1]);
+                    dict.Add(loginAndPassword[0], loginAndPassword[1]);
                 }
             }
             catch (Exception ex)
