@@ -592,12 +592,12 @@ namespace RalvoNex
                                     INNER JOIN CDN.WdrZestawy ON WdPW_WdZID = WdZ_ID
                                 WHERE
                                     WdPZ_ProcID = {0}", printProcessId.ToString());
-            using (AdtOdbc2 adt_FS = new AdtOdbc2())
+            using (AdtOdbc2 adt = new AdtOdbc2())
             {
                 // This connection uses DatabaseConfiguration, while the other lookups in this file
                 // connect to Database.
-                adt_FS.connect(ServerName, UserID, Password, DatabaseConfiguration, TrustedConnection, "{SQL Server}");
-                DataTable dt = adt_FS.getDataTable(query.ToString());
+                adt.connect(ServerName, UserID, Password, DatabaseConfiguration, TrustedConnection, "{SQL Server}");
+                DataTable dt = adt.getDataTable(query.ToString());
                 if (dt.Rows.Count > 0)
                 {
                     // ToDictionary throws if the same Wdr_ID comes with two different names,
@@ -615,10 +615,10 @@ namespace RalvoNex
         {
             StringBuilder query = new StringBuilder();
             query.AppendFormat(@"SELECT DeA_Kod fROM CDN.DefAtrybuty WHERE DeA_Typ = 4");
-            using (AdtOdbc2 adt_FS = new AdtOdbc2())
+            using (AdtOdbc2 adt = new AdtOdbc2())
             {
-                adt_FS.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable dt = adt_FS.getDataTable(query.ToString());
+                adt.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable dt = adt.getDataTable(query.ToString());
                 if (dt.Rows.Count > 0)
                 {
                     return dt.AsEnumerable().Select(dr => dr.Field<string>(0)).ToList();
@@ -632,10 +632,10 @@ namespace RalvoNex
         {
             StringBuilder query = new StringBuilder();
             query.AppendFormat(@"SELECT Gru_Nazwa FROM CDN.Grupy WHERE Gru_Typ = 31");
-            using (AdtOdbc2 adt_FS = new AdtOdbc2())
+            using (AdtOdbc2 adt = new AdtOdbc2())
             {
-                adt_FS.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable dt = adt_FS.getDataTable(query.ToString());
+                adt.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable dt = adt.getDataTable(query.ToString());
                 if (dt.Rows.Count > 0)
                 {
                     return dt.AsEnumerable().Select(dr => dr.Field<string>(0)).ToList();
@@ -648,10 +648,10 @@ namespace RalvoNex
         {
             StringBuilder query = new StringBuilder();
             query.AppendFormat(@"select Sciezka from CDN.TwrGrupyView");
-            using (AdtOdbc2 adt_FS = new AdtOdbc2())
+            using (AdtOdbc2 adt = new AdtOdbc2())
             {
-                adt_FS.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable dt = adt_FS.getDataTable(query.ToString());
+                adt.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable dt = adt.getDataTable(query.ToString());
                 if (dt.Rows.Count > 0)
                 {
                     return dt.AsEnumerable().Select(dr => dr.Field<string>(0)).ToList();
@@ -664,10 +664,10 @@ namespace RalvoNex
         {
             StringBuilder query = new StringBuilder();
             query.AppendFormat(@"SELECT DeA_Kod fROM CDN.DefAtrybuty WHERE DeA_Typ = 1");
-            using (AdtOdbc2 adt_FS = new AdtOdbc2())
+            using (AdtOdbc2 adt = new AdtOdbc2())
             {
-                adt_FS.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable dt = adt_FS.getDataTable(query.ToString());
+                adt.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable dt = adt.getDataTable(query.ToString());
                 if (dt.Rows.Count > 0)
                 {
                     return dt.AsEnumerable().Select(dr => dr.Field<string>(0)).ToList();
