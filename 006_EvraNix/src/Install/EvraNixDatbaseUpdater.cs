@@ -20,7 +20,7 @@ namespace EvraNix.Install
             DatabaseVersionService databaseVersionService = new DatabaseVersionService(updaterSettings);
             // Runs straight to versionLimit, or to the latest script when it is null, with no
             // backup info and no confirmation prompt.
-            databaseVersionService.UpdateToVersion(false, (DatbaseBackupInfo)null, versionLimit);
+            databaseVersionService.UpdateToVersion(false, null, versionLimit);
         }
 
         public static void UpdateDatbaesVersion(string scriptStartupPath, int? versionLimit, string datbaseType)
@@ -35,12 +35,12 @@ namespace EvraNix.Install
             }
             // The message lists every enum name so a wrong value can be corrected from the error
             // alone.
-            throw new Exception(string.Format("Nieprawidłow typ bazy danych ('{0}'). Dostępne wartości to: ({1})", (object)datbaseType, (object)string.Join(", ", Enum.GetNames(typeof(WorkflowSystemType)))));
+            throw new Exception(string.Format("Nieprawidłow typ bazy danych ('{0}'). Dostępne wartości to: ({1})", datbaseType, string.Join(", ", Enum.GetNames(typeof(WorkflowSystemType)))));
         }
 
         public static string GetSystemDatabaseType()
         {
-            return EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", new int?(), new int?(), false, (string)null, new int?());
+            return EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", null, null, false, null, null);
         }
 
         public static void SetSystemDatabaseType(string systemDatabaseType)
@@ -51,7 +51,7 @@ namespace EvraNix.Install
                 Description = "SystemDatbaseType",
                 StringValue = systemDatabaseType
             };
-            EvraNixConfigurationService.UpdateOrAddConfigurationValues(configKey, (string)null);
+            EvraNixConfigurationService.UpdateOrAddConfigurationValues(configKey, null);
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace EvraNix.Install
         /// </summary>
         public static void UpdateDatbaesVersionByConfiguration(string scriptStartupPath, EvraNixProcessModule module)
         {
-            bool? configurationValueBooleanNullable = EvraNixConfigurationService.GetConfigurationValueBooleanNullable("AutoupdateDatabse", new int?((int)module), new int?(), false, (string)null, new int?());
-            string systemDatabaseType = EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", new int?((int)module), new int?(), false, (string)null, new int?());
+            bool? configurationValueBooleanNullable = EvraNixConfigurationService.GetConfigurationValueBooleanNullable("AutoupdateDatabse", (int)module, null, false, null, null);
+            string systemDatabaseType = EvraNixConfigurationService.GetConfigurationValueString("SystemDatbaseType", (int)module, null, false, null, null);
             WorkflowSystemType result;
             if (configurationValueBooleanNullable.HasValue && configurationValueBooleanNullable.Value && Enum.TryParse(systemDatabaseType, out result))
-                EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, result, false, new int?());
+                EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, result, false, null);
         }
 
         public static bool UpdateDatbaesVersionConsole(string scriptStartupPath, string[] args, bool userInteraction = true)
@@ -89,9 +89,9 @@ namespace EvraNix.Install
             string str = args[num + 1];
             WorkflowSystemType result;
             if (Enum.TryParse(str, out result))
-                EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, result, userInteraction, new int?());
+                EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, result, userInteraction, null);
             else
-                throw new Exception(string.Format("Nieznany typ systemu: {0}", (object)str));
+                throw new Exception(string.Format("Nieznany typ systemu: {0}", str));
             // True means the command was handled, so the caller can stop normal startup; false
             // means no update was requested.
             return true;
@@ -99,7 +99,7 @@ namespace EvraNix.Install
 
         public static void UpdateDatbaesVersionConsole(string scriptStartupPath, WorkflowSystemType datbaseType, bool userInteraction = true)
         {
-            EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, datbaseType, userInteraction, new int?());
+            EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, datbaseType, userInteraction, null);
         }
 
         public static void UpdateDatbaesVersionConsole(
@@ -112,22 +112,20 @@ namespace EvraNix.Install
             DatabaseVersionService databaseVersionService = new DatabaseVersionService(EvraNixDatbaseUpdater.GetUpdaterSettings(scriptStartupPath, datbaseType));
             int? currentVersion = databaseVersionService.GetCurrentVersion();
             int? availableVersion = databaseVersionService.GetMaxAvailableVersion();
-            int? nullable = currentVersion;
-            int num = 0;
             // The stored type is read only when the database already has a version above zero, so
             // a fresh database shows an empty "from" type and always gets the type written.
-            string systemDatabaseType = nullable.GetValueOrDefault() > num & nullable.HasValue ? EvraNixDatbaseUpdater.GetSystemDatabaseType() : (string)null;
+            string systemDatabaseType = currentVersion > 0 ? EvraNixDatbaseUpdater.GetSystemDatabaseType() : null;
             // Nothing runs when both versions are known and equal; if either is null, the update
             // path is taken.
             if (currentVersion.HasValue && availableVersion.HasValue && currentVersion.Value == availableVersion.Value)
             {
-                Console.WriteLine("Baza jest już zaktualizowana do najnowszej wersji ({0})", (object)currentVersion);
+                Console.WriteLine("Baza jest już zaktualizowana do najnowszej wersji ({0})", currentVersion);
             }
             else
             {
-                Console.WriteLine("Typ: {0} -> {1}", (object)systemDatabaseType, (object)datbaseType.ToString());
-                Console.WriteLine("Obecna wersj bazy ({1}): {0}", (object)currentVersion, (object)datbaseType);
-                Console.WriteLine("Dostępna wersj bazy ({1}): {0}", (object)availableVersion, (object)datbaseType);
+                Console.WriteLine("Typ: {0} -> {1}", systemDatabaseType, datbaseType.ToString());
+                Console.WriteLine("Obecna wersj bazy ({1}): {0}", currentVersion, datbaseType);
+                Console.WriteLine("Dostępna wersj bazy ({1}): {0}", availableVersion, datbaseType);
                 if (userInteraction)
                 {
                     Console.WriteLine("Czy zaktualizować bazę do najnowszej wersji? (T/N)");
@@ -170,7 +168,7 @@ namespace EvraNix.Install
         public static void PrintHelp()
         {
             // The help lists every system type name accepted by the update_database argument.
-            Console.WriteLine("update_datbase NAZWA_SYSTEMU - Aktualizuje bazę danych na podstawie skryptów wersji. NAZWA_SYSTEMU  => ({0})", (object)string.Join(", ", Enum.GetNames(typeof(WorkflowSystemType))));
+            Console.WriteLine("update_datbase NAZWA_SYSTEMU - Aktualizuje bazę danych na podstawie skryptów wersji. NAZWA_SYSTEMU  => ({0})", string.Join(", ", Enum.GetNames(typeof(WorkflowSystemType))));
         }
 
         public static IntegrationUpdaterSettings GetUpdaterSettings(
