@@ -10,15 +10,15 @@ namespace EvraNix.AutoUpdate
             string t = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_IsEnabled, programName);
             string text = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_AddressPatern, programName);
             string text2 = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_Interval, programName);
-            base.IsEnabled = EvraNixConfigurationService.GetConfigurationValueBoolean(t, new int?(EvraNixSettings.ModuleId), EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
-            EvraNixConfiguration firstConfigurationValue = EvraNixConfigurationService.GetFirstConfigurationValue(text, new int?(EvraNixSettings.ModuleId), EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
+            base.IsEnabled = EvraNixConfigurationService.GetConfigurationValueBoolean(t, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
+            EvraNixConfiguration firstConfigurationValue = EvraNixConfigurationService.GetFirstConfigurationValue(text, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
             if (firstConfigurationValue != null)
             {
                 base.AddressPaternNormal = firstConfigurationValue.StringValue;
                 base.AddressPaternPreview = firstConfigurationValue.StringValue2;
                 base.IsPreviewInConfiguration = (firstConfigurationValue.IntValue == 1);
             }
-            EvraNixConfiguration firstConfigurationValue2 = EvraNixConfigurationService.GetFirstConfigurationValue(text2, new int?(EvraNixSettings.ModuleId), EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
+            EvraNixConfiguration firstConfigurationValue2 = EvraNixConfigurationService.GetFirstConfigurationValue(text2, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
             if (firstConfigurationValue2 != null)
             {
                 base.TimeBegin = firstConfigurationValue2.DatetimeValue;

@@ -11,8 +11,8 @@ namespace EvraNix.AutoUpdate
             base.AddressPaternNormal = "https://downloads.example/EvraNixPowerKeeper2/EvraNixPowerKeeper2_xSale_Update.xml";
             base.AddressPaternPreview = "https://downloads.example/EvraNixPowerKeeper2/EvraNixPowerKeeper2_xSale_Update_Preview.xml";
             base.IsPreviewInConfiguration = false;
-            base.TimeBegin = new DateTime?(new DateTime(2019, 1, 1, 10, 0, 0));
-            base.TimeEnd = new DateTime?(new DateTime(2019, 1, 1, 13, 0, 0));
+            base.TimeBegin = new DateTime(2019, 1, 1, 10, 0, 0);
+            base.TimeEnd = new DateTime(2019, 1, 1, 13, 0, 0);
         }
     }
 }

@@ -8,7 +8,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Timers;
 
@@ -158,7 +157,7 @@ namespace EvraNix.AutoUpdate
         {
             System.Timers.Timer timer = new System.Timers.Timer
             {
-                Interval = (double)(this.EvraNixAutoUpdateConfigurationProvider.CheckIsNewVersionEveryMinute * 60 * 1000)
+                Interval = this.EvraNixAutoUpdateConfigurationProvider.CheckIsNewVersionEveryMinute * 60 * 1000
             };
             timer.Elapsed += delegate (object s, ElapsedEventArgs e)
             {
@@ -174,7 +173,7 @@ namespace EvraNix.AutoUpdate
 
         public void StartNow()
         {
-            AutoUpdater.Start((Assembly)null);
+            AutoUpdater.Start(null);
         }
 
         public void StartNowAndWait()
@@ -325,18 +324,18 @@ namespace EvraNix.AutoUpdate
                 EvraNixTaskDetails taskDetails = new EvraNixTaskDetails
                 {
                     ProcessDate = startDate,
-                    WorkerDateStart = new DateTime?(startDate),
-                    WorkerDateEnd = new DateTime?(endDate),
+                    WorkerDateStart = startDate,
+                    WorkerDateEnd = endDate,
                     ProcessActionName = $"AutoUpdate - {actionName}",
                     ProcessModuleName = evraNixWorkerStatus.ModuleName,
                     ExternalUsername = evraNixWorkerStatus.ExternalUsername,
                     Id = evraNixWorkerStatus.SessionId.GetValueOrDefault(),
-                    ProcessObjectId = new int?(evraNixWorkerStatus.ProcessId),
+                    ProcessObjectId = evraNixWorkerStatus.ProcessId,
                     ObjectJSON = JsonConvert.SerializeObject(evraNixWorkerStatus)
                 };
                 EvraNixTaskResponse response = new EvraNixTaskResponse
                 {
-                    ResponseDate = new DateTime?(endDate),
+                    ResponseDate = endDate,
                     ResponseText = message
                 };
                 if (responseId <= 0)
@@ -347,7 +346,7 @@ namespace EvraNix.AutoUpdate
                 {
                     response.ResponseText = message;
                 }
-                response.ResponseId = new int?(responseId);
+                response.ResponseId = responseId;
                 response.Id = taskDetails.Id;
                 rabbitMQTaskService.SendTaskExecutionMessage(taskDetails, response, null, databaseName, null);
             }
