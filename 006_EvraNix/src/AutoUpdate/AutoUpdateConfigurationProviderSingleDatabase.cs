@@ -7,22 +7,22 @@ namespace EvraNix.AutoUpdate
         public override void Load(string programName)
         {
             base.CheckIsNewVersionEveryMinute = 5;
-            string t = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_IsEnabled, programName);
-            string text = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_AddressPatern, programName);
-            string text2 = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_Interval, programName);
-            base.IsEnabled = EvraNixConfigurationService.GetConfigurationValueBoolean(t, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
-            EvraNixConfiguration firstConfigurationValue = EvraNixConfigurationService.GetFirstConfigurationValue(text, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
-            if (firstConfigurationValue != null)
+            string isEnabledCode = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_IsEnabled, programName);
+            string addressPaternCode = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_AddressPatern, programName);
+            string intervalCode = string.Format(EvraNixSettings.ConfigurationCodePatern_AutoUpdate_Interval, programName);
+            base.IsEnabled = EvraNixConfigurationService.GetConfigurationValueBoolean(isEnabledCode, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
+            EvraNixConfiguration addressConfiguration = EvraNixConfigurationService.GetFirstConfigurationValue(addressPaternCode, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
+            if (addressConfiguration != null)
             {
-                base.AddressPaternNormal = firstConfigurationValue.StringValue;
-                base.AddressPaternPreview = firstConfigurationValue.StringValue2;
-                base.IsPreviewInConfiguration = (firstConfigurationValue.IntValue == 1);
+                base.AddressPaternNormal = addressConfiguration.StringValue;
+                base.AddressPaternPreview = addressConfiguration.StringValue2;
+                base.IsPreviewInConfiguration = (addressConfiguration.IntValue == 1);
             }
-            EvraNixConfiguration firstConfigurationValue2 = EvraNixConfigurationService.GetFirstConfigurationValue(text2, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
-            if (firstConfigurationValue2 != null)
+            EvraNixConfiguration intervalConfiguration = EvraNixConfigurationService.GetFirstConfigurationValue(intervalCode, EvraNixSettings.ModuleId, EvraNixSettings.AccountId, false, EvraNixSettings.ConnectionString2, null);
+            if (intervalConfiguration != null)
             {
-                base.TimeBegin = firstConfigurationValue2.DatetimeValue;
-                base.TimeEnd = firstConfigurationValue2.DatetimeValue2;
+                base.TimeBegin = intervalConfiguration.DatetimeValue;
+                base.TimeEnd = intervalConfiguration.DatetimeValue2;
             }
         }
     }
