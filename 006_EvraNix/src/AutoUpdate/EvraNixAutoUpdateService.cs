@@ -36,7 +36,7 @@ namespace EvraNix.AutoUpdate
 
         public int SetServiceByProgramName(string programName, string[] args, string rabitMqRoutingKey)
         {
-            int result2;
+            int result;
             try
             {
                 this._programName = programName;
@@ -49,7 +49,7 @@ namespace EvraNix.AutoUpdate
                 if (string.IsNullOrWhiteSpace(this._programName) && string.IsNullOrWhiteSpace(rabitMqRoutingKey))
                 {
                     WelbelioConsoleExtensions.WriteMessage("Brak wymagaynch parametrów funkcji dla 'SetServiceByProgramName'", "AutoUpdate", true, null, -1);
-                    result2 = 0;
+                    result = 0;
                 }
                 else
                 {
@@ -71,7 +71,7 @@ namespace EvraNix.AutoUpdate
                         if (this.EvraNixAutoUpdateConfigurationProvider.DisableTimer)
                         {
                             this.StartNowAndWait();
-                            result2 = 1;
+                            result = 1;
                         }
                         else
                         {
@@ -80,11 +80,11 @@ namespace EvraNix.AutoUpdate
                             if (this.EvraNixAutoUpdateConfigurationProvider.IsEnabled)
                             {
                                 this.StartTimer();
-                                result2 = 1;
+                                result = 1;
                             }
                             else
                             {
-                                result2 = 0;
+                                result = 0;
                             }
                         }
                     }
@@ -107,13 +107,13 @@ namespace EvraNix.AutoUpdate
                 {
                     if (args.Contains("-autoupdate") || args.Contains("-userupdate"))
                     {
-                        result2 = -2;
-                        return result2;
+                        result = -2;
+                        return result;
                     }
                 }
-                result2 = -1;
+                result = -1;
             }
-            return result2;
+            return result;
         }
 
         private void InitAutoUpdate()
@@ -148,8 +148,8 @@ namespace EvraNix.AutoUpdate
             WelbelioConsoleExtensions.WriteMessage("loading configuration...", "AutoUpdate", false, null, -1);
             this.EvraNixAutoUpdateConfigurationProvider.Load(this._programName);
             this.EvraNixAutoUpdateConfigurationProvider.SetArgs(this._args);
-            bool flag;
-            this.EvraNixAutoUpdateConfigurationProvider.GetUpdateAddress(out flag);
+            bool isPreview;
+            this.EvraNixAutoUpdateConfigurationProvider.GetUpdateAddress(out isPreview);
             WelbelioConsoleExtensions.WriteMessage("loading configuration... OK", "AutoUpdate", false, null, -1);
         }
 
@@ -161,9 +161,9 @@ namespace EvraNix.AutoUpdate
             };
             timer.Elapsed += delegate (object s, ElapsedEventArgs e)
             {
-                bool flag = this.EvraNixAutoUpdateConfigurationProvider.IsDateTimeToUpdate(DateTime.Now);
-                this.DoNotification(false, true, 0, "IsDateTimeToUpdate", flag.ToString(), DateTime.Now, DateTime.Now);
-                if (!this._updating && flag)
+                bool isTimeToUpdate = this.EvraNixAutoUpdateConfigurationProvider.IsDateTimeToUpdate(DateTime.Now);
+                this.DoNotification(false, true, 0, "IsDateTimeToUpdate", isTimeToUpdate.ToString(), DateTime.Now, DateTime.Now);
+                if (!this._updating && isTimeToUpdate)
                 {
                     this.StartNow();
                 }
