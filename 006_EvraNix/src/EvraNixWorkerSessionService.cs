@@ -40,7 +40,7 @@ namespace EvraNix
             // @ModuleListIn and @EndedSessionStatus are not real parameters. They are replaced as
             // text further down with lists of generated parameter names, so both placeholders must
             // stay in this exact spelling.
-            string b = @"UPDATE [WelbelioWF].[WorkerSession]
+            string sqlTemplate = @"UPDATE [WelbelioWF].[WorkerSession]
                                    SET 
                                       [EndDate] = @EndDate
                                       ,[WorkerSessionStatusId] = @WorkerSessionStatusId
@@ -94,7 +94,7 @@ namespace EvraNix
             // msgWhere, which is then put in place of @ModuleListIn. The @ModuleList flag
             // parameter above decides whether that IN clause is checked at all.
             parameters.AddRange(moduleListId.ToSqlParameterList(out msgWhere));
-            string sql = b.Replace("@ModuleListIn", msgWhere);
+            string sql = sqlTemplate.Replace("@ModuleListIn", msgWhere);
             // The ended statuses get their own generated parameters through the same helper.
             // Sessions already in an ended status are never updated again, so calling this twice
             // with Finished changes no rows the second time.
