@@ -82,16 +82,16 @@ namespace EvraNix.Install
             if (args == null || args.Length == 0)
                 return false;
             // The system type must be the argument right after "update_database"; if that keyword
-            // is the last argument, args[num + 1] throws IndexOutOfRangeException.
-            int num = Array.IndexOf<string>(args, "update_database");
-            if (num == -1)
+            // is the last argument, args[updateArgumentIndex + 1] throws IndexOutOfRangeException.
+            int updateArgumentIndex = Array.IndexOf<string>(args, "update_database");
+            if (updateArgumentIndex == -1)
                 return false;
-            string str = args[num + 1];
+            string systemTypeName = args[updateArgumentIndex + 1];
             WorkflowSystemType result;
-            if (Enum.TryParse(str, out result))
+            if (Enum.TryParse(systemTypeName, out result))
                 EvraNixDatbaseUpdater.UpdateDatbaesVersionConsole(scriptStartupPath, result, userInteraction, null);
             else
-                throw new Exception(string.Format("Nieznany typ systemu: {0}", str));
+                throw new Exception(string.Format("Nieznany typ systemu: {0}", systemTypeName));
             // True means the command was handled, so the caller can stop normal startup; false
             // means no update was requested.
             return true;
