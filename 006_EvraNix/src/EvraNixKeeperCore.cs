@@ -138,8 +138,8 @@ namespace EvraNix
                         int? LastActiveWorkers = EvraNixDatabaseService.GetLastTaskCount();
                         if (LastActiveWorkers.HasValue && LastActiveWorkers.Value < workersTarget)
                         {
-                            int u = workersCount - Math.Max(Math.Max(WorkersMin, LastActiveWorkers.Value), workersTarget);
-                            for (int i = 0; i < u; i++)
+                            int workersToKill = workersCount - Math.Max(Math.Max(WorkersMin, LastActiveWorkers.Value), workersTarget);
+                            for (int i = 0; i < workersToKill; i++)
                             {
                                 KillWorker(workerProcessName);
                             }
