@@ -51,10 +51,10 @@ GROUP BY
 
             ", docId);
 
-            using (var a = new AdtOdbc2())
+            using (var sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString());
             }
         }
 
@@ -165,10 +165,10 @@ GROUP BY
             }
 
 
-            using (var a = new AdtOdbc2())
+            using (var sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                var dt = a.getDataTable(insertTask, insertParams);
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                var dt = sql.getDataTable(insertTask, insertParams);
                 if (dt == null || dt.Rows.Count == 0)
                 { return (-3); }
                 return dt.Rows[0].Field<int>("TaskId");
@@ -299,10 +299,10 @@ order by Knt_Akronim, KnA_Wysylkowy desc, KnA_Domyslny desc, KnA_GIDNumer",
             List<OdbcParameter> parameters = new List<OdbcParameter>();
             parameters.Add(new OdbcParameter("@CustomerCode", customerCode ?? string.Empty));
 
-            using (var a = new AdtOdbc2())
+            using (var sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString(), parameters);
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString(), parameters);
             }
         }
 
@@ -316,10 +316,10 @@ join cdn.AtrybutyKlasy with(nolock)
 where KnA_GIDNumer = {0}",adrsId );
 
 
-            using (var a = new AdtOdbc2())
+            using (var sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString());
             }
         }
 
@@ -358,10 +358,10 @@ where KnA_GIDNumer = {0}",adrsId );
                 WHERE 
                 	KnA_KntNumer = {0}", customerId);
 
-            using (var a = new AdtOdbc2())
+            using (var sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString());
             }
 
         }
@@ -383,10 +383,10 @@ where KnA_GIDNumer = {0}",adrsId );
                 logger.Info("SqlQuery - getInternationalDataCurrencies: " + qString.ToString());
             }
 
-            using (AdtOdbc2 a = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString()).AsEnumerable().Select(r => r.Field<string>("AID_Waluta")).ToList();
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString()).AsEnumerable().Select(r => r.Field<string>("AID_Waluta")).ToList();
             }
         }
 
@@ -407,10 +407,10 @@ where KnA_GIDNumer = {0}",adrsId );
                 logger.Info("SqlQuery - getInternationalData: " + qString.ToString());
             }
 
-            using (AdtOdbc2 a = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString());
             }
         }
 
@@ -490,10 +490,10 @@ where KnA_GIDNumer = {0}",adrsId );
                 logger.Info("SqlQuery - getCorrectionList: " + qString.ToString());
             }
 
-            using (AdtOdbc2 a = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString(), parameters);
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString(), parameters);
             }
         }
 
@@ -512,10 +512,10 @@ where KnA_GIDNumer = {0}",adrsId );
                 logger.Info("SqlQuery - getCorrectionItemList: " + qString.ToString());
             }
 
-            using (AdtOdbc2 a = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                a.connect(ServerName, UserID, Password, Database, TrustedConnection);
-                return a.getDataTable(qString.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection);
+                return sql.getDataTable(qString.ToString());
             }
         }
     }

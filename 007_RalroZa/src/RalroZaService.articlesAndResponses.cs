@@ -159,10 +159,10 @@ namespace RalroZa
             int returnValue = -1;
             var query = getArticleDTCountQuery("count(*)", lastModL, articleGroup, subArticleGroup, articlePromGroup, attributeName_TRUE, customWhereCondition, priceLp);
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable resultDt = or.getDataTable(query);
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable resultDt = sql.getDataTable(query);
                 if (resultDt != null && resultDt.Rows.Count > 0 && int.TryParse(resultDt.Rows[0][0].ToString(), out returnValue))
                     return returnValue;
                 else throw new Exception("Nieudana próba pobrania");
@@ -176,10 +176,10 @@ namespace RalroZa
 
             var query = getArticleDTCountQuery("Twr_Kod ", lastModL, articleGroup, subArticleGroup, articlePromGroup, attributeName_TRUE, customWhereCondition, priceLp);
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                var resultDt = or.getDataTable(query);
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                var resultDt = sql.getDataTable(query);
                 if (resultDt != null && resultDt.Rows.Count > 0)
                     return resultDt.AsEnumerable().Select(dr => dr.Field<string>(0)).ToList();
                 else
@@ -311,10 +311,10 @@ namespace RalroZa
                 logger.Info("SqlQuery - getArticleDT: " + dodatek.ToString());
             }
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                return or.getDataTable(dodatek.ToString());
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(dodatek.ToString());
             }
         }
 
@@ -383,13 +383,13 @@ namespace RalroZa
 
             string query = "SELECT * FROM CDN.OpeKarty WHERE Ope_NTSid = ? AND Ope_NTKonto = ?";
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
                 List<OdbcParameter> prms = new List<OdbcParameter>();
                 prms.Add(new OdbcParameter("?", ntSid));
                 prms.Add(new OdbcParameter("?", ntUsername));
-                DataTable dt = or.getDataTable(query, prms);
+                DataTable dt = sql.getDataTable(query, prms);
 
                 return ToOperatorUserData(dt);
             }
@@ -450,10 +450,10 @@ namespace RalroZa
             prms.Add(new OdbcParameter("?", gidFirma));
             prms.Add(new OdbcParameter("?", gidLp));
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable myData = or.getDataTable(query, prms);
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable myData = sql.getDataTable(query, prms);
 
                 Dictionary<string, string> result = new Dictionary<string, string>();
                 if (myData == null || myData.Rows.Count == 0) return result;
@@ -471,12 +471,12 @@ namespace RalroZa
 
         public void AddRequiredFunctions()
         {
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
                 foreach (var query in AtomStorDbFunctions.FunctionsDefinition.FunctionList)
                 {
-                    or.executeQuery(query, null);
+                    sql.executeQuery(query, null);
                 }
             }
         }
@@ -519,10 +519,10 @@ namespace RalroZa
             var prms = new List<OdbcParameter>();
             prms.Add(new OdbcParameter("?", twr_gidnumer));
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable myData = or.getDataTable(query, prms);
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable myData = sql.getDataTable(query, prms);
                 return myData.Rows[0].Field<decimal>(0);
             }
 
@@ -553,10 +553,10 @@ namespace RalroZa
             var prms = new List<OdbcParameter>();
             prms.Add(new OdbcParameter("?", twr_gidnumer));
 
-            using (MivoZa.AdtOdbc2 or = new MivoZa.AdtOdbc2())
+            using (MivoZa.AdtOdbc2 sql = new MivoZa.AdtOdbc2())
             {
-                or.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
-                DataTable myData = or.getDataTable(query, prms);
+                sql.connect(this.ServerName, this.UserID, this.Password, this.Database, this.TrustedConnection, "{SQL Server}");
+                DataTable myData = sql.getDataTable(query, prms);
                 if (myData == null || myData.Rows.Count == 0) return decimal.Zero;
                 if (myData.AsEnumerable().Where(x => x.Field<int>("Result") == 0).Count() > 0)
                     return decimal.Zero;

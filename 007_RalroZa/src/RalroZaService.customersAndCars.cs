@@ -137,11 +137,11 @@ namespace RalroZa
                 logger.Info("SqlQuery - getCustomerList: " + sqlQuery.ToString());
             }
 
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
-                return d2.getDataTable(sqlQuery.ToString());
+                return sql.getDataTable(sqlQuery.ToString());
             }
         }
 
@@ -159,10 +159,10 @@ namespace RalroZa
                 logger.Info("SqlQuery - getArticleGroupsDT: " + sqlQuery.ToString());
             }
 
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                var DT = d2.getDataTable(sqlQuery.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                var DT = sql.getDataTable(sqlQuery.ToString());
                 if (DT != null && DT.Rows.Count > 0)
                 {
                     documentType = (short)DT.Rows[0][1];
@@ -187,10 +187,10 @@ namespace RalroZa
                 logger.Info("SqlQuery - getArticleGroupsDT: " + sqlQuery.ToString());
             }
 
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return d2.getDataTable(sqlQuery.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(sqlQuery.ToString());
             }
         }
         public DataTable getArticleGroups2DT()
@@ -204,10 +204,10 @@ namespace RalroZa
                 logger.Info("SqlQuery - getArticleGroupsDT: " + sqlQuery.ToString());
             }
 
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return d2.getDataTable(sqlQuery.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(sqlQuery.ToString());
             }
         }
         public DataTable getArticleAdditionalUnitsDT(string idsTwr)
@@ -238,10 +238,10 @@ namespace RalroZa
                 logger.Info("SqlQuery - getArticleAdditionalUnitsDT: " + sqlQuery.ToString());
             }
 
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return d2.getDataTable(sqlQuery.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(sqlQuery.ToString());
             }
         }
 
@@ -295,10 +295,10 @@ left join cdn.PrcKarty with (nolock)
 	on Prc_GIDNumer=SaM_KierNumer ");
             if (carId.HasValue)
                 sqlQuery.AppendFormat("where SaM_Id = {0}", carId);
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return d2.getDataTable(sqlQuery.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(sqlQuery.ToString());
             }
         }
 
@@ -306,10 +306,10 @@ left join cdn.PrcKarty with (nolock)
         public DataTable getCarModelsDictionary()
         {
             string sqlQuery = "select SLW_ID, SLW_WartoscS from cdn.Slowniki with (nolock) where SLW_Kategoria = 'Marki samochodów' and SLW_Aktywny = 1";
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return d2.getDataTable(sqlQuery);
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(sqlQuery);
             }
         }
 
@@ -318,9 +318,9 @@ left join cdn.PrcKarty with (nolock)
             StringBuilder sqlQuery = new StringBuilder();
             List<OdbcParameter> odbcParameters = new List<OdbcParameter>();
 
-            using (AdtOdbc2 d2 = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                d2.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 CarResponse response = new CarResponse();
                 response.Car = car;
                 //Update
@@ -409,7 +409,7 @@ left join cdn.PrcKarty with (nolock)
 
                     try
                     {
-                        d2.executeQuery(sqlQuery.ToString(), odbcParameters);
+                        sql.executeQuery(sqlQuery.ToString(), odbcParameters);
                         response.ResponseId = 1;
                     }
                     catch (Exception e)
@@ -497,7 +497,7 @@ left join cdn.PrcKarty with (nolock)
                     odbcParameters.Add(new OdbcParameter("@SaM_Oddzialowy", 0));
 
 
-                    d2.executeQuery(sqlQuery.ToString(), odbcParameters); //tu metoda insertujaca
+                    sql.executeQuery(sqlQuery.ToString(), odbcParameters); //tu metoda insertujaca
                     int respId = getCarIdByRegNumber(car);
 
                     if (respId > 0)

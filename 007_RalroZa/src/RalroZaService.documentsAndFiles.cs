@@ -26,11 +26,11 @@ namespace RalroZa
             documentNumber = null;
             documentStatus = 0;
 
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
                 try
                 {
-                    xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                    sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                     string query = @"
 DECLARE @AttributeClassId INT
 DECLARE @DocumentGidType INT = ?
@@ -71,7 +71,7 @@ AND
                     list.Add(new OdbcParameter("@AttributeClassName", Settings.attributeName_PlikXML));
                     list.Add(new OdbcParameter("@XmlFilename", guid));
 
-                    DataTable docs = xs.getDataTable(query, list);
+                    DataTable docs = sql.getDataTable(query, list);
 
                     if (docs != null && docs.Rows.Count > 0)
                     {
@@ -101,7 +101,7 @@ AND
                 }
                 finally
                 {
-                    xs.disconnect();
+                    sql.disconnect();
                 }
             }
         }
@@ -112,11 +112,11 @@ AND
         /// </summary>
         public DataTable GetDocumentAttributeList(int documentId, ADocumentTypes documentType)
         {
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
                 try
                 {
-                    xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                    sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                     string query = @"
 SELECT 
 	AtrybutyKlasy.AtK_Nazwa as 'Code',
@@ -137,7 +137,7 @@ WHERE
                     else
                         list.Add(new OdbcParameter("@ObiTyp", (int)documentType));
 
-                    DataTable docs = xs.getDataTable(query, list);
+                    DataTable docs = sql.getDataTable(query, list);
 
                     return docs;
                 }
@@ -150,7 +150,7 @@ WHERE
                 }
                 finally
                 {
-                    xs.disconnect();
+                    sql.disconnect();
                 }
             }
         }
@@ -167,11 +167,11 @@ WHERE
             documentNumber = null;
             documentStatus = 0;
 
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
                 try
                 {
-                    xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                    sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
                     string query =
 @"DECLARE @AttributeClassId INT
@@ -210,7 +210,7 @@ WHERE
                     list.Add(new OdbcParameter("@AttributeClassName", Settings.attributeName_PlikXML));
                     list.Add(new OdbcParameter("@XmlFilename", guid));
 
-                    DataTable docs = xs.getDataTable(query, list);
+                    DataTable docs = sql.getDataTable(query, list);
 
                     if (docs != null && docs.Rows.Count > 0)
                     {
@@ -232,7 +232,7 @@ WHERE
                 }
                 finally
                 {
-                    xs.disconnect();
+                    sql.disconnect();
                 }
             }
         }
@@ -354,14 +354,14 @@ Settings.attributeName_PlikXML,
 dateFrom.HasValue ? string.Format(@"AND ZaN_DataWystawienia >= DATEDIFF(DAY,CONVERT(datetime,'1800-12-28',120), CONVERT(datetime,'{0}',120))", dateFrom.Value.ToString("yyyy-MM-dd")) : "",
 string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" : Settings.GetSalesOrderList2_ExtraWhereCondition);
 
-            AdtOdbc2 xs = null;
+            AdtOdbc2 sql = null;
 
             try
             {
-                xs = new AdtOdbc2();
-                xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql = new AdtOdbc2();
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
-                return xs.getDataTable(query);
+                return sql.getDataTable(query);
             }
             catch (Exception ex)
             {
@@ -372,10 +372,10 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
             }
             finally
             {
-                // If the AdtOdbc2 constructor throws, xs is still null here and this call throws a
+                // If the AdtOdbc2 constructor throws, sql is still null here and this call throws a
                 // NullReferenceException that replaces the original error. Any other failure is
                 // logged and rethrown.
-                xs.disconnect();
+                sql.disconnect();
             }
         }
 
@@ -405,26 +405,26 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
             List<OdbcParameter> list = new List<OdbcParameter>();
             list.Add(new OdbcParameter("@DocumentId", documentId));
 
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
                 try
                 {
-                    xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                    sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
-                    return xs.getDataTable(query, list);
+                    return sql.getDataTable(query, list);
                 }
                 finally
                 {
-                    xs.disconnect();
+                    sql.disconnect();
                 }
             }
         }
 
         public byte[] getFile(string file, int? id = null)
         {
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 DataTable dt = null;
 
                 try
@@ -434,7 +434,7 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
                         // The id branch ignores the file argument. It is the only query here built
                         // by formatting the value into the text, which is acceptable only because
                         // id is an int.
-                        dt = xs.getDataTable(new System.Text.StringBuilder().AppendFormat("select top 1 DAB_Dane, DAB_Rozmiar from [CDN].[DaneBinarne] with (nolock)  where dab_id =  {0} ", id.Value).ToString());
+                        dt = sql.getDataTable(new System.Text.StringBuilder().AppendFormat("select top 1 DAB_Dane, DAB_Rozmiar from [CDN].[DaneBinarne] with (nolock)  where dab_id =  {0} ", id.Value).ToString());
                     }
                     else
                     {
@@ -451,11 +451,11 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
                         if (ext.Length > 0)
                         {
                             list.Add(new OdbcParameter("@Extension", ext.Substring(1)));
-                            dt = xs.getDataTable("select top 1 DAB_Dane, DAB_Rozmiar from [CDN].[DaneBinarne] with (nolock)  where dab_nazwa =  ? and dab_Rozszerzenie = ? ", list);
+                            dt = sql.getDataTable("select top 1 DAB_Dane, DAB_Rozmiar from [CDN].[DaneBinarne] with (nolock)  where dab_nazwa =  ? and dab_Rozszerzenie = ? ", list);
                         }
                         else
                         {
-                            dt = xs.getDataTable("select top 1 DAB_Dane, DAB_Rozmiar from [CDN].[DaneBinarne]  with (nolock) where dab_nazwa =  ? ", list);
+                            dt = sql.getDataTable("select top 1 DAB_Dane, DAB_Rozmiar from [CDN].[DaneBinarne]  with (nolock) where dab_nazwa =  ? ", list);
                         }
                     }
                 }
@@ -463,7 +463,7 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
                 {
                     // The connection is closed before the bytes are unpacked. Only the DataTable
                     // is used after this point.
-                    xs.disconnect();
+                    sql.disconnect();
                 }
 
 
@@ -589,9 +589,9 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
         /// </summary>
         public decimal? getExchange(string currencySymbol, string exchangeType)
         {
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
                 List<OdbcParameter> list = new List<OdbcParameter>();
                 list.Add(new OdbcParameter("@ExchangeType", exchangeType));
@@ -601,7 +601,7 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
                 // timestamp falls on a day before today qualify, and the newest one is used. The
                 // timestamp counts seconds from 1990-01-01. Both arguments are LIKE patterns, so
                 // "%" and "_" act as wildcards.
-                DataTable dt = xs.getDataTable
+                DataTable dt = sql.getDataTable
                     (
                         "select top 1 WaE_KursL / WaE_KursM 'Exchange', DATEADD(s,WaE_KursTS,CONVERT(DATETIME,'1990-01-01', 120)) as 'Date' from [CDN].[Nazwy] join [CDN].[WalElem] on [WaE_Lp] = Naz_GIDLp where Naz_GIDTyp = 96 and Naz_Nazwa like ? and WaE_Symbol like ? and  DATEDIFF(day, GETDATE(), DATEADD(s,WaE_KursTS,CONVERT(DATETIME,'1990-01-01',120)))<0  /*za dzien poprzedni*/ order by WaE_KursTS desc",
                         list
@@ -624,15 +624,15 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
         public decimal? getExchange2(string currencySymbol, string exchangeType, out DateTime? date)
         {
             date = null;
-            using (AdtOdbc2 xs = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                xs.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
 
                 List<OdbcParameter> list = new List<OdbcParameter>();
                 list.Add(new OdbcParameter("@ExchangeType", exchangeType));
                 list.Add(new OdbcParameter("@CurrencySymbol", currencySymbol));
 
-                DataTable dt = xs.getDataTable
+                DataTable dt = sql.getDataTable
                     (
                         "select top 1 WaE_KursL / WaE_KursM 'Exchange', DATEADD(s,WaE_KursTS,CONVERT(DATETIME,'1990-01-01', 120)) as 'Date' from [CDN].[Nazwy] join [CDN].[WalElem] on [WaE_Lp] = Naz_GIDLp where Naz_GIDTyp = 96 and Naz_Nazwa like ? and WaE_Symbol like ? and  DATEDIFF(day, GETDATE(), DATEADD(s,WaE_KursTS,CONVERT(DATETIME,'1990-01-01',120)))<0  /*za dzien poprzedni*/ order by WaE_KursTS desc",
                         list

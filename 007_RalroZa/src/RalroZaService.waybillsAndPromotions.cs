@@ -14,14 +14,14 @@ namespace RalroZa
         {
             int? magNag = null;
             string result = null;
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 // The order number is a long and is formatted straight into the SQL text. Only the
                 // first matching warehouse document of type 1601 is taken, and with no ORDER BY
                 // which one is first is not fixed when an order has several.
                 string qryMagNagId = String.Format(@"select top 1 MaN_GIDNumer from cdn.MagNag with (nolock) where MaN_ZaNTyp = 960 and MaN_ZaNNumer = {0} and MaN_GIDTyp = 1601", manZanNumer);
-                var tMagNagId = dt.getDataTable(qryMagNagId);
+                var tMagNagId = sql.getDataTable(qryMagNagId);
                 if (tMagNagId != null && tMagNagId.Rows != null && tMagNagId.Rows.Count > 0 && tMagNagId.Columns.Count > 0)
                 {
                     // The direct cast assumes the column comes back as a boxed int. If the column
@@ -142,7 +142,7 @@ namespace RalroZa
 										WHERE
 											waybill IS NOT NULL", magNag, manZanNumer);
 
-                DataTable tWaybill = dt.getDataTable(qryWaybill);
+                DataTable tWaybill = sql.getDataTable(qryWaybill);
                 // Only the first row of the combined result is used, so the order of the add-on
                 // blocks above decides which waybill wins when several add-ons hold one. Rows are
                 // NULL-filtered in SQL, and whitespace-only values are rejected here, so a blank
@@ -168,9 +168,9 @@ namespace RalroZa
         /// </summary>
         public void SetAttribute(long gidNumer, int GIDTyp, int GIDFirma, int GIDLP, int GIDLPSub, string value, string attributeCode)
         {
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 // The attribute class id is resolved before the write. Whatever this returns for
                 // an unknown name becomes @Atr_AtkId as is.
                 int attributeId = GetAttributeIdByName(attributeCode);
@@ -246,7 +246,7 @@ namespace RalroZa
                         END", GIDTyp, GIDFirma, gidNumer, GIDLP, GIDLPSub, attributeId, safeValue);
                 // The insert fills every Atr_Atr* link column and the Optima and grouping columns
                 // with 0.
-                dt.executeQuery(qry);
+                sql.executeQuery(qry);
             }
         }
         /// <summary>
@@ -270,9 +270,9 @@ namespace RalroZa
                 KnG_Akronim = Main_KnG_Akronim;
             }
 
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 StringBuilder qry = new StringBuilder();
                 qry.Append("declare @atrId_PrM as int set @atrid_PrM = (select Atk_ID from CDN.AtrybutyKlasy  with (nolock) where AtK_Nazwa='PROM_MULTI') ");
                 qry.Append("declare @atrId_TypP as int set @atrId_TypP = (select Atk_ID from CDN.AtrybutyKlasy  with (nolock) where AtK_Nazwa='TYP_PROMOCJI') ");
@@ -308,7 +308,7 @@ namespace RalroZa
                     logger.Info($"SqlQuery - GetPromotionsAmountGratis: {qry.ToString()}");
                 }
 
-                return dt.getDataTable(qry.ToString());
+                return sql.getDataTable(qry.ToString());
             }
         }
         public DataTable getPromotionArticleList(int promotionId)
@@ -378,10 +378,10 @@ namespace RalroZa
             {
                 logger.Info($"SqlQuery - getPromotionArticleList: {qry.ToString()}");
             }
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return dt.getDataTable(qry.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(qry.ToString());
             }
         }
         public DataTable getPromotionCustomerList(int promotionId)
@@ -403,10 +403,10 @@ namespace RalroZa
             {
                 logger.Info($"SqlQuery - getPromotionCustomerList: {qry.ToString()}");
             }
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return dt.getDataTable(qry.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(qry.ToString());
             }
         }
         public DataTable getPromotionList(DateTime? updateDate, bool notArchival = false)
@@ -453,10 +453,10 @@ namespace RalroZa
                 logger.Info($"SqlQuery - getPromotionList: {qry.ToString()}");
             }
 
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
-                return dt.getDataTable(qry.ToString());
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                return sql.getDataTable(qry.ToString());
             }
         }
         /// <summary>
@@ -471,9 +471,9 @@ namespace RalroZa
                 KnG_Akronim = Main_KnG_Akronim;
             }
 
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 StringBuilder qry = new StringBuilder();
                 qry.Append("declare @atrId_TypP as int set @atrId_TypP = (select Atk_ID from CDN.AtrybutyKlasy  with (nolock) where AtK_Nazwa='TYP_PROMOCJI')  ");
                 qry.Append("SELECT prm_ID AS 'promotionID', PRM_Akronim as 'promotionCode', twr_kod as 'main_items',TPR_Wartosc as 'netPrice' ");
@@ -499,7 +499,7 @@ namespace RalroZa
                     logger.Info($"SqlQuery - GetPromotionsCommon: {qry.ToString()}");
                 }
 
-                return dt.getDataTable(qry.ToString());
+                return sql.getDataTable(qry.ToString());
             }
         }
 
@@ -511,9 +511,9 @@ namespace RalroZa
         public DataTable GetPromotionsCommon_FenvelinB2C(string articleGroup = null, bool subArticleGroup = true, string articleCodeListIn = null)
         {
 
-            using (AdtOdbc2 dt = new AdtOdbc2())
+            using (AdtOdbc2 sql = new AdtOdbc2())
             {
-                dt.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
+                sql.connect(ServerName, UserID, Password, Database, TrustedConnection, "{SQL Server}");
                 StringBuilder qry = new StringBuilder();
                 qry.Append("SELECT  prm_ID AS 'promotionID', PRM_Akronim as 'promotionCode', twr_kod as 'main_items',(CASE WHEN TPR_Typ=3 THEN TPR_Wartosc ELSE NULL END) as 'grossPrice', null as 'netPrice', (CASE WHEN TPR_Typ=1 THEN TPR_Wartosc ELSE NULL END) as 'percentDiscount' ");
                 qry.Append("FROM cdn.PrmKarty pk with (nolock) ");
@@ -532,7 +532,7 @@ namespace RalroZa
                     logger.Info($"SqlQuery - GetPromotionsCommon_FenvelinB2C: {qry.ToString()}");
                 }
 
-                return dt.getDataTable(qry.ToString());
+                return sql.getDataTable(qry.ToString());
             }
 
         }
