@@ -285,11 +285,11 @@ namespace RalroZa
                 {
                     // TwC_CzasModyfikacji is compared as seconds since 1990-01-01. For example,
                     // 1990-01-02 00:00 gives 86400. The "0" format rounds to a whole number.
-                    var premiSecs = (lastSyncDate.Value - new System.DateTime(1990, 01, 01)).TotalSeconds.ToString("0");
+                    var lastSyncSeconds = (lastSyncDate.Value - new System.DateTime(1990, 01, 01)).TotalSeconds.ToString("0");
 
                     // This condition is appended to the TwrCeny join's ON clause, so it must come
                     // before the left joins that follow.
-                    query.Append(@" AND TwC_CzasModyfikacji >" + premiSecs);
+                    query.Append(@" AND TwC_CzasModyfikacji >" + lastSyncSeconds);
                 }
 
                 query.Append(@"left outer join [CDN].[Nazwy] WITH(NOLOCK) on Naz_GIDTyp = 64 and twc_twrlp=naz_gidlp ");

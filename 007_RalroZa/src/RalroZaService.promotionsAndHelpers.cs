@@ -28,7 +28,7 @@ namespace RalroZa
                 Console.WriteLine(DateTime.Now.ToString() + " Pobieranie promocji...");
                 var xlVersion = GetERPVersion();
                 var promotions = getPromotionList(lastSyncDate);
-                var prmXml = new Promotions();
+                var prmJson = new Promotions();
                 if (promotions != null && promotions.Rows.Count > 0)
                 {
                     var prmList = new List<IPromotion>();
@@ -128,11 +128,11 @@ namespace RalroZa
                             {
                                 fileCounter++;
                                 var saveToFile = dir + "\\" + fileNameWithoutExt + "_" + fileCounter + ext;
-                                // The same list instance is handed to prmXml and cleared right
+                                // The same list instance is handed to prmJson and cleared right
                                 // after writing. The serialized text is produced before the Clear,
                                 // so each file keeps its own batch.
-                                prmXml.PromotionList = prmList;
-                                File.WriteAllText(saveToFile, JsonConvert.SerializeObject(prmXml));
+                                prmJson.PromotionList = prmList;
+                                File.WriteAllText(saveToFile, JsonConvert.SerializeObject(prmJson));
                                 prmList.Clear();
                                 i = 0;
                             }
@@ -144,8 +144,8 @@ namespace RalroZa
                     {
                         fileCounter++;
                         var saveToFile = dir + "\\" + fileNameWithoutExt + "_" + fileCounter + ext;
-                        prmXml.PromotionList = prmList;
-                        File.WriteAllText(saveToFile, JsonConvert.SerializeObject(prmXml));
+                        prmJson.PromotionList = prmList;
+                        File.WriteAllText(saveToFile, JsonConvert.SerializeObject(prmJson));
                     }
                     Console.WriteLine();
                 }
@@ -166,8 +166,8 @@ namespace RalroZa
                 // error file is then named after batch _1, so the name matches the first file the
                 // export would have produced.
                 fileCounter = GetOneWhenZero(fileCounter);
-                string filenameUsedInSqlRetry = dir + "\\" + fileNameWithoutExt + "_" + fileCounter + ext;
-                SaveExceptionToFile(ex, filenameUsedInSqlRetry);
+                string errorFileName = dir + "\\" + fileNameWithoutExt + "_" + fileCounter + ext;
+                SaveExceptionToFile(ex, errorFileName);
 
 
                 Console.ForegroundColor = ConsoleColor.Red;

@@ -558,17 +558,17 @@ SELECT TOP 1 * FROM @Ids");
                         // executeQuery2 returns the id selected from @Ids. A positive value is
                         // stored on the transit and reported as ResponseId 1. Any other value is
                         // passed on as ResponseId.
-                        var response4 = adt.executeQuery2(sb.ToString(), parameters);
+                        var newTransitId = adt.executeQuery2(sb.ToString(), parameters);
 
-                        if (response4 != null &&
-                            response4 > 0)
+                        if (newTransitId != null &&
+                            newTransitId > 0)
                         {
-                            response.Transit.IdPrzejazdu = response4.Value;
+                            response.Transit.IdPrzejazdu = newTransitId.Value;
                             response.ResponseId = 1;
                         }
                         else
                         {
-                            response.ResponseId = response4.Value;
+                            response.ResponseId = newTransitId.Value;
                         }
                     }
 

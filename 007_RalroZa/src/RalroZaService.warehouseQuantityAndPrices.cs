@@ -433,11 +433,11 @@ namespace RalroZa
             AdtOdbc2 adtOdbc2 = new AdtOdbc2(ServerName, UserID, Password, Database, TrustedConnection);
             ArticlePriceQuery articlePriceQuery = new ArticlePriceQuery(logger, adtOdbc2, priceMappings, Settings.saveSqlQuery);
 
-            IEnumerable<IGrouping<int, ArticlePriceId>> test = articlePriceIds.GroupBy(priceId => priceId.ArticleId).Select(priceArticleGroup => priceArticleGroup);
+            IEnumerable<IGrouping<int, ArticlePriceId>> priceIdsByArticle = articlePriceIds.GroupBy(priceId => priceId.ArticleId).Select(priceArticleGroup => priceArticleGroup);
 
             for (int packageIndex = 0; packageIndex < packageCount; packageIndex++)
             {
-                IEnumerable<int> pIds = test.Skip(packageIndex * xmlMaxItemsCount).Take(xmlMaxItemsCount).SelectMany(g => g.Select(ap => ap.PriceId));
+                IEnumerable<int> pIds = priceIdsByArticle.Skip(packageIndex * xmlMaxItemsCount).Take(xmlMaxItemsCount).SelectMany(g => g.Select(ap => ap.PriceId));
 
                 List<XElement> priceList =
                                         articlePriceQuery.GetArticlePriceByIds(pIds.ToList())

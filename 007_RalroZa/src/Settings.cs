@@ -475,9 +475,9 @@ namespace RalroZa
                 // bad int text, propagate as thrown, and in that case the field is not changed.
                 result = typeConverter.ConvertFromString(value);
             }
-            catch (NotSupportedException stuffed)
+            catch (NotSupportedException ex)
             {
-                throw new Exception(string.Format("Błąd konwersji przekazanej wartości: {0} na typ ustawienia: {1} ", value, fieldInfo.FieldType.ToString()) + stuffed.Message);
+                throw new Exception(string.Format("Błąd konwersji przekazanej wartości: {0} na typ ustawienia: {1} ", value, fieldInfo.FieldType.ToString()) + ex.Message);
             }
 
             fieldInfo.SetValue(null, result);
