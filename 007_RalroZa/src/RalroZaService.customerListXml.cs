@@ -116,7 +116,7 @@ namespace RalroZa
 
                         // A null result omits the Attributes element, while an empty non-null
                         // collection still writes an empty Attributes element.
-                        var attributes = getAttributes(drKnt.Field<int>("CustomerId"), 32, 0);
+                        var attributes = getAttributes(drKnt.Field<int>("CustomerId"), (int)ObjectGIDType.Customer, 0);
 
                         if (attributes != null)
                         {

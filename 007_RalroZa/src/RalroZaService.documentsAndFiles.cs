@@ -133,7 +133,7 @@ WHERE
                     // Sales orders are stored with object type 960, the same type the order list
                     // filters on, so ZS is mapped to that value rather than to its enum value.
                     if (documentType == ADocumentTypes.ZS)
-                        list.Add(new OdbcParameter("@ObiTyp", 960));
+                        list.Add(new OdbcParameter("@ObiTyp", (int)ADocumentTypes.zamowienie));
                     else
                         list.Add(new OdbcParameter("@ObiTyp", (int)documentType));
 

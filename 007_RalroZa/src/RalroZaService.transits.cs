@@ -303,7 +303,7 @@ left join cdn.Slowniki as M with (nolock)
                         else
                         {
                             sb.Append("[SaP_KierTyp] = ?, ");
-                            parameters.Add(new System.Data.Odbc.OdbcParameter("@SaP_KierTyp", 944));
+                            parameters.Add(new System.Data.Odbc.OdbcParameter("@SaP_KierTyp", (int)ObjectGIDType.OperatorAssistent));
                         }
 
                         // The subquery falls back to 0 when no employee card matches or when the
@@ -490,7 +490,7 @@ SELECT TOP 1 * FROM @Ids");
                         }
                         else
                         {
-                            parameters.Add(new System.Data.Odbc.OdbcParameter("@SaP_KierTyp", 944));
+                            parameters.Add(new System.Data.Odbc.OdbcParameter("@SaP_KierTyp", (int)ObjectGIDType.OperatorAssistent));
                         }
 
 
