@@ -236,7 +236,7 @@ namespace RalroZa
                             xNode.InnerText = getXmlString(item);
 
                             xNode = item2["symbol"];
-                            xNode.InnerText = getXmlString((String)dr_article["nazwa_obca"].ToString());
+                            xNode.InnerText = getXmlString(dr_article["nazwa_obca"].ToString());
 
                             xNode = item2["ean"];
                             xNode.InnerText = dr_article["ean"].ToString();
@@ -407,7 +407,7 @@ namespace RalroZa
                                     // survive convertToXmlNoodName as a valid XML name. The text
                                     // goes into a CDATA section.
                                     var localizationNodeName = getXmlString(convertToXmlNoodName(dtg_tmp["localization"].ToString()));
-                                    var nodeValue = getXmlString(removeInvalidXmlChars2((String)dtg_tmp["name"].ToString())).Trim();
+                                    var nodeValue = getXmlString(removeInvalidXmlChars2(dtg_tmp["name"].ToString())).Trim();
                                     xNode = xmlDoc.CreateElement(localizationNodeName);
                                     xNode.Attributes.Append(xmlDoc.CreateAttribute("localizationName"));
                                     xNode.Attributes["localizationName"].Value = dtg_tmp["localizationName"].ToString();

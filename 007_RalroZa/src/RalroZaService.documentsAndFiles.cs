@@ -499,8 +499,6 @@ string.IsNullOrWhiteSpace(Settings.GetSalesOrderList2_ExtraWhereCondition) ? "" 
                         ourZlib.NextOut = 0;
                         ourZlib.AvailableBytesOut =  uncompressInput.Length;
 
-                        var checkSumTest = new ZlibCodec().Adler32;
-
                         // Inflate 
                         bool streamEnded = false;
                         int i = 0;

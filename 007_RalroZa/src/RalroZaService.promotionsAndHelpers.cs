@@ -407,11 +407,6 @@ namespace RalroZa
 
         public static int convertToClarion_1990(DateTime data)
         {
-            DateTimeFormatInfo dtfi = new DateTimeFormatInfo()
-            {
-                DateSeparator = "/"
-            };
-
             DateTime date1;
             // The result counts seconds since 1990-01-01, which matches the DATEADD(SECOND, ...,
             // '1990-01-01') used for Knt_LastModC below. Convert.ToInt32 throws once the span
@@ -424,11 +419,6 @@ namespace RalroZa
 
         public static int convertToClarion(DateTime data)
         {
-            DateTimeFormatInfo dtfi = new DateTimeFormatInfo()
-            {
-                DateSeparator = "/"
-            };
-
             DateTime date1;
             // The result counts days since 1800-12-28, the same base that GetSalesOrderItems uses
             // with DATEADD(day). Example: 1800-12-29 gives 1.
