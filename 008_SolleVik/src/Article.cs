@@ -32,7 +32,7 @@ namespace SolleVik
             _gID = new AxcGID();
             // Type 16 marks a goods card. AddArticleToGroup filters and inserts rows with this
             // same value, so the two must stay equal.
-            _gID.GIDTyp = 16;
+            _gID.GIDTyp = (short)GIDTypes.Article;
             // These four lists start empty so callers can add to them at once. PriceList and
             // Groups are not created here and stay null until they are assigned.
             AdditionalGroupPaths = new List<AxcArticleGroup>();
