@@ -1199,7 +1199,7 @@ END
         {
             using (var dataContext = AxcDatabaseService.GetXLDataBase(false))
             {
-                var item = dataContext.TwrAplikacjeOpisies.Where(ad => ad.TPO_ObiNumer == articleGidNumber && ad.TPO_ObiTyp == 16).FirstOrDefault();
+                var item = dataContext.TwrAplikacjeOpisies.Where(ad => ad.TPO_ObiNumer == articleGidNumber && ad.TPO_ObiTyp == (int)AxcArticleTypes.Article).FirstOrDefault();
 
                 if (item != null)
                 {
@@ -1210,7 +1210,7 @@ END
                     item = new TwrAplikacjeOpisy();
 
                     item.TPO_ObiNumer = articleGidNumber;
-                    item.TPO_ObiTyp = 16;
+                    item.TPO_ObiTyp = (int)AxcArticleTypes.Article;
                     item.TPO_JezykId = 0;
                     item.TPO_TytulStrony = string.Empty;
                     item.TPO_SlowaKluczowe = string.Empty;
