@@ -573,7 +573,7 @@ namespace SolleVik
                 atrH.AtH_AtrLp = 0;
                 atrH.AtH_AtrSubLp = 0;
                 atrH.AtH_TimeStamp = i + 1;
-                atrH.AtH_OpeTyp = 128;
+                atrH.AtH_OpeTyp = (short)GIDTypes.gtiCdnOpeKarty;
                 atrH.AtH_OpeFirma = dbAttribute.Atr_ObiFirma;
                 atrH.AtH_OpeNumer = AxcService.CurrentOperatorId;
                 atrH.AtH_OpeLp = 0;
