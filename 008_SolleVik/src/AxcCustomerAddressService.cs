@@ -210,7 +210,7 @@ namespace SolleVik
             }
             // Only address types 864 and 896 are accepted. Any other GIDTyp is rejected before a
             // database connection is opened.
-            if (customerAddress.GID.GIDTyp != 864 && customerAddress.GID.GIDTyp != 896)
+            if (customerAddress.GID.GIDTyp != (int)GIDTypes.gtiCdnKntAdresy && customerAddress.GID.GIDTyp != (int)GIDTypes.gtiCdnKntAdresyDodatkowe)
             {
                 throw new Exception("Nieprawidłowy GIDTyp " + customerAddress.GID.GIDTyp.ToString() + " na adresie kontrahenta");
             }
@@ -237,7 +237,7 @@ namespace SolleVik
                                select adr).FirstOrDefault();
 
                 // szukanie "czystego" adresu jak jest opcja 'NotArchiveAddress'
-                if (NotArchiveAddress && customerAddress.GID.GIDTyp == 896)
+                if (NotArchiveAddress && customerAddress.GID.GIDTyp == (int)GIDTypes.gtiCdnKntAdresyDodatkowe)
                 {
                     foreach (var A in (from adr in connection.KntAdresies
                                        where adr.KnA_KntNumer == oldCustomer.Knt_GIDNumer
@@ -277,7 +277,7 @@ namespace SolleVik
 
                 // The main address is never created through this method. A customer with no live
                 // type-864 row of the requested shipment flag and code is rejected.
-                if (address == null && customerAddress.GID.GIDTyp == 864)
+                if (address == null && customerAddress.GID.GIDTyp == (int)GIDTypes.gtiCdnKntAdresy)
                 {
                     throw new Exception("Nie można zapisać głównego adresu kontrahenta - brak wpisu w bazie");
                 }
@@ -290,7 +290,7 @@ namespace SolleVik
                 // still references is stamped with the current Clarion-second time, so the old
                 // data stays with those documents. A new row is then created below instead of
                 // editing this one.
-                if (address != null && address.KnA_GIDTyp != 864 && IsAddressInUse((short)address.KnA_GIDTyp, address.KnA_GIDNumer))
+                if (address != null && address.KnA_GIDTyp != (int)GIDTypes.gtiCdnKntAdresy && IsAddressInUse((short)address.KnA_GIDTyp, address.KnA_GIDNumer))
                 {
                     address.KnA_DataArc = clarionCurrentDateTime_1990_01_01_sec;
                 }
@@ -306,7 +306,7 @@ namespace SolleVik
                     customerAddress.GID.GIDNumer = address.KnA_GIDNumer;
                     customerAddress.GID.GIDLp = address.KnA_GIDLp.Value;
                 }
-                else if (customerAddress.GID.GIDTyp == 864)
+                else if (customerAddress.GID.GIDTyp == (int)GIDTypes.gtiCdnKntAdresy)
                 {
                     // Field-by-field copy of the main address, with the archive stamp and LastModL
                     // cleared. The copy becomes the live row that UpdateValues writes the new data
@@ -389,7 +389,7 @@ namespace SolleVik
                         KntFirma = (int)oldCustomer.Knt_GIDFirma.Value,
                         KntLp = 0,
                         KntNumer = oldCustomer.Knt_GIDNumer,
-                        KntTyp = 32,
+                        KntTyp = (int)GIDTypes.Customer,
                         Miasto = customerAddress.City,
                         Nazwa1 = customerAddress.Name1,
                         Nazwa2 = customerAddress.Name2,
@@ -500,7 +500,7 @@ namespace SolleVik
                 // 343). The key the database assigned is read back here after SubmitChanges, and
                 // the customer card's main-address link is then moved to the live type-864 row.
                 // The UPDATE skips cards already pointing at that row.
-                if (copyAddressKnaPierwotny != null && customerAddress.GID.GIDTyp == 864 && customerAddress.GID.GIDNumer == 0)
+                if (copyAddressKnaPierwotny != null && customerAddress.GID.GIDTyp == (int)GIDTypes.gtiCdnKntAdresy && customerAddress.GID.GIDNumer == 0)
                 {
                     customerAddress.GID = new AxcGID();
                     customerAddress.GID.GIDTyp = copyAddressKnaPierwotny.KnA_GIDTyp.Value;
