@@ -408,7 +408,7 @@ namespace SolleVik
                 {
                     var zsGid = db.MagNags.Where(x => x.MaN_GIDNumer == gid.GIDNumer && x.MaN_GIDTyp == (int)gid.GIDTyp).Select(x => x.MaN_ZaNNumer).FirstOrDefault();
                     if (zsGid > 0)
-                        zamElems = db.ZamElems.Where(x => x.ZaE_GIDNumer == zsGid && x.ZaE_GIDTyp == 960).ToList();
+                        zamElems = db.ZamElems.Where(x => x.ZaE_GIDNumer == zsGid && x.ZaE_GIDTyp == (int)GIDTypes.DocumentOrder).ToList();
                 }
 
             }
