@@ -491,7 +491,7 @@ namespace SolleVik
                 // only when exactly one payment row has an amount different from the document's
                 // currency value, and then that payment is set to the full document value. With
                 // zero or several mismatching payments nothing changes.
-                if (documentXL.GIDTyp == 2037)
+                if (documentXL.GIDTyp == (int)GIDTypes.DocumentTrade_FE)
                 {
                     // Interpolated values are integers from the header struct.
                     var table = AxcDatabaseService.GetDataTable(
