@@ -83,7 +83,7 @@ namespace SolleVik
                 // KntTyp 32.
                 if (item.Knt_Numer != null)
                 {
-                    e.KntTyp = 32;
+                    e.KntTyp = (int)GIDTypes.Customer;
                     e.KntNumer = item.Knt_Numer.Value;
                 }
 
