@@ -1239,14 +1239,14 @@ and cdn.KntGrupaPelnaNazwa(KnG_GIDNumer) ='{groupPathXLFormat.Replace("'", "''")
         /// </summary>
         private static KntLimityK GetEmptyDBCreditLimit(int kntGidNumer)
         {
-            var dmCCOne = 1;
+            var defaultRate = 1;
             KntLimityK returnDb = new KntLimityK();
             returnDb.KLK_KntTyp = (short)GIDTypes.Customer;
             returnDb.KLK_KntNumer = kntGidNumer;
             returnDb.KLK_Waluta = "PLN";
-            returnDb.KLK_NrKursu = (short)dmCCOne;
-            returnDb.KLK_KursM = dmCCOne;
-            returnDb.KLK_KursL = dmCCOne;
+            returnDb.KLK_NrKursu = (short)defaultRate;
+            returnDb.KLK_KursM = defaultRate;
+            returnDb.KLK_KursL = defaultRate;
             returnDb.KLK_PrzeliczajWg = "Daty bieżącej";
             returnDb.KLK_CzasUtworzenia = (int)AxcDateTimeService.GetCurrentClarionDateTime_1990_01_01_sec();
             returnDb.KLK_OpeUtworzyl = AxcService.CurrentOperatorId;
