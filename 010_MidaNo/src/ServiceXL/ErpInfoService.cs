@@ -94,15 +94,15 @@ namespace MidaNo.ServiceXL
             FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(path);
             var productName = versionInfo.ProductName;
 
-            var daneImportuXmlUnutForm = new SetupSystemInfo();
-            daneImportuXmlUnutForm.MainFolderPath = versionInfo.FileName;
+            var setupSystemInfo = new SetupSystemInfo();
+            setupSystemInfo.MainFolderPath = versionInfo.FileName;
             // Keeps only major and minor parts, so 2023.1.5.77 becomes "2023.1.0.0".
-            daneImportuXmlUnutForm.Version = string.Format("{0}.{1}.{2}.{3}", versionInfo.FileMajorPart, versionInfo.FileMinorPart, 0, 0);
+            setupSystemInfo.Version = string.Format("{0}.{1}.{2}.{3}", versionInfo.FileMajorPart, versionInfo.FileMinorPart, 0, 0);
             // Optima is tested before XL; a name containing neither gives Unknown, and a null
             // product name throws.
-            daneImportuXmlUnutForm.Erp = productName.Contains("Optima") ? Erp.Optima : productName.Contains("XL") ? Erp.Xl : Erp.Unknown;
+            setupSystemInfo.Erp = productName.Contains("Optima") ? Erp.Optima : productName.Contains("XL") ? Erp.Xl : Erp.Unknown;
 
-            return daneImportuXmlUnutForm;
+            return setupSystemInfo;
         }
 
         public Task<List<SetupSystemInfo>> GetSystem(bool quick)
