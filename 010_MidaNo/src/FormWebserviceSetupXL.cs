@@ -511,10 +511,10 @@ namespace MidaNo
                 {
                     foreach (string x in excludeWarehouseCodeList)
                     {
-                        int count = checkedListBoxXLExcludeWarehouseCodeList.Items.IndexOf(x);
-                        if (count > -1)
+                        int index = checkedListBoxXLExcludeWarehouseCodeList.Items.IndexOf(x);
+                        if (index > -1)
                         {
-                            checkedListBoxXLExcludeWarehouseCodeList.SetItemChecked(count, true);
+                            checkedListBoxXLExcludeWarehouseCodeList.SetItemChecked(index, true);
                         }
                     }
                 }
