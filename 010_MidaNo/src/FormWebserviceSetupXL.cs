@@ -707,8 +707,8 @@ namespace MidaNo
             // The settings file is re-initialised from the service's own settings file. Tests then
             // run against what the service will actually read, not against unsaved values in the
             // form.
-            ServiceXL.SettingsService ss = new ServiceXL.SettingsService();
-            SettingsManager.initialize(ss.SettingsFileName);
+            ServiceXL.SettingsService settingsService = new ServiceXL.SettingsService();
+            SettingsManager.initialize(settingsService.SettingsFileName);
 
             int counterProgress = 0;
             // Results from a previous run are cleared so that the Unset check below can detect
@@ -723,9 +723,9 @@ namespace MidaNo
             // Only the first "login password" pair is used, split on a single space. A missing
             // setting makes FirstOrDefault return null, and Split then throws before any test
             // runs. A password containing a space is cut at that space.
-            var cdValues = SettingsManager.getConfigValueSemicolonStringList("LoginAndPass").FirstOrDefault().Split(' ');
-            var LoginName = cdValues[0];
-            var Password = cdValues[1];
+            var loginAndPassword = SettingsManager.getConfigValueSemicolonStringList("LoginAndPass").FirstOrDefault().Split(' ');
+            var LoginName = loginAndPassword[0];
+            var Password = loginAndPassword[1];
 
             UriBuilder SoapAddress = new UriBuilder(SettingsManager.getConfigValueString("SoapAddress"));
 
@@ -773,7 +773,7 @@ namespace MidaNo
                                 SettingsManager.getConfigValueString("SQLUserID"),
                                 SettingsManager.getConfigValueString("SQLPassword"),
                                 SettingsManager.getConfigValueString("SQLDatabase"),
-                                SettingsManager.getConfigValueBool("SQLTrustedConnection"), ss.ServiceName))
+                                SettingsManager.getConfigValueBool("SQLTrustedConnection"), settingsService.ServiceName))
                             {
                                 l_testItem.ResponseText = "Zaktualizowano bazę";
                             }
