@@ -380,11 +380,11 @@ namespace MidaNo
 				this.comboBoxArticleGroupName.Items.Clear();
 				this.comboBoxArticleGroupName.Items.AddRange(groupsList.ToArray());
 			}
-			List<string> groups2List = this.databaseService.GetCustomerGroupsNames();
-			if (groups2List != null && groups2List.Count > 0)
+			List<string> customerGroupsList = this.databaseService.GetCustomerGroupsNames();
+			if (customerGroupsList != null && customerGroupsList.Count > 0)
 			{
 				this.comboBoxarticleGroupName_GetCustomerListByNIP.Items.Clear();
-				this.comboBoxarticleGroupName_GetCustomerListByNIP.Items.AddRange(groups2List.ToArray());
+				this.comboBoxarticleGroupName_GetCustomerListByNIP.Items.AddRange(customerGroupsList.ToArray());
 			}
 
 			// Each list is replaced only when the database returns at least one entry. An empty
@@ -504,10 +504,10 @@ namespace MidaNo
 				}
 			}
 
-			if (groups2List != null && groups2List.Count > 0)
+			if (customerGroupsList != null && customerGroupsList.Count > 0)
 			{
 				this.comboBoxOSalesOrder_CustomerGroup.Items.Clear();
-				this.comboBoxOSalesOrder_CustomerGroup.Items.AddRange(groups2List.ToArray());
+				this.comboBoxOSalesOrder_CustomerGroup.Items.AddRange(customerGroupsList.ToArray());
 			}
 
 			//Wydruk FS
