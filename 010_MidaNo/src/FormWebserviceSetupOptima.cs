@@ -668,9 +668,9 @@ namespace MidaNo
 			// The first LoginAndPass entry holds the user and the password separated by a space.
 			// Only the first two space-separated parts are used, and an entry without a space
 			// throws an IndexOutOfRangeException before any test runs.
-			var temp = TalderixSettingsManager.SettingsManager.getConfigValueSemicolonStringList("LoginAndPass").FirstOrDefault();
-			var user = temp.Split(' ')[0];
-			var password = temp.Split(' ')[1];
+			var loginAndPass = TalderixSettingsManager.SettingsManager.getConfigValueSemicolonStringList("LoginAndPass").FirstOrDefault();
+			var user = loginAndPass.Split(' ')[0];
+			var password = loginAndPass.Split(' ')[1];
 
 			//-----uzupełnienie adresu jeśli localhost---
 			UriBuilder ub = new UriBuilder(TalderixSettingsManager.SettingsManager.getConfigValueString("SoapAddress"));
