@@ -985,15 +985,15 @@ namespace MidaNo
 #pragma warning disable CS0618 // Typ lub składowa jest przestarzała
 				// The true argument searches subfolders as well. The deletion below removes the
 				// task only from the root folder.
-				Microsoft.Win32.TaskScheduler.Task tsk2 = ts.FindTask(this.GetTaskDefinitionName_Autoupdater, true);
+				Microsoft.Win32.TaskScheduler.Task autoupdateTask = ts.FindTask(this.GetTaskDefinitionName_Autoupdater, true);
 #pragma warning restore CS0618 // Typ lub składowa jest przestarzała
-				if (tsk2 != null)
+				if (autoupdateTask != null)
 				{
 					// A running task is stopped first so the deletion does not leave an update
 					// process running.
-					if (tsk2.State == TaskState.Running)
+					if (autoupdateTask.State == TaskState.Running)
 					{
-						tsk2.Stop();
+						autoupdateTask.Stop();
 					}
 					ts.RootFolder.DeleteTask(this.GetTaskDefinitionName_Autoupdater);
 				}
