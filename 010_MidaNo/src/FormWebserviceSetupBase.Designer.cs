@@ -1409,7 +1409,7 @@ namespace MidaNo
             this.radioButtonIsSandboxYes.TabStop = true;
             this.radioButtonIsSandboxYes.Text = "NIE";
             this.radioButtonIsSandboxYes.UseVisualStyleBackColor = true;
-            this.radioButtonIsSandboxYes.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.radioButtonIsSandboxYes.CheckedChanged += new System.EventHandler(this.radioButtonIsSandboxYes_CheckedChanged);
             // 
             // radioButtonIsSandboxNo
             // 
@@ -1423,7 +1423,7 @@ namespace MidaNo
             this.radioButtonIsSandboxNo.TabStop = true;
             this.radioButtonIsSandboxNo.Text = "TAK";
             this.radioButtonIsSandboxNo.UseVisualStyleBackColor = true;
-            this.radioButtonIsSandboxNo.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButtonIsSandboxNo.CheckedChanged += new System.EventHandler(this.radioButtonIsSandboxNo_CheckedChanged);
             // 
             // comboBoxInstanceName
             // 

@@ -1338,12 +1338,12 @@ namespace MidaNo
             RunClientTesting();
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonIsSandboxNo_CheckedChanged(object sender, EventArgs e)
         {
             CalculateInstanceName();
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonIsSandboxYes_CheckedChanged(object sender, EventArgs e)
         {
             CalculateInstanceName();
         }
