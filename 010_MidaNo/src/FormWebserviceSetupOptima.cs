@@ -863,7 +863,7 @@ namespace MidaNo
 							}
 							else
 							{
-								var _xd = XDocument.Parse(item.ResponseText);
+								XDocument.Parse(item.ResponseText);
 								item.ItemTestingResultType = ItemTestingResultTypes.OK;
 							}
 							break;

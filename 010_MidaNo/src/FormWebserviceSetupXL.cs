@@ -919,7 +919,7 @@ namespace MidaNo
                                 l_testItem.ItemTestingResultType = ItemTestingResultTypes.Error;
                                 break;
                             }
-                            XDocument xDocument = XDocument.Parse(l_testItem.ResponseText);
+                            XDocument.Parse(l_testItem.ResponseText);
 
                             l_testItem.ItemTestingResultType = ItemTestingResultTypes.OK;
                             break;
