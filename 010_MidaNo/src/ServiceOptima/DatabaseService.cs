@@ -85,8 +85,6 @@ namespace MidaNo.ServiceOptima
 
         public Dictionary<int, string> GetArticlePriceListDic()
         {
-            Dictionary<int, string> result = null;
-
             StringBuilder sqlQuery = new StringBuilder();
             sqlQuery.AppendFormat(@"SELECT Dfc_Lp, Dfc_Nazwa FROM CDN.DefCeny WITH(NOLOCK)");
 
@@ -96,7 +94,7 @@ namespace MidaNo.ServiceOptima
                 System.Data.DataTable dt = adtOdbc2.getDataTable(sqlQuery.ToString());
                 // ToDictionary throws if Dfc_Lp repeats, and Field<int> throws on a NULL Dfc_Lp.
                 if (dt.Rows.Count > 0) return dt.AsEnumerable().ToDictionary(row => row.Field<int>(0), row => row.Field<string>(1));
-                return result;
+                return null;
             }
         }
 
@@ -146,8 +144,6 @@ namespace MidaNo.ServiceOptima
         /// </summary>
         private Dictionary<int, string> GetPrints(int printProcessId)
         {
-            Dictionary<int, string> result = null;
-
             StringBuilder sqlQuery = new StringBuilder();
             // The id is an int formatted with ToString, so only digits and a possible minus sign
             // reach the query text.
@@ -168,7 +164,7 @@ namespace MidaNo.ServiceOptima
                 adtOdbc2.connect(_sqlServerName, _sqlUserId, _sqlPassword, _sqlDatabaseConfiguration, _sqlTrustedConnection, "{SQL Server}");
                 System.Data.DataTable dt = adtOdbc2.getDataTable(sqlQuery.ToString());
                 if (dt.Rows.Count > 0) return dt.AsEnumerable().ToDictionary(row => row.Field<int>(0), row => row.Field<string>(1));
-                return result;
+                return null;
             }
         }
 

@@ -71,7 +71,6 @@ namespace MidaNo.ServiceXL
         }
         public Dictionary<int, string> GetWarehousesActiveSymbolsDic()
         {
-            Dictionary<int, string> dictionaryWarehouses = null;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendFormat($"SELECT MAG_GIDNumer, MAG_Kod FROM CDN.Magazyny WITH(NOLOCK) WHERE MAG_Zablokowany = 0");
 
@@ -85,7 +84,7 @@ namespace MidaNo.ServiceXL
                     return tabela.AsEnumerable().ToDictionary(row => row.Field<int>(0), row => row.Field<string>(1));
                 }
             }
-            return dictionaryWarehouses;
+            return null;
         }
         public List<string> GetArticlesAttributesCodes()
         {
@@ -106,7 +105,6 @@ namespace MidaNo.ServiceXL
         }
         public Dictionary<int, string> GetArticlePriceListDic()
         {
-            Dictionary<int, string> dictionaryPriceLists = null;
             StringBuilder stringBuilder = new StringBuilder();
             // Type 64 selects price-list names from the shared names table.
             stringBuilder.AppendFormat($"  SELECT [Naz_GIDLp], [Naz_Nazwa] FROM [CDN].[Nazwy] WITH(NOLOCK) WHERE [Naz_GIDTyp] = 64");
@@ -122,7 +120,7 @@ namespace MidaNo.ServiceXL
                     return tabela.AsEnumerable().ToDictionary(row => (int)row.Field<short>(0), row => row.Field<string>(1));
                 }
             }
-            return dictionaryPriceLists;
+            return null;
         }
         public List<string> GetCustomerGroupsNames()
         {
