@@ -833,11 +833,11 @@ namespace MidaNo
 								throw new Exception("Brak guid przesłanego pliku");
 							}
 							//sprawdzenie czy orzetworzyło przez 15s
-							int z = 15;
+							int awaitCount = 15;
 							GetSalesOrderStatusResponse responseGetSalesOrderStatusResponse;
-							while (z > 0)
+							while (awaitCount > 0)
 							{
-								z--;
+								awaitCount--;
 								responseGetSalesOrderStatusResponse = sOAPServiceClient.GetSalesOrderStatus(new GetSalesOrderStatusRequest()
 								{
 									user = user,
