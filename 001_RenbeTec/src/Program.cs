@@ -497,12 +497,7 @@ namespace RenbeTec
                                                 // in InfoToConfirm when that folder exists,
                                                 // otherwise directly in the loaded folder.
                                                 File.WriteAllText(confirmDocPath + Path.GetFileNameWithoutExtension(file.Name) + "_info.txt", "GUID: " + gid.ToString() + Environment.NewLine + "ForeignNumber: " + foreignNumber);
-                                                if (!moved)
-                                                {
-                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
-                                                    login.logout();
-                                                    return (int)ExitCode.ProgressError;
-                                                }
+                                                if (!moved) return StopWhenNotMoved(file, login);
                                                 continue;
                                             }
                                             catch (Exception ex)
@@ -577,12 +572,7 @@ namespace RenbeTec
                                                 }
 
                                                 JsonLoader.AddDocument(file.FullName);
-                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + Path.GetFileName(file.FullName), true))
-                                                {
-                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
-                                                    login.logout();
-                                                    return (int)ExitCode.ProgressError;
-                                                }
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + Path.GetFileName(file.FullName), true)) return StopWhenNotMoved(file, login);
 
                                                 // logowanie do erp jako operator ustawiony w konfigu, w przypadku podania we wczytywanym pliku operatora innego niz login
                                                 try
@@ -647,12 +637,7 @@ namespace RenbeTec
                                             {
                                                 Console.Out.Write("Ładowanie " + file.Name + "...");
                                                 XmlLoader.PdfRequest(file.FullName);
-                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true))
-                                                {
-                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
-                                                    login.logout();
-                                                    return (int)ExitCode.ProgressError;
-                                                }
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true)) return StopWhenNotMoved(file, login);
                                                 continue;
                                             }
                                             catch (Exception ex)
@@ -692,12 +677,7 @@ namespace RenbeTec
                                             {
                                                 Console.Out.Write("Ładowanie " + file.Name + "...");
                                                 JsonLoader.ConfirmDocument(file.FullName);
-                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true))
-                                                {
-                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
-                                                    login.logout();
-                                                    return (int)ExitCode.ProgressError;
-                                                }
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true)) return StopWhenNotMoved(file, login);
                                                 continue;
                                             }
                                             catch (Exception ex)
@@ -737,12 +717,7 @@ namespace RenbeTec
                                             {
                                                 Console.Out.Write("Ładowanie " + file.Name + "...");
                                                 JsonLoader.GenerateFAFromWZConfirmSettlement(file.FullName);
-                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true))
-                                                {
-                                                    Console.WriteLine("Nie przeniesiono pliku " + file.Name);
-                                                    login.logout();
-                                                    return (int)ExitCode.ProgressError;
-                                                }
+                                                if (!moveFile(file.FullName, SettingsManager.getConfigValueString("RecivedLoadedFolder") + "\\" + file.Name, true)) return StopWhenNotMoved(file, login);
                                             }
                                             catch (Exception ex)
                                             {
@@ -1104,6 +1079,14 @@ namespace RenbeTec
         /// This returns the session to use. It does nothing when operatorCode is already the logged
         /// operator. On a switch the old session is always logged out first.
         /// </summary>
+        // A loaded file that stays in the inbox would be loaded again on the next scan, so the run stops.
+        private static int StopWhenNotMoved(FileInfo file, XlLogowanie login)
+        {
+            Console.WriteLine("Nie przeniesiono pliku " + file.Name);
+            login.logout();
+            return (int)ExitCode.ProgressError;
+        }
+
         private static XlLogowanie Relogin(string operatorCode, XlLogowanie login)
         {
             string operatorPassword = string.Empty;
