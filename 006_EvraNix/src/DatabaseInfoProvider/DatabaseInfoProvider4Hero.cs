@@ -21,19 +21,7 @@ namespace EvraNix.DatabaseInfoProvider
             }
             List<EvraNixDatbaseInfo> list = new List<EvraNixDatbaseInfo>();
             EntityConnectionStringBuilder entityConnectionStringBuilder = new EntityConnectionStringBuilder();
-            HashSet<int> allowedIds = null;
-            if (!string.IsNullOrWhiteSpace(DatabaseSysIds))
-            {
-                allowedIds = new HashSet<int>();
-                foreach (string id in DatabaseSysIds.Split(','))
-                {
-                    int parsedId;
-                    if (int.TryParse(id.Trim(), out parsedId))
-                    {
-                        allowedIds.Add(parsedId);
-                    }
-                }
-            }
+            List<int> allowedIds = string.IsNullOrWhiteSpace(DatabaseSysIds) ? null : DatabaseInfoProviderXSales.ParseDatabaseSysIds(DatabaseSysIds);
             foreach (DataRow dataRow in dataTable.AsEnumerable())
             {
                 if (allowedIds != null && !allowedIds.Contains(dataRow.Field<int>("Dtb_Id")))

@@ -15,15 +15,7 @@ namespace EvraNix.DatabaseInfoProvider
             string text = "SELECT [Id]\r\n                                  ,[ConnectionString]\r\n                                ,[Name]\r\n                              FROM [CON].[DatabaseSys]\r\n                              WHERE\r\n                              [Active] = 1 AND [WorkflowVersion] IS NOT NULL";
             if (!string.IsNullOrWhiteSpace(DatabaseSysIds))
             {
-                List<int> ids = new List<int>();
-                foreach (string part in DatabaseSysIds.Split(','))
-                {
-                    int id;
-                    if (int.TryParse(part.Trim(), out id))
-                    {
-                        ids.Add(id);
-                    }
-                }
+                List<int> ids = ParseDatabaseSysIds(DatabaseSysIds);
                 if (ids.Count == 0)
                 {
                     return new List<EvraNixDatbaseInfo>();
@@ -48,6 +40,21 @@ namespace EvraNix.DatabaseInfoProvider
                 });
             }
             return list;
+        }
+
+        // The comma-separated ids of DatabaseSysIds; parts that are not numbers are skipped.
+        internal static List<int> ParseDatabaseSysIds(string DatabaseSysIds)
+        {
+            List<int> ids = new List<int>();
+            foreach (string part in DatabaseSysIds.Split(','))
+            {
+                int id;
+                if (int.TryParse(part.Trim(), out id))
+                {
+                    ids.Add(id);
+                }
+            }
+            return ids;
         }
     }
 }
