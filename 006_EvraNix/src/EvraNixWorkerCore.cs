@@ -205,9 +205,8 @@ namespace EvraNix
             bool? timerModeNotification = null, 
             int timerModeIntervalMS=EvraNixWorkerCore.DefaultTimerModeIntervalMS)
         {
-            // This overload ignores the values passed for retry count, retry delay, timer mode and
-            // interval, and uses the defaults instead. It sets externalUserNameCatchAll to false.
-            StarWorking(modulName, externalUserName, releaseTaskAtSystemError, externalUserNameIsNull, delayEventActionCode, externalEventProcessingMode, EvraNixWorkerCore.DefaultSaveTaskErrorReRunTry, EvraNixWorkerCore.DefaultSaveTaskErrorReRunDelayms, taskIdLImit, null, EvraNixWorkerCore.DefaultTimerModeIntervalMS, false);
+            // This overload sets externalUserNameCatchAll to false.
+            StarWorking(modulName, externalUserName, releaseTaskAtSystemError, externalUserNameIsNull, delayEventActionCode, externalEventProcessingMode, saveTaskErrorReRunTry, saveTaskErrorReRunDelayms, taskIdLImit, timerModeNotification, timerModeIntervalMS, false);
         }
 
         public void StarWorking(string modulName, 
