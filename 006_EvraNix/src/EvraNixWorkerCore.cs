@@ -186,7 +186,7 @@ namespace EvraNix
         public void StarWorking(string modulName, string externalUserName, bool releaseTaskAtSystemError, bool externalUserNameIsNull, int? delayEventActionCode, bool externalEventProcessingMode)
         {
 
-            StarWorking(modulName, externalUserName, releaseTaskAtSystemError, externalUserNameIsNull, null, false, EvraNixWorkerCore.DefaultSaveTaskErrorReRunTry, EvraNixWorkerCore.DefaultSaveTaskErrorReRunDelayms, null, null, EvraNixWorkerCore.DefaultTimerModeIntervalMS);
+            StarWorking(modulName, externalUserName, releaseTaskAtSystemError, externalUserNameIsNull, delayEventActionCode, externalEventProcessingMode, EvraNixWorkerCore.DefaultSaveTaskErrorReRunTry, EvraNixWorkerCore.DefaultSaveTaskErrorReRunDelayms, null, null, EvraNixWorkerCore.DefaultTimerModeIntervalMS);
         }
 
         public int? ModulId;
