@@ -178,9 +178,7 @@ namespace EvraNix
         public void StarWorking(string modulName, string externalUserName, bool releaseTaskAtSystemError, bool externalUserNameIsNull, int? delayEventActionCode, bool externalEventProcessingMode, int saveTaskErrorReRunTry, int saveTaskErrorReRunDelayms)
         {
 
-            // The delay-event code and external-event mode passed in are replaced by null and
-            // false.
-            StarWorking(modulName, externalUserName, releaseTaskAtSystemError, externalUserNameIsNull, null, false, saveTaskErrorReRunTry, saveTaskErrorReRunDelayms, null, null, EvraNixWorkerCore.DefaultTimerModeIntervalMS);
+            StarWorking(modulName, externalUserName, releaseTaskAtSystemError, externalUserNameIsNull, delayEventActionCode, externalEventProcessingMode, saveTaskErrorReRunTry, saveTaskErrorReRunDelayms, null, null, EvraNixWorkerCore.DefaultTimerModeIntervalMS);
         }
 
         public void StarWorking(string modulName, string externalUserName, bool releaseTaskAtSystemError, bool externalUserNameIsNull, int? delayEventActionCode, bool externalEventProcessingMode)
