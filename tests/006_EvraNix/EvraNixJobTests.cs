@@ -6,6 +6,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -13,6 +17,7 @@ using EvraNix;
 using EvraNix.Exceptions;
 using EvraNix.RabbitMQ;
 using EvraNix.Service;
+using RabbitMQ.Client;
 using Tests.MivoZa;
 using Xunit;
 
@@ -133,6 +138,55 @@ namespace Tests.EvraNix
             ftp.FTP_GetFile(name, dir, user, pass, server, ".");
             ftp.FTP_DeleteFileName(name, user, pass, server, ".");
             Assert.Equal("new", File.ReadAllText(Path.Combine(dir, name)));
+        }
+
+        /// <summary>Stands in for the broker's channel and a message's properties: keeps the values set and records each publish.</summary>
+        private class Recorder : RealProxy
+        {
+            public readonly System.Collections.Concurrent.ConcurrentDictionary<string, object> Values = new System.Collections.Concurrent.ConcurrentDictionary<string, object>();
+            public readonly List<object> Published = new List<object>();
+            public Func<object> OnPublish;
+            public Recorder(Type type) : base(type) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = null;
+                if (call.MethodName.StartsWith("set_"))
+                    Values[call.MethodName.Substring(4)] = call.InArgs[0];
+                else if (call.MethodName.StartsWith("get_"))
+                    Values.TryGetValue(call.MethodName.Substring(4), out result);
+                else if (call.MethodName == "BasicPublish")
+                    lock (Published) Published.Add(OnPublish());
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public async Task RabbitMqPublishSendsEachMessageWithItsOwnHeaders()
+        {
+            var channel = new Recorder(typeof(IModel));
+            var properties = new Recorder(typeof(IBasicProperties));
+            var client = (RabbitMqClient)FormatterServices.GetUninitializedObject(typeof(RabbitMqClient));
+            typeof(RabbitMqClient).GetField("_channel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(client, channel.GetTransparentProxy());
+            typeof(RabbitMqClient).GetField("_properties", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(client, properties.GetTransparentProxy());
+            var first = new Dictionary<string, object> { ["claim"] = "first" };
+            var second = new Dictionary<string, object> { ["claim"] = "second" };
+            var publishing = new ManualResetEventSlim();
+            // The broker takes a while with the first message; a second publish comes meanwhile.
+            channel.OnPublish = () =>
+            {
+                publishing.Set();
+                SpinWait.SpinUntil(() => properties.Values["Headers"] != first, 1000);
+                return properties.Values["Headers"];
+            };
+
+            var one = Task.Run(() => client.Publish("one", "key", first));
+            Assert.True(publishing.Wait(10000));
+            var two = Task.Run(() => client.Publish("two", "key", second));
+            await Finished(Task.WhenAll(one, two));
+
+            Assert.Equal(new object[] { first, second }, channel.Published);
         }
 
         [Fact]

@@ -101,23 +101,23 @@ namespace EvraNix.RabbitMQ
         }
 
         /// <summary>
-        /// Headers are set on the shared properties and reset afterwards, so they apply to this
-        /// message only.
+        /// Headers are set on the shared properties and reset afterwards, under the lock, so they
+        /// apply to this message only.
         /// </summary>
         public void Publish(string message, string routingKey, Dictionary<string, object> headers)
         {
-            if (headers != null)
-            {
-                _properties.Headers = headers; //Przechowuje dodatkow informacje dla wiadomości
-            }
             byte[] messageBodyBytes = Encoding.UTF8.GetBytes(message);
             lock (_channel)
             {
+                if (headers != null)
+                {
+                    _properties.Headers = headers; //Przechowuje dodatkow informacje dla wiadomości
+                }
                 _channel.BasicPublish(_exchange, routingKey, _properties, messageBodyBytes);
-            }
-            if (headers != null)
-            {
-                _properties.Headers = null;
+                if (headers != null)
+                {
+                    _properties.Headers = null;
+                }
             }
         }
         /// <summary>
