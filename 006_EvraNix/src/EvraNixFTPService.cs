@@ -415,11 +415,12 @@ namespace EvraNix
                     result.Append("\n");
                     line = reader.ReadLine();
                 }
-                // to remove the trailing '\n'
-                result.Remove(result.ToString().LastIndexOf('\n'), 1);
-                // With an empty listing, LastIndexOf returns -1 and Remove throws, so the catch
-                // block returns null rather than an empty list.
-                downloadfiles.AddRange(result.ToString().Split('\n'));
+                // to remove the trailing '\n'; an empty listing gives an empty list
+                if (result.Length > 0)
+                {
+                    result.Remove(result.ToString().LastIndexOf('\n'), 1);
+                    downloadfiles.AddRange(result.ToString().Split('\n'));
+                }
                 reader.Close();
                 response.Close();
             }

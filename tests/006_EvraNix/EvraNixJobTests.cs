@@ -140,6 +140,19 @@ namespace Tests.EvraNix
             Assert.Equal("new", File.ReadAllText(Path.Combine(dir, name)));
         }
 
+        [Fact]
+        public void FtpListingOfAnEmptyFolderIsEmpty()
+        {
+            string server = MivoZaEnv.FtpServer, user = MivoZaEnv.FtpUser, pass = MivoZaEnv.FtpPassword;
+            string folder = "evranix_" + Guid.NewGuid().ToString("N");
+            var mkdir = (FtpWebRequest)WebRequest.Create(server + "/" + folder);
+            mkdir.Method = WebRequestMethods.Ftp.MakeDirectory;
+            mkdir.Credentials = new NetworkCredential(user, pass);
+            mkdir.GetResponse().Close();
+
+            Assert.Empty(new EvraNixFTPService(null).FTP_GetFileList(user, pass, server, folder));
+        }
+
         /// <summary>Stands in for the broker's channel and a message's properties: keeps the values set and records each publish.</summary>
         private class Recorder : RealProxy
         {
