@@ -327,6 +327,12 @@ namespace EvraNix
                     {
                         noSuchProcess = true;
                     }
+                    catch (NotSupportedException)
+                    {
+                        // A process of another machine can't be asked; it is in that machine's
+                        // list, so it runs.
+                        hasExited = false;
+                    }
                 }
 
                 // A session is closed when its process is missing, has exited, cannot be queried,
