@@ -12,13 +12,12 @@ namespace MivoZa {
     public static class AdtCsv {
         #region reading file
         /// <summary>
-        /// Reads all lines as Windows-1250 text. Writing uses UTF-8 or the StreamWriter default, so
-        /// files written here and read back may not round-trip non-ASCII characters.
+        /// Reads all lines as UTF-8 text, the encoding that both save methods write.
         /// </summary>
         private static System.Collections.ArrayList ReadFile(string FileName) {
             System.Collections.ArrayList list = new System.Collections.ArrayList();
             FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read);
-            StreamReader sr = new StreamReader(fs, Encoding.GetEncoding(1250));
+            StreamReader sr = new StreamReader(fs, Encoding.UTF8);
             string Linia; //zmienna do czytania
             while ((Linia = sr.ReadLine()) != null) //pętla czyta do znalezienia znacznika końca pliku
             {

@@ -28,6 +28,19 @@ namespace Tests.MivoZa
         }
 
         [Fact]
+        public void Save_then_load_keeps_Polish_letters()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("Nazwa");
+            dt.Rows.Add("Żółć łąka");
+            var file = Path.Combine(MivoZaEnv.NewTempDir(), "pl.csv");
+
+            AdtCsv.save(dt, file);
+
+            Assert.Equal("Żółć łąka", AdtCsv.load(file).Rows[0]["Nazwa"]);
+        }
+
+        [Fact]
         public void Load_keeps_a_quoted_field_with_the_separator_in_one_column()
         {
             var file = Path.Combine(MivoZaEnv.NewTempDir(), "q.csv");
