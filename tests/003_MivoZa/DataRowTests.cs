@@ -29,6 +29,7 @@ namespace Tests.MivoZa
                 Assert.Equal(new DateTime(2024, 2, 1), dr.GetDateTimeNullable(7));
                 Assert.Null(dr.GetDateTimeNullable("Blank"));
                 Assert.Null(dr.GetDateTimeNullable("Bad", checkSyntax: false));
+                Assert.Null(dr.GetDateTimeNullable("Blank", colExistRequiste: true));   // the column exists, its value is empty
                 Assert.Equal(new byte[] { 1, 2 }, dr.GetByteArray("Data"));
                 Assert.Equal("", dr.GetString("Missing"));
             }
@@ -52,6 +53,7 @@ namespace Tests.MivoZa
                 Assert.Contains("Brak kolumny 'Missing'", Assert.Throws<Exception>(() => dr.GetString("Missing", true)).Message);
                 Assert.Throws<Exception>(() => dr.GetDecimal("Missing", colExistRequiste: true));
                 Assert.Throws<Exception>(() => dr.GetDateTimeNullable(99, true));
+                Assert.Contains("Brak kolumny 'Missing'", Assert.Throws<Exception>(() => dr.GetDateTimeNullable("Missing", true)).Message);
                 Assert.Throws<Exception>(() => dr.GetByteArray("Missing"));
                 Assert.Contains("nie jest liczbą", Assert.Throws<Exception>(() => dr.GetInt("Count")).Message);
                 Assert.Contains("nie jest datą", Assert.Throws<Exception>(() => dr.GetDateTimeNullable("Bad")).Message);

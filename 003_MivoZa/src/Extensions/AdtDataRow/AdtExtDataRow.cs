@@ -39,9 +39,8 @@ namespace MivoZa.Extensions.AdtDataRow
         /// <param name="checkSyntax">Czy sprawdzana poprawność? jeżeli NIE nie zostaje wyrzucony wyjątek</param>
         public static DateTime? GetDateTimeNullable(this DataRow dr, string colName, bool colExistRequiste = false, bool checkSyntax = true)
         {
-            // A blank or DBNull value returns null without a syntax check. With colExistRequiste
-            // set, it throws the missing-column message instead, since it falls into the same
-            // branch as a missing column.
+            // A blank or DBNull value returns null without a syntax check, also with
+            // colExistRequiste set; only a missing column throws then.
             if (dr.Table.Columns.Contains(colName) && !String.IsNullOrWhiteSpace(dr[colName].ToString()))
             {
                 if (DateTime.TryParse(dr[colName].ToString(), out DateTime data))
@@ -49,7 +48,7 @@ namespace MivoZa.Extensions.AdtDataRow
                 else if (checkSyntax)
                 { throw new Exception(String.Format("Zawartość '{0}' kolumny '{1} nie jest datą", dr[colName], colName)); }
             }
-            else if (colExistRequiste)
+            else if (colExistRequiste && !dr.Table.Columns.Contains(colName))
             { throw new Exception(String.Format("Brak kolumny '{0}'", colName)); }
             return null;
         }
