@@ -157,16 +157,18 @@ namespace MivoZa
         /// <returns></returns>
         public static DateTime? GetDateDD_MM_YYY(string linie, int begin, int lenght)
         {
-            // The length is not clipped here, so a field reaching past the line end throws.
+            // A field cut by the line end is shortened, and a date shorter than ten characters
+            // gives null.
             if (linie.Length < begin) { return null; }
+            if (linie.Length < begin + lenght) { lenght = linie.Length - begin; }
             var data = linie.Substring(begin, lenght).Trim();
-            if (data.Length > 0)
+            if (data.Length >= 10)
             { return new DateTime(Convert.ToInt32(data.Substring(6, 4)), Convert.ToInt32(data.Substring(3, 2)), Convert.ToInt32(data.Substring(0, 2))); }
             else { return null; }
         }
 
         /// <summary>
-        /// Uses the attribute's StartIndex and Lenght without clipping. A Format is tried first
+        /// Uses the attribute's StartIndex and Lenght, clipped at the line end. A Format is tried first
         /// with the invariant culture. If it is absent or fails, DateTime.TryParse with the current
         /// culture follows, and unparseable text gives null.
         /// </summary>
@@ -174,7 +176,7 @@ namespace MivoZa
         {
             if (linie.Length < attribute.StartIndex) { return null; }
 
-            var data = linie.Substring(attribute.StartIndex, attribute.Lenght).Trim();
+            var data = linie.Substring(attribute.StartIndex, Math.Min(attribute.Lenght, linie.Length - attribute.StartIndex)).Trim();
             if (data.Length > 0)
             {
                 if (attribute != null && !string.IsNullOrWhiteSpace(attribute.Format))

@@ -62,6 +62,9 @@ namespace Tests.MivoZa
                 Assert.Equal(0, AdtTextFile.GetInt("abc   ", 3, 3));
                 Assert.Equal(new DateTime(2024, 2, 1), AdtTextFile.GetDateDD_MM_YYY2("d:01.02.2024", 3, 12));
                 Assert.Null(AdtTextFile.GetDateDD_MM_YYY("d:          ", 2, 10));
+                Assert.Equal(new DateTime(2024, 2, 1), AdtTextFile.GetDateDD_MM_YYY("d:01.02.2024", 2, 12));   // field cut by the line end
+                Assert.Null(AdtTextFile.GetDateDD_MM_YYY("d:1.2.24    x", 2, 10));                               // trimmed date shorter than ten
+                Assert.Equal(new DateTime(2024, 2, 1), AdtTextFile.GetDate("01.02.2024", new AdtTextFileLineAttribute { StartIndex = 0, Lenght = 12 }));
                 Assert.Throws<FormatException>(() => AdtTextFile.GetInt("12x", 0, 3));
             }
         }
