@@ -42,7 +42,8 @@ namespace MivoZa
                 {
                     DataRow row = dataTable.NewRow();
                     var currentRow = currWorksheet.Cells.GetRow(rowIndex);
-                    for (int colIndex = currentRow.FirstColIndex; colIndex <= currentRow.LastColIndex; colIndex++)
+                    // Cells outside the header's columns have no column and are left out.
+                    for (int colIndex = System.Math.Max(currentRow.FirstColIndex, firstRow.FirstColIndex); colIndex <= System.Math.Min(currentRow.LastColIndex, firstRow.LastColIndex); colIndex++)
                     {
                         row[colIndex - firstRow.FirstColIndex] = currentRow.GetCell(colIndex);
                     }

@@ -56,7 +56,7 @@ namespace Tests.MivoZa
         }
 
         [Fact]
-        public void ExcelLibrary_reads_a_table_that_starts_in_column_B()
+        public void ExcelLibrary_reads_a_table_that_starts_in_column_B_without_the_cells_beside_its_header()
         {
             var file = Path.Combine(MivoZaEnv.NewTempDir(), "offset.xls");
             var workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
@@ -67,6 +67,8 @@ namespace Tests.MivoZa
             var first = data.CreateRow(1);
             first.CreateCell(1).SetCellValue("A1");
             first.CreateCell(2).SetCellValue("5");
+            first.CreateCell(0).SetCellValue("left of the header");
+            first.CreateCell(3).SetCellValue("note without a header");
             using (var stream = File.Create(file)) workbook.Write(stream);
 
             var sheet = new AdtExcelLibrary().load(file).Tables["Data"];
