@@ -303,14 +303,16 @@ namespace MivoZa
                     {
                         if (j != RedirectUrlIndex)
                         {
+                            // Cells after the RedirectUrl column move one left, under their headers.
+                            int c = j > RedirectUrlIndex ? j - 1 : j;
                             string valString = row[j].ToString();
                             if (valString.StartsWith("="))
                             {
-                                Row.CreateCell(j).CellFormula = valString.Substring(1);
+                                Row.CreateCell(c).CellFormula = valString.Substring(1);
                             }
                             else
                             {
-                                Row.CreateCell(j).SetCellValue(valString);
+                                Row.CreateCell(c).SetCellValue(valString);
                             }
                         }
                     }

@@ -53,6 +53,11 @@ namespace Tests.MivoZa
 
             Assert.Equal(1, sheet.Columns.Count);
             Assert.Equal("A1", sheet.Rows[0]["Code"]);
+
+            var middle = Table("", "Code", "RedirectUrl", "Qty");
+            middle.Rows.Add("A1", "http://example/a", "5");
+            File.WriteAllBytes(file, AdtExcelNPOI.dataTableToExcel(middle));
+            Assert.Equal("5", new AdtExcelLibrary().load(file).Tables["Arkusz 1"].Rows[0]["Qty"]);   // data after it stay under their headers
         }
 
         [Fact]
