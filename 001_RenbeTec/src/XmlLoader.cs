@@ -52,10 +52,11 @@ namespace RenbeTec
             DateTimeFormatInfo dtfi = new DateTimeFormatInfo();
             dtfi.DateSeparator = "/";
 
-            DateTime.TryParseExact(data.Replace("\"", ""), "yyyyMMdd", dtfi, DateTimeStyles.AllowWhiteSpaces, out date);
+            if (!DateTime.TryParseExact(data.Replace("\"", ""), "yyyyMMdd", dtfi, DateTimeStyles.AllowWhiteSpaces, out date))
+                date = Convert.ToDateTime(data);
             DateTime.TryParse("1800-12-28", out dateClarion);
 
-            return (Convert.ToDateTime(data) - dateClarion).Days;
+            return (date - dateClarion).Days;
         }
 
         public static int convertToClarion(DateTime data)

@@ -170,6 +170,14 @@ namespace Tests.RenbeTec
             Assert.Empty(ArticleAttributesFetchService.FetchFromDocumentDescription("ABC{montaż 120x080}", "ABC"));
         }
 
+        [Theory]
+        [InlineData("20240305")]                           // the yyyyMMdd form of the order's dates
+        [InlineData("2024-03-05")]
+        public void OrderDatesBecomeClarionDayNumbers(string date)
+        {
+            Assert.Equal(81517, global::RenbeTec.XmlLoader.convertToClarion(date));
+        }
+
         private static Type ProgramType()
         {
             return typeof(ArticleAttributesFetchService).Assembly.GetType("RenbeTec.Program");
