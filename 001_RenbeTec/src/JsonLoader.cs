@@ -814,13 +814,13 @@ namespace RenbeTec
 
         /// <summary>
         /// Reads the file only to get its type and clip flag. The file is parsed again by the
-        /// loaders afterwards. MMP documents may have no items.
+        /// loaders afterwards. MMP documents and clip requests may have no items.
         /// </summary>
         private static int GetDocumentType(string fileName, out bool clipDocument)
         {
             ADocument aDocument = JsonConvert.DeserializeObject<ADocument>(File.ReadAllText(fileName));
 
-            if ((aDocument.DocumentItems == null || !aDocument.DocumentItems.Any()) && aDocument.DocumentType != ADocumentTypes.MMP)
+            if ((aDocument.DocumentItems == null || !aDocument.DocumentItems.Any()) && aDocument.DocumentType != ADocumentTypes.MMP && !aDocument.ClipDocument)
             {
                 throw new Exception("Dokument nie zawiera pozycji");
             }

@@ -178,6 +178,21 @@ namespace Tests.RenbeTec
             Assert.Equal(81517, global::RenbeTec.XmlLoader.convertToClarion(date));
         }
 
+        [Fact]
+        public void AClipRequestNeedsNoItemsButOtherDocumentsDo()
+        {
+            MethodInfo getDocumentType = ProgramType().Assembly.GetType("RenbeTec.JsonLoader").GetMethod("GetDocumentType", BindingFlags.NonPublic | BindingFlags.Static);
+            string clip = Path.Combine(loader.Folder, "clip.json"), invoice = Path.Combine(loader.Folder, "invoice.json");
+            File.WriteAllText(clip, "{\"DocumentType\":2033,\"ClipDocument\":true,\"SourceDocumentId\":15,\"SourceDocumentType\":2001}");
+            File.WriteAllText(invoice, "{\"DocumentType\":2033}");
+            object[] args = { clip, false };
+
+            Assert.Equal(2033, getDocumentType.Invoke(null, args));
+            Assert.True((bool)args[1]);
+            var ex = Assert.Throws<TargetInvocationException>(() => getDocumentType.Invoke(null, new object[] { invoice, false }));
+            Assert.Equal("Dokument nie zawiera pozycji", ex.InnerException.Message);
+        }
+
         private static Type ProgramType()
         {
             return typeof(ArticleAttributesFetchService).Assembly.GetType("RenbeTec.Program");
