@@ -468,7 +468,7 @@ namespace RenbeTec
                     }
 
                     #region Attribute
-                    foreach (AxcAttribute attribute in article.AttributeList)
+                    foreach (AxcAttribute attribute in article.AttributeList ?? new List<AxcAttribute>())
                     {
                         AxcAttributeService.Add(new AxcAttributeClass() { ClassType = AttributeClassTypes.TOWAR, Name = attribute.ClassName }, true);
                         AxcAttributeService.AddObjectToClass(new SolleVik.Attribute.AxcAttribuuteClassToObject() { IdAtr = AxcAttributeService.GetAttributeClassId(attribute.ClassName).Value, GidTyp = (int)GIDTypes.TOWAR, Element = 0 }, true);
