@@ -2501,6 +2501,11 @@ INSERT INTO [CDN].[KntGrupy]
 
                 Console.WriteLine("XLDodajZapis: " + resDodajZapis);
 
+                if (resDodajZapis != 0)
+                {
+                    TransactionRollback();
+                }
+
                 switch (resDodajZapis)
                 {
                     case 0:
@@ -2597,7 +2602,10 @@ INSERT INTO [CDN].[KntGrupy]
             }
             catch (Exception ex)
             {
-                TransactionRollback();
+                if (!string.IsNullOrWhiteSpace(TransactionToken))
+                {
+                    TransactionRollback();
+                }
                 throw;
             }
 
