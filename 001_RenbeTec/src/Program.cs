@@ -941,6 +941,9 @@ namespace RenbeTec
 
                         // The input file is left where it is, on success and on failure.
                         ExitCode exc = JsonLoader.CalculateDiscountItems(customerFileName);
+                        // While this run holds the instance mutex, the result is moved under the
+                        // input's file name, which the web service reads for this request alone.
+                        moveFile(RalroZa.Settings.ArticlePackageTempFolder + "\\articleDiscountItem.xml", RalroZa.Settings.ArticlePackageTempFolder + "\\" + Path.GetFileName(customerFileName), false);
 
                         return (int)exc;
                     }

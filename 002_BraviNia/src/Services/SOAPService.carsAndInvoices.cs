@@ -599,9 +599,9 @@ namespace BraviNia.Services
                 }
 
                 StringBuilder sbPaczka = new StringBuilder();
-                // The loader's result is read from a fixed file name in the package temp folder,
-                // not from a name derived from this request.
-                sbPaczka.AppendFormat("{0}\\articleDiscountItem.xml", SettingsMain.Default.ArticlePackageTempFolder);
+                // The loader moves its result into the package temp folder under this request's
+                // file name, so each request reads its own result and never an older one.
+                sbPaczka.AppendFormat("{0}\\{1}", SettingsMain.Default.ArticlePackageTempFolder, Path.GetFileName(nazwaPliku));
 
                 if (!File.Exists(sbPaczka.ToString()))
                 {
@@ -611,9 +611,11 @@ namespace BraviNia.Services
                 say(sayTpyes.zwracam, user, "CalculateDiscountItem", Path.GetFileName(sbPaczka.ToString()));
 
                 logger.Info("CalculateDiscountItem " + user + " ");
-                // The file contents must be JSON that maps onto ADiscountList. A deserialization
-                // error propagates to the caller as an exception.
-                return (ADiscountList)JsonConvert.DeserializeObject<ADiscountList>(System.IO.File.ReadAllText(sbPaczka.ToString()));
+                // The file is removed once read. Its contents must be JSON that maps onto
+                // ADiscountList; a deserialization error propagates to the caller as an exception.
+                string wynik = System.IO.File.ReadAllText(sbPaczka.ToString());
+                File.Delete(sbPaczka.ToString());
+                return (ADiscountList)JsonConvert.DeserializeObject<ADiscountList>(wynik);
 
             }
             else
