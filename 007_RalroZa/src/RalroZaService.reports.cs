@@ -169,7 +169,7 @@ where Atr_ObiTyp = 32 and Atr_ObiNumer = {0} and Atr_ObiLp = {1}", customerId, p
 
         /// <summary>
         /// An end day of 93890 is sent as an empty string, and any other end date is cast to
-        /// varchar(15), so callers get text rather than a DateTime in KtO_DataDo.
+        /// varchar(30), so callers get text rather than a DateTime in KtO_DataDo.
         /// </summary>
         public DataTable getCustomerAssistant(int objectId)
         {
@@ -177,7 +177,7 @@ where Atr_ObiTyp = 32 and Atr_ObiNumer = {0} and Atr_ObiLp = {1}", customerId, p
                                             Prc_GIDNumer AS [Prc_Id]
                                             ,Prc_Akronim
                                             ,DATEADD(day,KtO_DataOd,CONVERT(DATETIME,'1800-12-28',120)) as KtO_DataOd
-                                            ,(CASE WHEN KtO_DataDo = 93890 THEN '' ELSE  CAST(DATEADD(day,KtO_DataDo,CONVERT(DATETIME,'1800-12-28',120)) as varchar(15)) END) as KtO_DataDo
+                                            ,(CASE WHEN KtO_DataDo = 93890 THEN '' ELSE  CAST(DATEADD(day,KtO_DataDo,CONVERT(DATETIME,'1800-12-28',120)) as varchar(30)) END) as KtO_DataDo
                                             ,LTRIM(RTRIM(RTRIM(Prc_Imie1) + ' ' + LTRIM(Prc_Imie2))) AS Prc_Name  
                                             ,Prc_Nazwisko         
                                             ,Prc_EMail
