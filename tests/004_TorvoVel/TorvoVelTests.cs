@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using TorvoVel.Authorization.Implementation;
 using TorvoVel.Attribute;
+using TorvoVel.Article;
 using TorvoVel.Country.Implementation;
 using TorvoVel.Document.DocumentStorage.Implementation;
 using TorvoVel.Enums;
@@ -18,6 +19,8 @@ namespace Tests.TorvoVel
         {
             Assert.Equal("Do realizacji", DocumentStorageItemRealizationStates.DocumentStorageItemUnrealized.GetStringValue());
             Assert.Null(DocumentStorageRealizationStates.DocumentStorageRealized.GetStringValue());
+            Assert.Equal("Gniazdo komasacji", LocalizationFieldType.AssemblingField.GetStringValue());
+            Assert.Equal("Wysokie składowanie", LocalizationFieldType.HighRackField.GetStringValue());
             Assert.Equal("DE", AmazonMarketplace.Germany.CountryCode());
             Assert.Equal(AmazonMarketplace.Germany.Url(), ((int)AmazonMarketplace.Germany).GetUrl());
             Assert.Equal(string.Empty, (-1).GetMarketplaceId());

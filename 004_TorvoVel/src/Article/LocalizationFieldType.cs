@@ -18,9 +18,9 @@ namespace TorvoVel.Article
 		PackingField = 4,
 		[StringValue("Wydanie")]
 		PickupField = 8,
-		[StringValue("Wysokie składowanie")]
-		AssemblingField = 16,
 		[StringValue("Gniazdo komasacji")]
+		AssemblingField = 16,
+		[StringValue("Wysokie składowanie")]
 		HighRackField = 32
 	}
 }
