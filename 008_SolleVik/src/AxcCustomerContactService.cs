@@ -154,7 +154,7 @@ namespace SolleVik
 
         /// <summary>
         /// Only non-null fields overwrite the row, so null means keep the stored value; an empty
-        /// string still overwrites.
+        /// string still overwrites, except for the name, where an empty one keeps the stored name.
         /// </summary>
         private static void UpdateValues(KntOsoby contactDB, AxcCustomerContact contact)
         {
@@ -162,7 +162,7 @@ namespace SolleVik
             if (string.IsNullOrWhiteSpace(contactDB.KnS_Nazwa) && string.IsNullOrWhiteSpace(contact.NameAndSurname))
                 throw new Exception("Pole imię nazwisko jest wymagane");
 
-            if (contact.NameAndSurname != null) contactDB.KnS_Nazwa = contact.NameAndSurname;
+            if (!string.IsNullOrEmpty(contact.NameAndSurname)) contactDB.KnS_Nazwa = contact.NameAndSurname;
             if (contact.EMail != null) contactDB.KnS_EMail = contact.EMail;
             if (contact.Phone != null) contactDB.KnS_Telefon = contact.Phone;
             if (contact.MobilePhone != null) contactDB.KnS_TelefonK = contact.MobilePhone;

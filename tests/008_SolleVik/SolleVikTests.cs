@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using SolleVik;
+using SolleVik.Database;
 using Xunit;
 
 namespace Tests.SolleVik
@@ -148,6 +150,21 @@ namespace Tests.SolleVik
 
             Assert.StartsWith("Walidacja AxcAsset", ex.Message);
             Assert.Contains("EmployeeCode", ex.Message);
+        }
+
+        [Fact]
+        public void ContactUpdateWithoutANameKeepsTheStoredName()
+        {
+            var stored = new KntOsoby { KnS_Nazwa = "Jan Kowalski", KnS_EMail = string.Empty };
+            var contact = new AxcCustomerContact { GID = new AxcGID(GIDTypes.CustomerContact, 10, 1, 1), EMail = "jan@example.com" };
+            var updateValues = typeof(AxcCustomerContactService).GetMethod("UpdateValues", BindingFlags.NonPublic | BindingFlags.Static);
+
+            // Its last step reads the modification time from the ERP's SQL database, which does not run here.
+            var ex = Assert.Throws<TargetInvocationException>(() => updateValues.Invoke(null, new object[] { stored, contact }));
+
+            Assert.IsType<System.Data.SqlClient.SqlException>(ex.InnerException);
+            Assert.Equal("Jan Kowalski", stored.KnS_Nazwa);
+            Assert.Equal("jan@example.com", stored.KnS_EMail);
         }
     }
 }
