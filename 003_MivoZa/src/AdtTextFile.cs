@@ -160,8 +160,7 @@ namespace MivoZa
             // A field cut by the line end is shortened, and a date shorter than ten characters
             // gives null.
             if (linie.Length < begin) { return null; }
-            if (linie.Length < begin + lenght) { lenght = linie.Length - begin; }
-            var data = linie.Substring(begin, lenght).Trim();
+            var data = GetStr(linie, begin, lenght);
             if (data.Length >= 10)
             { return new DateTime(Convert.ToInt32(data.Substring(6, 4)), Convert.ToInt32(data.Substring(3, 2)), Convert.ToInt32(data.Substring(0, 2))); }
             else { return null; }
@@ -176,7 +175,7 @@ namespace MivoZa
         {
             if (linie.Length < attribute.StartIndex) { return null; }
 
-            var data = linie.Substring(attribute.StartIndex, Math.Min(attribute.Lenght, linie.Length - attribute.StartIndex)).Trim();
+            var data = GetStr(linie, attribute.StartIndex, attribute.Lenght);
             if (data.Length > 0)
             {
                 if (attribute != null && !string.IsNullOrWhiteSpace(attribute.Format))
